@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
+public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 	/// <summary>
 	/// Writes a TUnit as protobuf fields in ascending field-number order, skipping each scalar that
 	/// equals the default Read would leave in place. Fields 9, 10 and 14 to 16 are never written
@@ -16,19 +16,19 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		long id = instance.id;
 		if (id != 0L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(id, writer);
 		}
 		int type = instance.type;
 		if (type != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(type, writer);
 		}
 		int state = instance.state;
 		if (state != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(state, writer);
 		}
 		// Lists are written unpacked, with one header and value per element. An empty or null list
@@ -67,37 +67,37 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		int hp = instance.hp;
 		if (hp != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(hp, writer);
 		}
 		int maxHP = instance.maxHP;
 		if (maxHP != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(maxHP, writer);
 		}
 		int level = instance.level;
 		if (level != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(level, writer);
 		}
 		int exp = instance.exp;
 		if (exp != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(exp, writer);
 		}
 		int maxEXP = instance.maxEXP;
 		if (maxEXP != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(maxEXP, writer);
 		}
 		int enemyTag = instance.enemyTag;
 		if (enemyTag != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(enemyTag, writer);
 		}
 		// Each nested record is length-prefixed (wire type String) between StartSubItem and
@@ -107,7 +107,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)base_, writer);
-			TorvoVan.Write(base_, writer);
+			SyleFenSerializer.Write(base_, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		sylefen.TUnitAssets assets = instance.assets;
@@ -115,7 +115,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)assets, writer);
-			TorvoVan.Write(assets, writer);
+			SyleFenSerializer.Write(assets, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		sylefen.TUnitPrivate private_ = instance.@private;
@@ -123,7 +123,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)private_, writer);
-			TorvoVan.Write(private_, writer);
+			SyleFenSerializer.Write(private_, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		sylefen.TUnitSettings settings = instance.settings;
@@ -131,13 +131,13 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)settings, writer);
-			TorvoVan.Write(settings, writer);
+			SyleFenSerializer.Write(settings, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		int moveSpeed = instance.moveSpeed;
 		if (moveSpeed != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(moveSpeed, writer);
 		}
 		// Unlike most fields, playerID is omitted at -1 rather than 0, so a value of 0 is written.
@@ -145,7 +145,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		long playerID = instance.playerID;
 		if (playerID != -1L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(playerID, writer);
 		}
 		// tag, visibleEnemyTag and specialActionID also use -1 as their omitted value, so 0 is
@@ -153,25 +153,25 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		int tag = instance.tag;
 		if (tag != -1)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(tag, writer);
 		}
 		int visibleEnemyTag = instance.visibleEnemyTag;
 		if (visibleEnemyTag != -1)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(visibleEnemyTag, writer);
 		}
 		int flag = instance.flag;
 		if (flag != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(flag, writer);
 		}
 		int fieldID = instance.fieldID;
 		if (fieldID != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(fieldID, writer);
 		}
 		sylefen.TPet pet = instance.pet;
@@ -179,19 +179,19 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)pet, writer);
-			TorvoVan.Write(pet, writer);
+			SyleFenSerializer.Write(pet, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		int maxSpeed = instance.maxSpeed;
 		if (maxSpeed != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(maxSpeed, writer);
 		}
 		int specialActionID = instance.specialActionID;
 		if (specialActionID != -1)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(specialActionID, writer);
 		}
 		sylefen.TRide ride = instance.ride;
@@ -199,20 +199,20 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.String, writer);
 			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)ride, writer);
-			TorvoVan.Write(ride, writer);
+			SyleFenSerializer.Write(ride, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
 		int duringCloset = instance.duringCloset;
 		if (duringCloset != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(duringCloset, writer);
 		}
 		// The flag is written only when true; false is the omitted value.
 		bool useFixedDirection = instance.useFixedDirection;
 		if (useFixedDirection)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(useFixedDirection, writer);
 		}
 		// A zero float is skipped. Negative zero also compares equal to 0f, so it is skipped too.
@@ -236,7 +236,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 			while (enumerator.MoveNext())
 			{
 				int current = enumerator.Current;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
 			}
 		}
@@ -248,7 +248,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 			while (enumerator.MoveNext())
 			{
 				int current = enumerator.Current;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
 			}
 		}
@@ -261,7 +261,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 				sylefen.TUnitMovePoint current = enumerator.Current;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.String, writer);
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				TorvoVan.Write(current, writer);
+				SyleFenSerializer.Write(current, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
@@ -490,7 +490,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					// instead of replacing it. The result is stored only when non-null.
 					sylefen.TUnitBase existing = instance.@base;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TUnitBase value = TorvoVan.Read(existing, reader);
+					sylefen.TUnitBase value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
 						target.@base = value;
@@ -507,7 +507,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					sylefen.TUnit target = instance;
 					sylefen.TUnitAssets existing = instance.assets;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TUnitAssets value = TorvoVan.Read(existing, reader);
+					sylefen.TUnitAssets value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
 						target.assets = value;
@@ -524,7 +524,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					sylefen.TUnit target = instance;
 					sylefen.TUnitPrivate existing = instance.@private;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TUnitPrivate value = TorvoVan.Read(existing, reader);
+					sylefen.TUnitPrivate value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
 						target.@private = value;
@@ -541,7 +541,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					sylefen.TUnit target = instance;
 					sylefen.TUnitSettings existing = instance.settings;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TUnitSettings value = TorvoVan.Read(existing, reader);
+					sylefen.TUnitSettings value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
 						target.settings = value;
@@ -630,7 +630,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					sylefen.TUnit target = instance;
 					sylefen.TPet existing = instance.pet;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPet value = TorvoVan.Read(existing, reader);
+					sylefen.TPet value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
 						target.pet = value;
@@ -671,7 +671,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					sylefen.TUnit target = instance;
 					sylefen.TRide existing = instance.ride;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TRide value = TorvoVan.Read(existing, reader);
+					sylefen.TRide value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
 						target.ride = value;
@@ -751,7 +751,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						// Packed integers are read as varints, one element for each value until
 						// the block ends.
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 						{
 							int value = reader.ReadInt32();
 							buffs.Add(value);
@@ -784,7 +784,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					else
 					{
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 						{
 							int value = reader.ReadInt32();
 							buffParams.Add(value);
@@ -812,7 +812,7 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 					{
 						List<sylefen.TUnitMovePoint> target = list;
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						sylefen.TUnitMovePoint value = TorvoVan.Read((sylefen.TUnitMovePoint)null, reader);
+						sylefen.TUnitMovePoint value = SyleFenSerializer.Read((sylefen.TUnitMovePoint)null, reader);
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 						target.Add(value);
 					}
@@ -849,13 +849,13 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		int gameMoney = instance.gameMoney;
 		if (gameMoney != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(gameMoney, writer);
 		}
 		int cashMoney = instance.cashMoney;
 		if (cashMoney != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(cashMoney, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
@@ -923,67 +923,67 @@ public sealed partial class TorvoVan : ProtoBuf.Meta.TypeModel {
 		int dataID = instance.dataID;
 		if (dataID != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(dataID, writer);
 		}
 		int head = instance.head;
 		if (head != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(head, writer);
 		}
 		int left = instance.left;
 		if (left != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(left, writer);
 		}
 		int right = instance.right;
 		if (right != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(right, writer);
 		}
 		int shoes = instance.shoes;
 		if (shoes != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(shoes, writer);
 		}
 		int dress = instance.dress;
 		if (dress != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(dress, writer);
 		}
 		int wing = instance.wing;
 		if (wing != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(wing, writer);
 		}
 		int chatBalloon = instance.chatBalloon;
 		if (chatBalloon != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(chatBalloon, writer);
 		}
 		int aura = instance.aura;
 		if (aura != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(aura, writer);
 		}
 		int nameTag = instance.nameTag;
 		if (nameTag != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(nameTag, writer);
 		}
 		int ring = instance.ring;
 		if (ring != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(ring, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);

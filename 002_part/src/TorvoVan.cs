@@ -4,7 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using sylefen;
 
-public sealed partial class TorvoVan : TypeModel
+public sealed partial class SyleFenSerializer : TypeModel
 {
     /// <summary>
     /// Fills a LoginResult from the reader, field by field, until the current message or

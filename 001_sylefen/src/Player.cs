@@ -1,0 +1,191 @@
+namespace sylefen
+{
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.ComponentModel;
+	using global::ProtoBuf;
+
+	[Serializable, ProtoContract(Name=@"ChangePlayerMode")]
+	public class ChangePlayerMode : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"KickPlayerVoteStart")]
+	public class KickPlayerVoteStart : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"PlayerJoinedRoom")]
+	public class PlayerJoinedRoom : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"PlayerLeftRoom")]
+	public class PlayerLeftRoom : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"PlayerPingUpdated")]
+	public class PlayerPingUpdated : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"PlayerUpdated")]
+	public class PlayerUpdated : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"QueryPlayer")]
+	public class QueryPlayer : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"Type")]
+		public enum Type
+		{
+			
+			[ProtoEnum(Name=@"NONE", Value=0)]
+			NONE = 0
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"QueryPlayerResult")]
+	public class QueryPlayerResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"RequestKickPlayer")]
+	public class RequestKickPlayer : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"RoomPlayerUpdated")]
+	public class RoomPlayerUpdated : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"SendSingleModeInfo")]
+	public class SendSingleModeInfo : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"UseType")]
+		public enum UseType
+		{
+			
+			[ProtoEnum(Name=@"NONE", Value=0)]
+			NONE = 0
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"SetCustomSetting")]
+	public class SetCustomSetting : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"SetGameSetting")]
+	public class SetGameSetting : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"SetGameSettingResult")]
+	public class SetGameSettingResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"SetTimeoutUnlimit")]
+	public class SetTimeoutUnlimit : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"ToggleInviteRoomOption")]
+	public class ToggleInviteRoomOption : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"ToggleOption")]
+	public class ToggleOption : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"Type")]
+		public enum Type
+		{
+			
+			[ProtoEnum(Name=@"NONE", Value=0)]
+			NONE = 0
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"TPlayerPublic")]
+	public class TPlayerPublic : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"UpdatedGameOptions")]
+	public class UpdatedGameOptions : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"UpdateQuickSlot")]
+	public class UpdateQuickSlot : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

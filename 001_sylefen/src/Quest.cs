@@ -1,0 +1,274 @@
+namespace sylefen
+{
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.ComponentModel;
+	using global::ProtoBuf;
+
+	[Serializable, ProtoContract(Name=@"AnswerQuestion")]
+	public class AnswerQuestion : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"AskQuestion")]
+	public class AskQuestion : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"AnswerType")]
+		public enum AnswerType
+		{
+			
+			[ProtoEnum(Name=@"NONE", Value=0)]
+			NONE = 0
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"CustomLobbyEvent")]
+	public class CustomLobbyEvent : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"Type")]
+		public enum Type
+		{
+			
+			[ProtoEnum(Name=@"LineShare", Value=1)]
+			LineShare = 1
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"Dialog")]
+	public class Dialog : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"DialogAnswer")]
+	public class DialogAnswer : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"DialogEnd")]
+	public class DialogEnd : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"DrawingModeRequest")]
+	public class DrawingModeRequest : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"Type")]
+		public enum Type
+		{
+			
+			[ProtoEnum(Name=@"NONE", Value=0)]
+			NONE = 0
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"EventTouched")]
+	public class EventTouched : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"EventTrigger")]
+	public class EventTrigger : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"FireCustomEvent")]
+	public class FireCustomEvent : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"FireMultiCustomEvent")]
+	public class FireMultiCustomEvent : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"GiveAsk")]
+	public class GiveAsk : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"AskType")]
+		public enum AskType
+		{
+			
+			[ProtoEnum(Name=@"NONE", Value=0)]
+			NONE = 0
+		}
+	}
+
+	[Serializable, ProtoContract(Name=@"GotQuest")]
+	public class GotQuest : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"GotSkill")]
+	public class GotSkill : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"JoinEvent")]
+	public class JoinEvent : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"JoinEventResult")]
+	public class JoinEventResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NpcEnded")]
+	public class NpcEnded : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NpcNext")]
+	public class NpcNext : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NpcSay")]
+	public class NpcSay : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NpcSelect")]
+	public class NpcSelect : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NpcShop")]
+	public class NpcShop : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"QuestCompleted")]
+	public class QuestCompleted : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"QuestUpdated")]
+	public class QuestUpdated : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"ShowCenterLabel")]
+	public class ShowCenterLabel : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"ShowMissionMessage")]
+	public class ShowMissionMessage : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"TQuest")]
+	public class TQuest : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"TQuestMission")]
+	public class TQuestMission : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"Constants")]
+	public class Constants : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		[ProtoContract(Name=@"MapEvent")]
+		public enum MapEvent
+		{
+			
+			[ProtoEnum(Name=@"S_REQUEST_CURRENT_VARIABLE", Value=1)]
+			S_REQUEST_CURRENT_VARIABLE = 1,
+			
+			[ProtoEnum(Name=@"S_DISCOVERED_OVER_THIRTY_SECONDS", Value=2)]
+			S_DISCOVERED_OVER_THIRTY_SECONDS = 2
+		}
+	}
+}
