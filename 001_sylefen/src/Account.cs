@@ -24,6 +24,38 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"Alert")]
 	public class Alert : global::ProtoBuf.IExtensible
 	{
+		private int _type;
+		[ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		private string _text = "";
+		[ProtoMember(2, IsRequired = false, Name=@"text", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string text
+		{
+			get { return _text; }
+			set { _text = value; }
+		}
+		private long _param1;
+		[ProtoMember(3, IsRequired = false, Name=@"param1", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long param1
+		{
+			get { return _param1; }
+			set { _param1 = value; }
+		}
+		private long _param2;
+		[ProtoMember(4, IsRequired = false, Name=@"param2", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long param2
+		{
+			get { return _param2; }
+			set { _param2 = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

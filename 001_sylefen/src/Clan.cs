@@ -8,6 +8,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"AcceptClanInvite")]
 	public class AcceptClanInvite : global::ProtoBuf.IExtensible
 	{
+		private long _clanID;
+		[ProtoMember(1, IsRequired = false, Name=@"clanID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long clanID
+		{
+			get { return _clanID; }
+			set { _clanID = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -442,6 +442,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"TNoticeAD")]
 	public class TNoticeAD : global::ProtoBuf.IExtensible
 	{
+		private string _eventID = "";
+		[ProtoMember(1, IsRequired = false, Name=@"eventID", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string eventID
+		{
+			get { return _eventID; }
+			set { _eventID = value; }
+		}
+		private string _packageName = "";
+		[ProtoMember(2, IsRequired = false, Name=@"packageName", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string packageName
+		{
+			get { return _packageName; }
+			set { _packageName = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

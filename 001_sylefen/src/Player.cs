@@ -48,6 +48,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"PlayerUpdated")]
 	public class PlayerUpdated : global::ProtoBuf.IExtensible
 	{
+		private TPlayer _player = null;
+		[ProtoMember(1, IsRequired = false, Name=@"player", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TPlayer player
+		{
+			get { return _player; }
+			set { _player = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -168,6 +176,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"TPlayerPublic")]
 	public class TPlayerPublic : global::ProtoBuf.IExtensible
 	{
+		private string _name = "";
+		[ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private int _level;
+		[ProtoMember(2, IsRequired = false, Name=@"level", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int level
+		{
+			get { return _level; }
+			set { _level = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -176,6 +200,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"UpdatedGameOptions")]
 	public class UpdatedGameOptions : global::ProtoBuf.IExtensible
 	{
+		private TGameOptions _options = null;
+		[ProtoMember(1, IsRequired = false, Name=@"options", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TGameOptions options
+		{
+			get { return _options; }
+			set { _options = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -8,6 +8,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"AnswerQuestion")]
 	public class AnswerQuestion : global::ProtoBuf.IExtensible
 	{
+		private int _answerButton;
+		[ProtoMember(1, IsRequired = false, Name=@"answerButton", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int answerButton
+		{
+			get { return _answerButton; }
+			set { _answerButton = value; }
+		}
+		private int _askID;
+		[ProtoMember(2, IsRequired = false, Name=@"askID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int askID
+		{
+			get { return _askID; }
+			set { _askID = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -16,6 +32,36 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"AskQuestion")]
 	public class AskQuestion : global::ProtoBuf.IExtensible
 	{
+		private int _answerType;
+		[ProtoMember(1, IsRequired = false, Name=@"answerType", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int answerType
+		{
+			get { return _answerType; }
+			set { _answerType = value; }
+		}
+		private readonly List<string> _answers = new List<string>();
+		[ProtoMember(2, Name=@"answers", DataFormat = DataFormat.Default)]
+		public List<string> answers
+		{
+			get { return _answers; }
+		}
+		private int _askID;
+		[ProtoMember(3, IsRequired = false, Name=@"askID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int askID
+		{
+			get { return _askID; }
+			set { _askID = value; }
+		}
+		private string _message = "";
+		[ProtoMember(4, IsRequired = false, Name=@"message", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string message
+		{
+			get { return _message; }
+			set { _message = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -32,6 +78,20 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"CustomLobbyEvent")]
 	public class CustomLobbyEvent : global::ProtoBuf.IExtensible
 	{
+		private int _type;
+		[ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		private readonly List<int> _params = new List<int>();
+		[ProtoMember(2, Name=@"params", DataFormat = DataFormat.TwosComplement)]
+		public List<int> @params
+		{
+			get { return _params; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -72,6 +132,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"DrawingModeRequest")]
 	public class DrawingModeRequest : global::ProtoBuf.IExtensible
 	{
+		private int _type;
+		[ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -104,6 +172,20 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"FireCustomEvent")]
 	public class FireCustomEvent : global::ProtoBuf.IExtensible
 	{
+		private int _type;
+		[ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		private readonly List<int> _params = new List<int>();
+		[ProtoMember(2, Name=@"params", DataFormat = DataFormat.TwosComplement)]
+		public List<int> @params
+		{
+			get { return _params; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -152,6 +234,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"JoinEvent")]
 	public class JoinEvent : global::ProtoBuf.IExtensible
 	{
+		private string _name = "";
+		[ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private string _deviceID = "";
+		[ProtoMember(2, IsRequired = false, Name=@"deviceID", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string deviceID
+		{
+			get { return _deviceID; }
+			set { _deviceID = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

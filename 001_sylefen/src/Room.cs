@@ -256,6 +256,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"SceneChange")]
 	public class SceneChange : global::ProtoBuf.IExtensible
 	{
+		private int _scene;
+		[ProtoMember(1, IsRequired = false, Name=@"scene", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int scene
+		{
+			get { return _scene; }
+			set { _scene = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -296,6 +304,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"SendInviteRoomResult")]
 	public class SendInviteRoomResult : global::ProtoBuf.IExtensible
 	{
+		private string _message = "";
+		[ProtoMember(1, IsRequired = false, Name=@"message", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string message
+		{
+			get { return _message; }
+			set { _message = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -344,6 +360,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"VoteCustomMap")]
 	public class VoteCustomMap : global::ProtoBuf.IExtensible
 	{
+		private bool _value;
+		[ProtoMember(1, IsRequired = false, Name=@"value", DataFormat = DataFormat.Default)]
+		[DefaultValue(default(bool))]
+		public bool value
+		{
+			get { return _value; }
+			set { _value = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -16,17 +16,50 @@ public sealed partial class SyleFenSerializer : TypeModel
     {
         switch (key)
         {
+            case 0:
+                Write((sylefen.AcceptClanInvite)value, dest);
+                return;
+            case 6:
+                Write((sylefen.Alert)value, dest);
+                return;
+            case 11:
+                Write((sylefen.AnswerQuestion)value, dest);
+                return;
+            case 12:
+                Write((sylefen.AskQuestion)value, dest);
+                return;
             case 13:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.AskQuestion.AnswerType)value, dest);
+                return;
+            case 21:
+                Write((sylefen.BuyItem)value, dest);
+                return;
+            case 22:
+                Write((sylefen.BuyItemResult)value, dest);
                 return;
             case 37:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.ChatReport.Type)value, dest);
                 return;
+            case 38:
+                Write((sylefen.ChatReportResult)value, dest);
+                return;
             case 42:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.ClosetRequest.Type)value, dest);
+                return;
+            case 44:
+                Write((sylefen.CreateAccount)value, dest);
+                return;
+            case 45:
+                Write((sylefen.CreateAccountResult)value, dest);
+                return;
+            case 52:
+                Write((sylefen.CustomLobbyEvent)value, dest);
+                return;
+            case 60:
+                Write((sylefen.DrawingModeRequest)value, dest);
                 return;
             case 61:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -36,17 +69,53 @@ public sealed partial class SyleFenSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.EAccountType)value, dest);
                 return;
+            case 70:
+                Write((sylefen.FireCustomEvent)value, dest);
+                return;
+            case 74:
+                Write((sylefen.FollowFriendResult)value, dest);
+                return;
+            case 76:
+                Write((sylefen.GetAllWhisperBlockResult)value, dest);
+                return;
+            case 80:
+                Write((sylefen.GetEmblemAlert)value, dest);
+                return;
+            case 82:
+                Write((sylefen.GetFriendsResult)value, dest);
+                return;
+            case 85:
+                Write((sylefen.GiftItem)value, dest);
+                return;
+            case 86:
+                Write((sylefen.GiftItemResult)value, dest);
+                return;
             case 88:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.GiveAsk.AskType)value, dest);
+                return;
+            case 100:
+                Write((sylefen.InviteLineFriend)value, dest);
+                return;
+            case 103:
+                Write((sylefen.JoinEvent)value, dest);
                 return;
             case 113:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.LabRequest.Type)value, dest);
                 return;
+            case 115:
+                Write((sylefen.LeaveRoom)value, dest);
+                return;
+            case 116:
+                Write((sylefen.LineAccount)value, dest);
+                return;
             case 117:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.LineAccount.Type)value, dest);
+                return;
+            case 118:
+                Write((sylefen.Login)value, dest);
                 return;
             case 122:
                 Write((sylefen.LoginResult)value, dest);
@@ -60,6 +129,15 @@ public sealed partial class SyleFenSerializer : TypeModel
             case 125:
                 Write((sylefen.MoveItemtileRequest)value, dest);
                 return;
+            case 129:
+                Write((sylefen.NameCheck)value, dest);
+                return;
+            case 130:
+                Write((sylefen.NameCheckResult)value, dest);
+                return;
+            case 137:
+                Write((sylefen.Packet)value, dest);
+                return;
             case 138:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.Packet.Type)value, dest);
@@ -72,9 +150,18 @@ public sealed partial class SyleFenSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.PetRequest.Type)value, dest);
                 return;
+            case 152:
+                Write((sylefen.PlayerUpdated)value, dest);
+                return;
             case 160:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.QueryPlayer.Type)value, dest);
+                return;
+            case 177:
+                Write((sylefen.RequestSelectCubeSkin)value, dest);
+                return;
+            case 181:
+                Write((sylefen.ResponseLineInvite)value, dest);
                 return;
             case 185:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -84,13 +171,25 @@ public sealed partial class SyleFenSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.RoomReport.Type)value, dest);
                 return;
+            case 192:
+                Write((sylefen.Say)value, dest);
+                return;
+            case 193:
+                Write((sylefen.SceneChange)value, dest);
+                return;
             case 194:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.SceneChange.Type)value, dest);
                 return;
+            case 204:
+                Write((sylefen.SendInviteRoomResult)value, dest);
+                return;
             case 209:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.SendSingleModeInfo.UseType)value, dest);
+                return;
+            case 213:
+                Write((sylefen.SessionKey)value, dest);
                 return;
             case 241:
                 Write((sylefen.TChannel)value, dest);
@@ -113,6 +212,9 @@ public sealed partial class SyleFenSerializer : TypeModel
             case 254:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.TGacha2.Type)value, dest);
+                return;
+            case 255:
+                Write((sylefen.TGameOptions)value, dest);
                 return;
             case 256:
                 Write((sylefen.TItem)value, dest);
@@ -209,6 +311,15 @@ public sealed partial class SyleFenSerializer : TypeModel
             case 306:
                 Write((sylefen.TUnitSettings)value, dest);
                 return;
+            case 318:
+                Write((sylefen.UpdatedGameOptions)value, dest);
+                return;
+            case 324:
+                Write((sylefen.UseItemResult)value, dest);
+                return;
+            case 325:
+                Write((sylefen.VoteCustomMap)value, dest);
+                return;
             case 333:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.WhisperBlockRequest.BlockType)value, dest);
@@ -225,22 +336,68 @@ public sealed partial class SyleFenSerializer : TypeModel
     {
         switch (key)
         {
+            case 0:
+                return Read((sylefen.AcceptClanInvite)value, source);
+            case 6:
+                return Read((sylefen.Alert)value, source);
+            case 11:
+                return Read((sylefen.AnswerQuestion)value, source);
+            case 12:
+                return Read((sylefen.AskQuestion)value, source);
             case 13:
                 return (sylefen.AskQuestion.AnswerType)source.ReadInt32();
+            case 21:
+                return Read((sylefen.BuyItem)value, source);
+            case 22:
+                return Read((sylefen.BuyItemResult)value, source);
             case 37:
                 return (sylefen.ChatReport.Type)source.ReadInt32();
+            case 38:
+                return Read((sylefen.ChatReportResult)value, source);
             case 42:
                 return (sylefen.ClosetRequest.Type)source.ReadInt32();
+            case 44:
+                return Read((sylefen.CreateAccount)value, source);
+            case 45:
+                return Read((sylefen.CreateAccountResult)value, source);
+            case 52:
+                return Read((sylefen.CustomLobbyEvent)value, source);
+            case 60:
+                return Read((sylefen.DrawingModeRequest)value, source);
             case 61:
                 return (sylefen.DrawingModeRequest.Type)source.ReadInt32();
             case 62:
                 return (sylefen.EAccountType)source.ReadInt32();
+            case 70:
+                return Read((sylefen.FireCustomEvent)value, source);
+            case 74:
+                return Read((sylefen.FollowFriendResult)value, source);
+            case 76:
+                return Read((sylefen.GetAllWhisperBlockResult)value, source);
+            case 80:
+                return Read((sylefen.GetEmblemAlert)value, source);
+            case 82:
+                return Read((sylefen.GetFriendsResult)value, source);
+            case 85:
+                return Read((sylefen.GiftItem)value, source);
+            case 86:
+                return Read((sylefen.GiftItemResult)value, source);
             case 88:
                 return (sylefen.GiveAsk.AskType)source.ReadInt32();
+            case 100:
+                return Read((sylefen.InviteLineFriend)value, source);
+            case 103:
+                return Read((sylefen.JoinEvent)value, source);
             case 113:
                 return (sylefen.LabRequest.Type)source.ReadInt32();
+            case 115:
+                return Read((sylefen.LeaveRoom)value, source);
+            case 116:
+                return Read((sylefen.LineAccount)value, source);
             case 117:
                 return (sylefen.LineAccount.Type)source.ReadInt32();
+            case 118:
+                return Read((sylefen.Login)value, source);
             case 122:
                 return Read((sylefen.LoginResult)value, source);
             case 123:
@@ -249,22 +406,42 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.MakePublicResult)value, source);
             case 125:
                 return Read((sylefen.MoveItemtileRequest)value, source);
+            case 129:
+                return Read((sylefen.NameCheck)value, source);
+            case 130:
+                return Read((sylefen.NameCheckResult)value, source);
+            case 137:
+                return Read((sylefen.Packet)value, source);
             case 138:
                 return (sylefen.Packet.Type)source.ReadInt32();
             case 139:
                 return (sylefen.PetAction)source.ReadInt32();
             case 145:
                 return (sylefen.PetRequest.Type)source.ReadInt32();
+            case 152:
+                return Read((sylefen.PlayerUpdated)value, source);
             case 160:
                 return (sylefen.QueryPlayer.Type)source.ReadInt32();
+            case 177:
+                return Read((sylefen.RequestSelectCubeSkin)value, source);
+            case 181:
+                return Read((sylefen.ResponseLineInvite)value, source);
             case 185:
                 return (sylefen.RideRequest.Type)source.ReadInt32();
             case 189:
                 return (sylefen.RoomReport.Type)source.ReadInt32();
+            case 192:
+                return Read((sylefen.Say)value, source);
+            case 193:
+                return Read((sylefen.SceneChange)value, source);
             case 194:
                 return (sylefen.SceneChange.Type)source.ReadInt32();
+            case 204:
+                return Read((sylefen.SendInviteRoomResult)value, source);
             case 209:
                 return (sylefen.SendSingleModeInfo.UseType)source.ReadInt32();
+            case 213:
+                return Read((sylefen.SessionKey)value, source);
             case 241:
                 return Read((sylefen.TChannel)value, source);
             case 243:
@@ -279,6 +456,8 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.TEventItem)value, source);
             case 254:
                 return (sylefen.TGacha2.Type)source.ReadInt32();
+            case 255:
+                return Read((sylefen.TGameOptions)value, source);
             case 256:
                 return Read((sylefen.TItem)value, source);
             case 258:
@@ -339,6 +518,12 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.TUnitPrivate)value, source);
             case 306:
                 return Read((sylefen.TUnitSettings)value, source);
+            case 318:
+                return Read((sylefen.UpdatedGameOptions)value, source);
+            case 324:
+                return Read((sylefen.UseItemResult)value, source);
+            case 325:
+                return Read((sylefen.VoteCustomMap)value, source);
             case 333:
                 return (sylefen.WhisperBlockRequest.BlockType)source.ReadInt32();
             case 335:

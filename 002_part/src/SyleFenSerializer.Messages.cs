@@ -1,2613 +1,4514 @@
 using System;
 using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
 
-public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
-	private static void Write(sylefen.LoginResult instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.LoginResult))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.LoginResult), ((object)instance).GetType());
-		int status = instance.status;
-		if (status != 0)
+public sealed partial class SyleFenSerializer : TypeModel
+{
+	private static void Write(sylefen.AcceptClanInvite instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.AcceptClanInvite))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(status, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.AcceptClanInvite), instance.GetType());
 		}
-		string message = instance.message;
-		if (message != null && message != "")
+		if (instance.clanID != 0L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(message, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.clanID, dest);
 		}
-		sylefen.TPlayer player = instance.player;
-		if (player != null)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)player, writer);
-			Write(player, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-		}
-		bool turnHackDetector = instance.turnHackDetector;
-		if (turnHackDetector)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(turnHackDetector, writer);
-		}
-		string customButtonName = instance.customButtonName;
-		if (customButtonName != null && customButtonName != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(customButtonName, writer);
-		}
-		string customButtonURL = instance.customButtonURL;
-		if (customButtonURL != null && customButtonURL != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(customButtonURL, writer);
-		}
-		string noticeText = instance.noticeText;
-		if (noticeText != null && noticeText != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(noticeText, writer);
-		}
-		sylefen.TClan clan = instance.clan;
-		if (clan != null)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)clan, writer);
-			Write(clan, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-		}
-		sylefen.TChannel channel = instance.channel;
-		if (channel != null)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)channel, writer);
-			Write(channel, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-		}
-		sylefen.TNoticeEvent noticeEvent = instance.noticeEvent;
-		if (noticeEvent != null)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)noticeEvent, writer);
-			Write(noticeEvent, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-		}
-		int dayContinued = instance.dayContinued;
-		if (dayContinued != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(dayContinued, writer);
-		}
-		string noticeImage = instance.noticeImage;
-		if (noticeImage != null && noticeImage != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(noticeImage, writer);
-		}
-		string ssoToken = instance.ssoToken;
-		if (ssoToken != null && ssoToken != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(ssoToken, writer);
-		}
-		string oldSeasonName = instance.oldSeasonName;
-		if (oldSeasonName != null && oldSeasonName != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(oldSeasonName, writer);
-		}
-		string currentSeasonName = instance.currentSeasonName;
-		if (currentSeasonName != null && currentSeasonName != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(currentSeasonName, writer);
-		}
-		string noticeImageLink = instance.noticeImageLink;
-		if (noticeImageLink != null && noticeImageLink != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(noticeImageLink, writer);
-		}
-		string exitADLink = instance.exitADLink;
-		if (exitADLink != null && exitADLink != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(exitADLink, writer);
-		}
-		List<string> crossRewardAppIDs = instance.crossRewardAppIDs;
-		if (crossRewardAppIDs != null)
-		{
-			foreach (string current in crossRewardAppIDs)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.String, writer);
-				ProtoBuf.ProtoWriter.WriteString(current, writer);
-			}
-		}
-		bool openLadder = instance.openLadder;
-		if (openLadder)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(openLadder, writer);
-		}
-		bool inviteRoomOption = instance.inviteRoomOption;
-		if (inviteRoomOption)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(inviteRoomOption, writer);
-		}
-		bool addFriendOption = instance.addFriendOption;
-		if (addFriendOption)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(addFriendOption, writer);
-		}
-		bool showNoticeIOS = instance.showNoticeIOS;
-		if (showNoticeIOS)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(showNoticeIOS, writer);
-		}
-		bool showCouponIOS = instance.showCouponIOS;
-		if (showCouponIOS)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(showCouponIOS, writer);
-		}
-		List<sylefen.TNoticeAD> otherNoticeADs = instance.otherNoticeADs;
-		if (otherNoticeADs != null)
-		{
-			foreach (sylefen.TNoticeAD current in otherNoticeADs)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		List<sylefen.TItem> discountItems = instance.discountItems;
-		if (discountItems != null)
-		{
-			foreach (sylefen.TItem current in discountItems)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		List<sylefen.TMode> modes = instance.modes;
-		if (modes != null)
-		{
-			foreach (sylefen.TMode current in modes)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		List<sylefen.TRotation> rotationItems = instance.rotationItems;
-		if (rotationItems != null)
-		{
-			foreach (sylefen.TRotation current in rotationItems)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		List<sylefen.TSetItem> setItems = instance.setItems;
-		if (setItems != null)
-		{
-			foreach (sylefen.TSetItem current in setItems)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		string xigncodeSeed = instance.xigncodeSeed;
-		if (xigncodeSeed != null && xigncodeSeed != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(xigncodeSeed, writer);
-		}
-		bool mineralChargeEvent = instance.mineralChargeEvent;
-		if (mineralChargeEvent)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(mineralChargeEvent, writer);
-		}
-		bool gasChargeEvent = instance.gasChargeEvent;
-		if (gasChargeEvent)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(gasChargeEvent, writer);
-		}
-		List<string> joinedEvents = instance.joinedEvents;
-		if (joinedEvents != null)
-		{
-			foreach (string current in joinedEvents)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.String, writer);
-				ProtoBuf.ProtoWriter.WriteString(current, writer);
-			}
-		}
-		bool enableAnniversaryEvent = instance.enableAnniversaryEvent;
-		if (enableAnniversaryEvent)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(enableAnniversaryEvent, writer);
-		}
-		string loginIp = instance.loginIp;
-		if (loginIp != null && loginIp != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(loginIp, writer);
-		}
-		int loginPort = instance.loginPort;
-		if (loginPort != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(loginPort, writer);
-		}
-		string loginAuthenToken = instance.loginAuthenToken;
-		if (loginAuthenToken != null && loginAuthenToken != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(loginAuthenToken, writer);
-		}
-		List<sylefen.TKeyValue> keyValues = instance.keyValues;
-		if (keyValues != null)
-		{
-			foreach (sylefen.TKeyValue current in keyValues)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		List<sylefen.TNotice> notices = instance.notices;
-		if (notices != null)
-		{
-			foreach (sylefen.TNotice current in notices)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
-		}
-		int chatReportCount = instance.chatReportCount;
-		if (chatReportCount != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(chatReportCount, writer);
-		}
-		bool changeChannel = instance.changeChannel;
-		if (changeChannel)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(40, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(changeChannel, writer);
-		}
-		float hottimeGoldRatio = instance.hottimeGoldRatio;
-		if (hottimeGoldRatio != 0f)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.Fixed32, writer);
-			ProtoBuf.ProtoWriter.WriteSingle(hottimeGoldRatio, writer);
-		}
-		float hottimeEXPRatio = instance.hottimeEXPRatio;
-		if (hottimeEXPRatio != 0f)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(42, ProtoBuf.WireType.Fixed32, writer);
-			ProtoBuf.ProtoWriter.WriteSingle(hottimeEXPRatio, writer);
-		}
-		string hottimeComment = instance.hottimeComment;
-		if (hottimeComment != null && hottimeComment != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(hottimeComment, writer);
-		}
-		long hottimeFrom = instance.hottimeFrom;
-		if (hottimeFrom != 0L)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(44, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt64(hottimeFrom, writer);
-		}
-		long hottimeTo = instance.hottimeTo;
-		if (hottimeTo != 0L)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(45, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt64(hottimeTo, writer);
-		}
-		List<int> availableStoryModes = instance.availableStoryModes;
-		if (availableStoryModes != null)
-		{
-			foreach (int current in availableStoryModes)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
-			}
-		}
-		int openLadderState = instance.openLadderState;
-		if (openLadderState != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(openLadderState, writer);
-		}
-		int ladderSeason = instance.ladderSeason;
-		if (ladderSeason != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(48, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(ladderSeason, writer);
-		}
-		sylefen.TCubeSave cubeSave = instance.cubeSave;
-		if (cubeSave != null)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(49, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)cubeSave, writer);
-			Write(cubeSave, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-		}
-		int optionFlag = instance.optionFlag;
-		if (optionFlag != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(optionFlag, writer);
-		}
-		List<int> availableSingleStoryModes = instance.availableSingleStoryModes;
-		if (availableSingleStoryModes != null)
-		{
-			foreach (int current in availableSingleStoryModes)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
-			}
-		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.MoveItemtileRequest Read(sylefen.MoveItemtileRequest instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.AcceptClanInvite Read(sylefen.AcceptClanInvite instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.AcceptClanInvite();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.clanID = source.ReadInt64();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.AcceptClanInvite();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.Alert instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.Alert))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.Alert), instance.GetType());
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		if (instance.text != null && instance.text != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.text, dest);
+		}
+		if (instance.param1 != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.param1, dest);
+		}
+		if (instance.param2 != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.param2, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.Alert Read(sylefen.Alert instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.Alert();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.type = source.ReadInt32();
+					continue;
+				case 2:
+					instance.text = source.ReadString();
+					continue;
+				case 3:
+					instance.param1 = source.ReadInt64();
+					continue;
+				case 4:
+					instance.param2 = source.ReadInt64();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.Alert();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.AnswerQuestion instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.AnswerQuestion))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.AnswerQuestion), instance.GetType());
+		}
+		if (instance.answerButton != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.answerButton, dest);
+		}
+		if (instance.askID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.askID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.AnswerQuestion Read(sylefen.AnswerQuestion instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.AnswerQuestion();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.answerButton = source.ReadInt32();
+					continue;
+				case 2:
+					instance.askID = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.AnswerQuestion();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.AskQuestion instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.AskQuestion))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.AskQuestion), instance.GetType());
+		}
+		if (instance.answerType != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.answerType, dest);
+		}
+		foreach (string value in instance.answers)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(value, dest);
+		}
+		if (instance.askID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.askID, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.AskQuestion Read(sylefen.AskQuestion instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.AskQuestion();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.answerType = source.ReadInt32();
+					continue;
+				case 2:
+				{
+					int field = source.FieldNumber;
+					do
+						instance.answers.Add(source.ReadString());
+					while (source.TryReadFieldHeader(field));
+					continue;
+				}
+				case 3:
+					instance.askID = source.ReadInt32();
+					continue;
+				case 4:
+					instance.message = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.AskQuestion();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.BuyItem instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.BuyItem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.BuyItem), instance.GetType());
+		}
+		if (instance.dataID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.dataID, dest);
+		}
+		if (instance.param1 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.param1, dest);
+		}
+		if (instance.param2 != null && instance.param2 != "")
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.param2, dest);
+		}
+		if (instance.signedData != null && instance.signedData != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.signedData, dest);
+		}
+		if (instance.signature != null && instance.signature != "")
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+			ProtoWriter.WriteString(instance.signature, dest);
+		}
+		if (instance.option != 0)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.option, dest);
+		}
+		if (instance.eventBuy != 0)
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.eventBuy, dest);
+		}
+		if (instance.onestore)
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.onestore, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.BuyItem Read(sylefen.BuyItem instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.BuyItem();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.dataID = source.ReadInt32();
+					continue;
+				case 2:
+					instance.param1 = source.ReadInt32();
+					continue;
+				case 3:
+					instance.param2 = source.ReadString();
+					continue;
+				case 4:
+					instance.signedData = source.ReadString();
+					continue;
+				case 5:
+					instance.signature = source.ReadString();
+					continue;
+				case 6:
+					instance.option = source.ReadInt32();
+					continue;
+				case 7:
+					instance.eventBuy = source.ReadInt32();
+					continue;
+				case 8:
+					instance.onestore = source.ReadBoolean();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.BuyItem();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.BuyItemResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.BuyItemResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.BuyItemResult), instance.GetType());
+		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.player != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.player, dest);
+			Write(instance.player, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		if (instance.itemID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.itemID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.BuyItemResult Read(sylefen.BuyItemResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.BuyItemResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+				case 2:
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.player = Read(instance.player, source);
+					ProtoReader.EndSubItem(token, source);
+					continue;
+				}
+				case 3:
+					instance.message = source.ReadString();
+					continue;
+				case 4:
+					instance.itemID = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.BuyItemResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.ChatReportResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.ChatReportResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.ChatReportResult), instance.GetType());
+		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.ChatReportResult Read(sylefen.ChatReportResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.ChatReportResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+				case 2:
+					instance.message = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.ChatReportResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.CreateAccount instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.CreateAccount))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.CreateAccount), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.CreateAccount Read(sylefen.CreateAccount instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.CreateAccount();
+				ProtoReader.NoteObject(instance, source);
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.CreateAccount();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.CreateAccountResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.CreateAccountResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.CreateAccountResult), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.CreateAccountResult Read(sylefen.CreateAccountResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.CreateAccountResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.CreateAccountResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.CustomLobbyEvent instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.CustomLobbyEvent))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.CustomLobbyEvent), instance.GetType());
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		foreach (int value in instance.@params)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.CustomLobbyEvent Read(sylefen.CustomLobbyEvent instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.CustomLobbyEvent();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.type = source.ReadInt32();
+					continue;
+				case 2:
+				{
+					if (source.WireType != WireType.String)
+					{
+						int field = source.FieldNumber;
+						do
+							instance.@params.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
+					}
+					else
+					{
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.@params.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
+					}
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.CustomLobbyEvent();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.DrawingModeRequest instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.DrawingModeRequest))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.DrawingModeRequest), instance.GetType());
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.DrawingModeRequest Read(sylefen.DrawingModeRequest instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.DrawingModeRequest();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.type = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.DrawingModeRequest();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.FireCustomEvent instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.FireCustomEvent))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.FireCustomEvent), instance.GetType());
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		foreach (int value in instance.@params)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.FireCustomEvent Read(sylefen.FireCustomEvent instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.FireCustomEvent();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.type = source.ReadInt32();
+					continue;
+				case 2:
+				{
+					if (source.WireType != WireType.String)
+					{
+						int field = source.FieldNumber;
+						do
+							instance.@params.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
+					}
+					else
+					{
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.@params.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
+					}
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.FireCustomEvent();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.FollowFriendResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.FollowFriendResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.FollowFriendResult), instance.GetType());
+		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.hasSecret)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.hasSecret, dest);
+		}
+		if (instance.roomID != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.roomID, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.FollowFriendResult Read(sylefen.FollowFriendResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.FollowFriendResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+				case 2:
+					instance.hasSecret = source.ReadBoolean();
+					continue;
+				case 3:
+					instance.roomID = source.ReadInt64();
+					continue;
+				case 4:
+					instance.message = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.FollowFriendResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.GetAllWhisperBlockResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.GetAllWhisperBlockResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.GetAllWhisperBlockResult), instance.GetType());
+		}
+		foreach (string value in instance.names)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(value, dest);
+		}
+		foreach (int value in instance.levels)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.GetAllWhisperBlockResult Read(sylefen.GetAllWhisperBlockResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.GetAllWhisperBlockResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+				{
+					int field = source.FieldNumber;
+					do
+						instance.names.Add(source.ReadString());
+					while (source.TryReadFieldHeader(field));
+					continue;
+				}
+				case 2:
+				{
+					if (source.WireType != WireType.String)
+					{
+						int field = source.FieldNumber;
+						do
+							instance.levels.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
+					}
+					else
+					{
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.levels.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
+					}
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.GetAllWhisperBlockResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.GetEmblemAlert instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.GetEmblemAlert))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.GetEmblemAlert), instance.GetType());
+		}
+		foreach (int value in instance.emblemIDs)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.GetEmblemAlert Read(sylefen.GetEmblemAlert instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.GetEmblemAlert();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+				{
+					if (source.WireType != WireType.String)
+					{
+						int field = source.FieldNumber;
+						do
+							instance.emblemIDs.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
+					}
+					else
+					{
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.emblemIDs.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
+					}
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.GetEmblemAlert();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.GetFriendsResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.GetFriendsResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.GetFriendsResult), instance.GetType());
+		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.GetFriendsResult Read(sylefen.GetFriendsResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.GetFriendsResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.GetFriendsResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.GiftItem instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.GiftItem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.GiftItem), instance.GetType());
+		}
+		if (instance.dataID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.dataID, dest);
+		}
+		if (instance.param1 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.param1, dest);
+		}
+		if (instance.signedData != null && instance.signedData != "")
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.signedData, dest);
+		}
+		if (instance.signature != null && instance.signature != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.signature, dest);
+		}
+		if (instance.option != 0)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.option, dest);
+		}
+		if (instance.targetID != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.targetID, dest);
+		}
+		if (instance.onestore)
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.onestore, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.GiftItem Read(sylefen.GiftItem instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.GiftItem();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.dataID = source.ReadInt32();
+					continue;
+				case 2:
+					instance.param1 = source.ReadInt32();
+					continue;
+				case 3:
+					instance.signedData = source.ReadString();
+					continue;
+				case 4:
+					instance.signature = source.ReadString();
+					continue;
+				case 5:
+					instance.option = source.ReadInt32();
+					continue;
+				case 6:
+					instance.targetID = source.ReadInt64();
+					continue;
+				case 7:
+					instance.onestore = source.ReadBoolean();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.GiftItem();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.GiftItemResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.GiftItemResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.GiftItemResult), instance.GetType());
+		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.itemID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.itemID, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.GiftItemResult Read(sylefen.GiftItemResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.GiftItemResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+				case 2:
+					instance.itemID = source.ReadInt32();
+					continue;
+				case 3:
+					instance.message = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.GiftItemResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.InviteLineFriend instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.InviteLineFriend))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.InviteLineFriend), instance.GetType());
+		}
+		foreach (string value in instance.targetLineIds)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(value, dest);
+		}
+		if (instance.targetLineId != null && instance.targetLineId != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.targetLineId, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.InviteLineFriend Read(sylefen.InviteLineFriend instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.InviteLineFriend();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+				{
+					int field = source.FieldNumber;
+					do
+						instance.targetLineIds.Add(source.ReadString());
+					while (source.TryReadFieldHeader(field));
+					continue;
+				}
+				case 2:
+					instance.targetLineId = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.InviteLineFriend();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.JoinEvent instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.JoinEvent))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.JoinEvent), instance.GetType());
+		}
+		if (instance.name != null && instance.name != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.name, dest);
+		}
+		if (instance.deviceID != null && instance.deviceID != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.deviceID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.JoinEvent Read(sylefen.JoinEvent instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.JoinEvent();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.name = source.ReadString();
+					continue;
+				case 2:
+					instance.deviceID = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.JoinEvent();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.LeaveRoom instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.LeaveRoom))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.LeaveRoom), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.LeaveRoom Read(sylefen.LeaveRoom instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.LeaveRoom();
+				ProtoReader.NoteObject(instance, source);
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.LeaveRoom();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.LineAccount instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.LineAccount))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.LineAccount), instance.GetType());
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		if (instance.isSuccess)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.isSuccess, dest);
+		}
+		if (instance.player != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.player, dest);
+			Write(instance.player, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.userName != null && instance.userName != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.userName, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		if (instance.accountType != 0)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.accountType, dest);
+		}
+		if (instance.id != null && instance.id != "")
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+			ProtoWriter.WriteString(instance.id, dest);
+		}
+		if (instance.newName != null && instance.newName != "")
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+			ProtoWriter.WriteString(instance.newName, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.LineAccount Read(sylefen.LineAccount instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.LineAccount();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.type = source.ReadInt32();
+					continue;
+				case 2:
+					instance.isSuccess = source.ReadBoolean();
+					continue;
+				case 3:
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.player = Read(instance.player, source);
+					ProtoReader.EndSubItem(token, source);
+					continue;
+				}
+				case 4:
+					instance.userName = source.ReadString();
+					continue;
+				case 5:
+					instance.message = source.ReadString();
+					continue;
+				case 6:
+					instance.accountType = source.ReadInt32();
+					continue;
+				case 7:
+					instance.id = source.ReadString();
+					continue;
+				case 8:
+					instance.newName = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.LineAccount();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.Login instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.Login))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.Login), instance.GetType());
+		}
+		if (instance.userID != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.userID, dest);
+		}
+		if (instance.password != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.password, dest);
+		}
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(instance.clientVersion, dest);
+		if (instance.deviceID != null && instance.deviceID != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.deviceID, dest);
+		}
+		foreach (string value in instance.cheats)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+			ProtoWriter.WriteString(value, dest);
+		}
+		if (instance.clientOS != 0)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.clientOS, dest);
+		}
+		if (instance.loginByInvite)
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.loginByInvite, dest);
+		}
+		if (instance.xigncodeCookie != null && instance.xigncodeCookie != "")
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+			ProtoWriter.WriteString(instance.xigncodeCookie, dest);
+		}
+		if (instance.registerLadderID)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.registerLadderID, dest);
+		}
+		if (instance.accountType != 0)
+		{
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.accountType, dest);
+		}
+		if (instance.patchVersion != 0)
+		{
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.patchVersion, dest);
+		}
+		if (instance.options != null)
+		{
+			ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.options, dest);
+			Write(instance.options, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.email != null && instance.email != "")
+		{
+			ProtoWriter.WriteFieldHeader(13, WireType.String, dest);
+			ProtoWriter.WriteString(instance.email, dest);
+		}
+		if (instance.loginServerStep != 0)
+		{
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.loginServerStep, dest);
+		}
+		if (instance.loginServerID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.loginServerID, dest);
+		}
+		if (instance.loginAuthenToken != null && instance.loginAuthenToken != "")
+		{
+			ProtoWriter.WriteFieldHeader(16, WireType.String, dest);
+			ProtoWriter.WriteString(instance.loginAuthenToken, dest);
+		}
+		if (instance.changeChannel)
+		{
+			ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.changeChannel, dest);
+		}
+		if (instance.please)
+		{
+			ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.please, dest);
+		}
+		if (instance.area != null && instance.area != "")
+		{
+			ProtoWriter.WriteFieldHeader(19, WireType.String, dest);
+			ProtoWriter.WriteString(instance.area, dest);
+		}
+		if (instance.OSVersion != 0)
+		{
+			ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.OSVersion, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.Login Read(sylefen.Login instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.Login();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.userID = source.ReadString();
+					continue;
+				case 2:
+					instance.password = source.ReadString();
+					continue;
+				case 3:
+					instance.clientVersion = source.ReadInt32();
+					continue;
+				case 4:
+					instance.deviceID = source.ReadString();
+					continue;
+				case 5:
+				{
+					int field = source.FieldNumber;
+					do
+						instance.cheats.Add(source.ReadString());
+					while (source.TryReadFieldHeader(field));
+					continue;
+				}
+				case 6:
+					instance.clientOS = source.ReadInt32();
+					continue;
+				case 7:
+					instance.loginByInvite = source.ReadBoolean();
+					continue;
+				case 8:
+					instance.xigncodeCookie = source.ReadString();
+					continue;
+				case 9:
+					instance.registerLadderID = source.ReadBoolean();
+					continue;
+				case 10:
+					instance.accountType = source.ReadInt32();
+					continue;
+				case 11:
+					instance.patchVersion = source.ReadInt32();
+					continue;
+				case 12:
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.options = Read(instance.options, source);
+					ProtoReader.EndSubItem(token, source);
+					continue;
+				}
+				case 13:
+					instance.email = source.ReadString();
+					continue;
+				case 14:
+					instance.loginServerStep = source.ReadInt32();
+					continue;
+				case 15:
+					instance.loginServerID = source.ReadInt32();
+					continue;
+				case 16:
+					instance.loginAuthenToken = source.ReadString();
+					continue;
+				case 17:
+					instance.changeChannel = source.ReadBoolean();
+					continue;
+				case 18:
+					instance.please = source.ReadBoolean();
+					continue;
+				case 19:
+					instance.area = source.ReadString();
+					continue;
+				case 20:
+					instance.OSVersion = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.Login();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.LoginResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.LoginResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.LoginResult), instance.GetType());
+		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		if (instance.player != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.player, dest);
+			Write(instance.player, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.turnHackDetector)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.turnHackDetector, dest);
+		}
+		if (instance.customButtonName != null && instance.customButtonName != "")
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+			ProtoWriter.WriteString(instance.customButtonName, dest);
+		}
+		if (instance.customButtonURL != null && instance.customButtonURL != "")
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+			ProtoWriter.WriteString(instance.customButtonURL, dest);
+		}
+		if (instance.noticeText != null && instance.noticeText != "")
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+			ProtoWriter.WriteString(instance.noticeText, dest);
+		}
+		if (instance.clan != null)
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.clan, dest);
+			Write(instance.clan, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.channel != null)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.channel, dest);
+			Write(instance.channel, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.noticeEvent != null)
+		{
+			ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.noticeEvent, dest);
+			Write(instance.noticeEvent, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.dayContinued != 0)
+		{
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.dayContinued, dest);
+		}
+		if (instance.noticeImage != null && instance.noticeImage != "")
+		{
+			ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
+			ProtoWriter.WriteString(instance.noticeImage, dest);
+		}
+		if (instance.ssoToken != null && instance.ssoToken != "")
+		{
+			ProtoWriter.WriteFieldHeader(13, WireType.String, dest);
+			ProtoWriter.WriteString(instance.ssoToken, dest);
+		}
+		if (instance.oldSeasonName != null && instance.oldSeasonName != "")
+		{
+			ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
+			ProtoWriter.WriteString(instance.oldSeasonName, dest);
+		}
+		if (instance.currentSeasonName != null && instance.currentSeasonName != "")
+		{
+			ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
+			ProtoWriter.WriteString(instance.currentSeasonName, dest);
+		}
+		if (instance.noticeImageLink != null && instance.noticeImageLink != "")
+		{
+			ProtoWriter.WriteFieldHeader(16, WireType.String, dest);
+			ProtoWriter.WriteString(instance.noticeImageLink, dest);
+		}
+		if (instance.exitADLink != null && instance.exitADLink != "")
+		{
+			ProtoWriter.WriteFieldHeader(17, WireType.String, dest);
+			ProtoWriter.WriteString(instance.exitADLink, dest);
+		}
+		foreach (string value in instance.crossRewardAppIDs)
+		{
+			ProtoWriter.WriteFieldHeader(18, WireType.String, dest);
+			ProtoWriter.WriteString(value, dest);
+		}
+		if (instance.openLadder)
+		{
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.openLadder, dest);
+		}
+		if (instance.inviteRoomOption)
+		{
+			ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.inviteRoomOption, dest);
+		}
+		if (instance.addFriendOption)
+		{
+			ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.addFriendOption, dest);
+		}
+		if (instance.showNoticeIOS)
+		{
+			ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.showNoticeIOS, dest);
+		}
+		if (instance.showCouponIOS)
+		{
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.showCouponIOS, dest);
+		}
+		foreach (sylefen.TNoticeAD value in instance.otherNoticeADs)
+		{
+			ProtoWriter.WriteFieldHeader(24, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		foreach (sylefen.TItem value in instance.discountItems)
+		{
+			ProtoWriter.WriteFieldHeader(25, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		foreach (sylefen.TMode value in instance.modes)
+		{
+			ProtoWriter.WriteFieldHeader(26, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		foreach (sylefen.TRotation value in instance.rotationItems)
+		{
+			ProtoWriter.WriteFieldHeader(27, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		foreach (sylefen.TSetItem value in instance.setItems)
+		{
+			ProtoWriter.WriteFieldHeader(28, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.xigncodeSeed != null && instance.xigncodeSeed != "")
+		{
+			ProtoWriter.WriteFieldHeader(29, WireType.String, dest);
+			ProtoWriter.WriteString(instance.xigncodeSeed, dest);
+		}
+		if (instance.mineralChargeEvent)
+		{
+			ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.mineralChargeEvent, dest);
+		}
+		if (instance.gasChargeEvent)
+		{
+			ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.gasChargeEvent, dest);
+		}
+		foreach (string value in instance.joinedEvents)
+		{
+			ProtoWriter.WriteFieldHeader(32, WireType.String, dest);
+			ProtoWriter.WriteString(value, dest);
+		}
+		if (instance.enableAnniversaryEvent)
+		{
+			ProtoWriter.WriteFieldHeader(33, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.enableAnniversaryEvent, dest);
+		}
+		if (instance.loginIp != null && instance.loginIp != "")
+		{
+			ProtoWriter.WriteFieldHeader(34, WireType.String, dest);
+			ProtoWriter.WriteString(instance.loginIp, dest);
+		}
+		if (instance.loginPort != 0)
+		{
+			ProtoWriter.WriteFieldHeader(35, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.loginPort, dest);
+		}
+		if (instance.loginAuthenToken != null && instance.loginAuthenToken != "")
+		{
+			ProtoWriter.WriteFieldHeader(36, WireType.String, dest);
+			ProtoWriter.WriteString(instance.loginAuthenToken, dest);
+		}
+		foreach (sylefen.TKeyValue value in instance.keyValues)
+		{
+			ProtoWriter.WriteFieldHeader(37, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		foreach (sylefen.TNotice value in instance.notices)
+		{
+			ProtoWriter.WriteFieldHeader(38, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.chatReportCount != 0)
+		{
+			ProtoWriter.WriteFieldHeader(39, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.chatReportCount, dest);
+		}
+		if (instance.changeChannel)
+		{
+			ProtoWriter.WriteFieldHeader(40, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.changeChannel, dest);
+		}
+		if (instance.hottimeGoldRatio != 0f)
+		{
+			ProtoWriter.WriteFieldHeader(41, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(instance.hottimeGoldRatio, dest);
+		}
+		if (instance.hottimeEXPRatio != 0f)
+		{
+			ProtoWriter.WriteFieldHeader(42, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(instance.hottimeEXPRatio, dest);
+		}
+		if (instance.hottimeComment != null && instance.hottimeComment != "")
+		{
+			ProtoWriter.WriteFieldHeader(43, WireType.String, dest);
+			ProtoWriter.WriteString(instance.hottimeComment, dest);
+		}
+		if (instance.hottimeFrom != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(44, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.hottimeFrom, dest);
+		}
+		if (instance.hottimeTo != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(45, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.hottimeTo, dest);
+		}
+		foreach (int value in instance.availableStoryModes)
+		{
+			ProtoWriter.WriteFieldHeader(46, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		if (instance.openLadderState != 0)
+		{
+			ProtoWriter.WriteFieldHeader(47, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.openLadderState, dest);
+		}
+		if (instance.ladderSeason != 0)
+		{
+			ProtoWriter.WriteFieldHeader(48, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.ladderSeason, dest);
+		}
+		if (instance.cubeSave != null)
+		{
+			ProtoWriter.WriteFieldHeader(49, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.cubeSave, dest);
+			Write(instance.cubeSave, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		if (instance.optionFlag != 0)
+		{
+			ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.optionFlag, dest);
+		}
+		foreach (int value in instance.availableSingleStoryModes)
+		{
+			ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.MoveItemtileRequest Read(sylefen.MoveItemtileRequest instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.MoveItemtileRequest();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
 				{
-					List<float> list = instance.position;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadSingle());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.position.Add(source.ReadSingle());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
-							list.Add(reader.ReadSingle());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Fixed32, source))
+							instance.position.Add(source.ReadSingle());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 				case 2:
 				{
-					List<float> list = instance.direction;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadSingle());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.direction.Add(source.ReadSingle());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
-							list.Add(reader.ReadSingle());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Fixed32, source))
+							instance.direction.Add(source.ReadSingle());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.MoveItemtileRequest();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TChannel instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TChannel))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TChannel), ((object)instance).GetType());
-		int type = instance.type;
-		if (type != 0)
+	private static void Write(sylefen.NameCheck instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.NameCheck))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(type, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.NameCheck), instance.GetType());
 		}
-		string name = instance.name;
-		if (name != null && name != "")
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(name, writer);
-		}
-		int serverID = instance.serverID;
-		if (serverID != 0)
-		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(serverID, writer);
-		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TChannel Read(sylefen.TChannel instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.NameCheck Read(sylefen.NameCheck instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.NameCheck();
+				ProtoReader.NoteObject(instance, source);
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.NameCheck();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.NameCheckResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.NameCheckResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.NameCheckResult), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.NameCheckResult Read(sylefen.NameCheckResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.NameCheckResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.NameCheckResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.Packet instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.Packet))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.Packet), instance.GetType());
+		}
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32((int)instance.type, dest);
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.Packet Read(sylefen.Packet instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.Packet();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.type = (sylefen.Packet.Type)source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.Packet();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.PlayerUpdated instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.PlayerUpdated))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.PlayerUpdated), instance.GetType());
+		}
+		if (instance.player != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.player, dest);
+			Write(instance.player, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.PlayerUpdated Read(sylefen.PlayerUpdated instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.PlayerUpdated();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.player = Read(instance.player, source);
+					ProtoReader.EndSubItem(token, source);
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.PlayerUpdated();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.RequestSelectCubeSkin instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.RequestSelectCubeSkin))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.RequestSelectCubeSkin), instance.GetType());
+		}
+		if (instance.itemID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.itemID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.RequestSelectCubeSkin Read(sylefen.RequestSelectCubeSkin instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.RequestSelectCubeSkin();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.itemID = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.RequestSelectCubeSkin();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.ResponseLineInvite instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.ResponseLineInvite))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.ResponseLineInvite), instance.GetType());
+		}
+		if (instance.myLineId != null && instance.myLineId != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.myLineId, dest);
+		}
+		if (instance.playerLineId != null && instance.playerLineId != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.playerLineId, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.ResponseLineInvite Read(sylefen.ResponseLineInvite instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.ResponseLineInvite();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.myLineId = source.ReadString();
+					continue;
+				case 2:
+					instance.playerLineId = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.ResponseLineInvite();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.Say instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.Say))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.Say), instance.GetType());
+		}
+		if (instance.unitID != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.unitID, dest);
+		}
+		if (instance.unitName != null && instance.unitName != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.unitName, dest);
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		if (instance.text != null && instance.text != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.text, dest);
+		}
+		if (instance.color != 0)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.color, dest);
+		}
+		if (instance.playerID != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.playerID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.Say Read(sylefen.Say instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.Say();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.unitID = source.ReadInt64();
+					continue;
+				case 2:
+					instance.unitName = source.ReadString();
+					continue;
+				case 3:
+					instance.type = source.ReadInt32();
+					continue;
+				case 4:
+					instance.text = source.ReadString();
+					continue;
+				case 5:
+					instance.color = source.ReadInt32();
+					continue;
+				case 6:
+					instance.playerID = source.ReadInt64();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.Say();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.SceneChange instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.SceneChange))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SceneChange), instance.GetType());
+		}
+		if (instance.scene != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.scene, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.SceneChange Read(sylefen.SceneChange instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.SceneChange();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.scene = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.SceneChange();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.SendInviteRoomResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.SendInviteRoomResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SendInviteRoomResult), instance.GetType());
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.SendInviteRoomResult Read(sylefen.SendInviteRoomResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.SendInviteRoomResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.message = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.SendInviteRoomResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.SessionKey instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.SessionKey))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SessionKey), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.SessionKey Read(sylefen.SessionKey instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.SessionKey();
+				ProtoReader.NoteObject(instance, source);
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.SessionKey();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.TChannel instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TChannel))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TChannel), instance.GetType());
+		}
+		if (instance.type != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.type, dest);
+		}
+		if (instance.name != null && instance.name != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.name, dest);
+		}
+		if (instance.serverID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.serverID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.TChannel Read(sylefen.TChannel instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TChannel();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.type = reader.ReadInt32();
+					instance.type = source.ReadInt32();
 					continue;
 				case 2:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.name = value;
+					instance.name = source.ReadString();
 					continue;
-				}
 				case 3:
-					instance.serverID = reader.ReadInt32();
+					instance.serverID = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TChannel();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TClan instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TClan))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TClan), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TClan instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TClan))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TClan), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TClan Read(sylefen.TClan instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TClan Read(sylefen.TClan instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TClan();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TClan();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TCloset instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TCloset))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TCloset), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TCloset instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TCloset))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TCloset), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TCloset Read(sylefen.TCloset instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TCloset Read(sylefen.TCloset instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TCloset();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TCloset();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TCubeSave instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TCubeSave))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TCubeSave), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TCubeSave instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TCubeSave))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TCubeSave), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TCubeSave Read(sylefen.TCubeSave instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TCubeSave Read(sylefen.TCubeSave instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TCubeSave();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TCubeSave();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TEmblem instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TEmblem))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TEmblem), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TEmblem instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TEmblem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TEmblem), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TEmblem Read(sylefen.TEmblem instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TEmblem Read(sylefen.TEmblem instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TEmblem();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TEmblem();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TEventItem instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TEventItem))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TEventItem), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TEventItem instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TEventItem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TEventItem), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TEventItem Read(sylefen.TEventItem instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TEventItem Read(sylefen.TEventItem instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TEventItem();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TEventItem();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TItem instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TItem))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TItem), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TGameOptions instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TGameOptions))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TGameOptions), instance.GetType());
+		}
+		if (instance.startPackageUntilAt != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.startPackageUntilAt, dest);
+		}
+		if (instance.lang != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.lang, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TItem Read(sylefen.TItem instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TGameOptions Read(sylefen.TGameOptions instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.TGameOptions();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.startPackageUntilAt = source.ReadInt32();
+					continue;
+				case 2:
+					instance.lang = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.TGameOptions();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.TItem instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TItem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TItem), instance.GetType());
+		}
+		if (instance.count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.count, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.TItem Read(sylefen.TItem instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TItem();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.count = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TItem();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TKeyValue instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TKeyValue))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TKeyValue), ((object)instance).GetType());
-		string key = instance.key;
-		if (key != null && key != "")
+	private static void Write(sylefen.TKeyValue instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TKeyValue))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(key, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TKeyValue), instance.GetType());
 		}
-		string value_ = instance.value;
-		if (value_ != null && value_ != "")
+		if (instance.key != null && instance.key != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(value_, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.key, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.value != null && instance.value != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TKeyValue Read(sylefen.TKeyValue instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TKeyValue Read(sylefen.TKeyValue instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TKeyValue();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.key = value;
+					instance.key = source.ReadString();
 					continue;
-				}
 				case 2:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.value = value;
+					instance.value = source.ReadString();
 					continue;
-				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TKeyValue();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TMode instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TMode))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TMode), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TMode instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TMode))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TMode), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TMode Read(sylefen.TMode instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TMode Read(sylefen.TMode instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TMode();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TMode();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TNotice instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TNotice))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TNotice), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TNotice instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TNotice))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TNotice), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TNotice Read(sylefen.TNotice instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TNotice Read(sylefen.TNotice instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TNotice();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TNotice();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TNoticeAD instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TNoticeAD))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TNoticeAD), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TNoticeAD instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TNoticeAD))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TNoticeAD), instance.GetType());
+		}
+		if (instance.eventID != null && instance.eventID != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.eventID, dest);
+		}
+		if (instance.packageName != null && instance.packageName != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.packageName, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TNoticeAD Read(sylefen.TNoticeAD instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TNoticeAD Read(sylefen.TNoticeAD instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TNoticeAD();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.eventID = source.ReadString();
+					continue;
+				case 2:
+					instance.packageName = source.ReadString();
+					continue;
+			}
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TNoticeAD();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TNoticeEvent instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TNoticeEvent))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TNoticeEvent), ((object)instance).GetType());
-		string id = instance.id;
-		if (id != null && id != "")
+	private static void Write(sylefen.TNoticeEvent instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TNoticeEvent))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(id, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TNoticeEvent), instance.GetType());
 		}
-		string linkURL = instance.linkURL;
-		if (linkURL != null && linkURL != "")
+		if (instance.id != null && instance.id != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(linkURL, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.id, dest);
 		}
-		string imageURL = instance.imageURL;
-		if (imageURL != null && imageURL != "")
+		if (instance.linkURL != null && instance.linkURL != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(imageURL, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.linkURL, dest);
 		}
-		string buttonLabel = instance.buttonLabel;
-		if (buttonLabel != null && buttonLabel != "")
+		if (instance.imageURL != null && instance.imageURL != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(buttonLabel, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.imageURL, dest);
 		}
-		string packageID = instance.packageID;
-		if (packageID != null && packageID != "")
+		if (instance.buttonLabel != null && instance.buttonLabel != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(packageID, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.buttonLabel, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.packageID != null && instance.packageID != "")
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+			ProtoWriter.WriteString(instance.packageID, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TNoticeEvent Read(sylefen.TNoticeEvent instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TNoticeEvent Read(sylefen.TNoticeEvent instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TNoticeEvent();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.id = value;
+					instance.id = source.ReadString();
 					continue;
-				}
 				case 2:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.linkURL = value;
+					instance.linkURL = source.ReadString();
 					continue;
-				}
 				case 3:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.imageURL = value;
+					instance.imageURL = source.ReadString();
 					continue;
-				}
 				case 4:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.buttonLabel = value;
+					instance.buttonLabel = source.ReadString();
 					continue;
-				}
 				case 5:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.packageID = value;
+					instance.packageID = source.ReadString();
 					continue;
-				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TNoticeEvent();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPet instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPet))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPet), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TPet instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPet))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPet), instance.GetType());
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPet Read(sylefen.TPet instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPet Read(sylefen.TPet instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPet();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPet();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayer instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayer))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayer), ((object)instance).GetType());
-		long id = instance.id;
-		if (id != 0L)
+	private static void Write(sylefen.TPlayer instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayer))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt64(id, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayer), instance.GetType());
 		}
-		sylefen.TPlayerPublic public_ = instance.@public;
-		if (public_ != null)
+		if (instance.id != 0L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)public_, writer);
-			Write(public_, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.id, dest);
 		}
-		sylefen.TPlayerPrivate private_ = instance.@private;
-		if (private_ != null)
+		if (instance.@public != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)private_, writer);
-			Write(private_, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.@public, dest);
+			Write(instance.@public, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		sylefen.TPlayerGame game = instance.game;
-		if (game != null)
+		if (instance.@private != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)game, writer);
-			Write(game, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.@private, dest);
+			Write(instance.@private, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		sylefen.TPlayerGameResult gameResult = instance.gameResult;
-		if (gameResult != null)
+		if (instance.game != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)gameResult, writer);
-			Write(gameResult, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.game, dest);
+			Write(instance.game, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		sylefen.TPlayerDetailInfo detailInfo = instance.detailInfo;
-		if (detailInfo != null)
+		if (instance.gameResult != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)detailInfo, writer);
-			Write(detailInfo, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.gameResult, dest);
+			Write(instance.gameResult, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		sylefen.TPlayerClan clan = instance.clan;
-		if (clan != null)
+		if (instance.detailInfo != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)clan, writer);
-			Write(clan, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.detailInfo, dest);
+			Write(instance.detailInfo, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		sylefen.TPlayerFriend friend = instance.friend;
-		if (friend != null)
+		if (instance.clan != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)friend, writer);
-			Write(friend, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.clan, dest);
+			Write(instance.clan, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		sylefen.TPlayerRPG rpg = instance.rpg;
-		if (rpg != null)
+		if (instance.friend != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)rpg, writer);
-			Write(rpg, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.friend, dest);
+			Write(instance.friend, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.rpg != null)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.rpg, dest);
+			Write(instance.rpg, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayer Read(sylefen.TPlayer instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayer Read(sylefen.TPlayer instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayer();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.id = reader.ReadInt64();
+					instance.id = source.ReadInt64();
 					continue;
 				case 2:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerPublic value = Read(instance.@public, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.@public = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.@public = Read(instance.@public, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 3:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerPrivate value = Read(instance.@private, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.@private = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.@private = Read(instance.@private, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 4:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerGame value = Read(instance.game, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.game = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.game = Read(instance.game, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 5:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerGameResult value = Read(instance.gameResult, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.gameResult = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.gameResult = Read(instance.gameResult, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 6:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerDetailInfo value = Read(instance.detailInfo, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.detailInfo = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.detailInfo = Read(instance.detailInfo, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 7:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerClan value = Read(instance.clan, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.clan = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.clan = Read(instance.clan, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 8:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerFriend value = Read(instance.friend, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.friend = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.friend = Read(instance.friend, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 9:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TPlayerRPG value = Read(instance.rpg, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.rpg = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.rpg = Read(instance.rpg, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayer();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerClan instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerClan))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerClan), ((object)instance).GetType());
-		int depositGameMoney = instance.depositGameMoney;
-		if (depositGameMoney != 0)
+	private static void Write(sylefen.TPlayerClan instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerClan))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(depositGameMoney, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerClan), instance.GetType());
 		}
-		int role = instance.role;
-		if (role != 0)
+		if (instance.depositGameMoney != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(role, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.depositGameMoney, dest);
 		}
-		int depositScore = instance.depositScore;
-		if (depositScore != 0)
+		if (instance.role != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(depositScore, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.role, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.depositScore != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.depositScore, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerClan Read(sylefen.TPlayerClan instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerClan Read(sylefen.TPlayerClan instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerClan();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.depositGameMoney = reader.ReadInt32();
+					instance.depositGameMoney = source.ReadInt32();
 					continue;
 				case 2:
-					instance.role = reader.ReadInt32();
+					instance.role = source.ReadInt32();
 					continue;
 				case 3:
-					instance.depositScore = reader.ReadInt32();
+					instance.depositScore = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerClan();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerDetailInfo instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerDetailInfo))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerDetailInfo), ((object)instance).GetType());
-		int oniKill = instance.oniKill;
-		if (oniKill != 0)
+	private static void Write(sylefen.TPlayerDetailInfo instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerDetailInfo))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oniKill, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerDetailInfo), instance.GetType());
 		}
-		int humanKill = instance.humanKill;
-		if (humanKill != 0)
+		if (instance.oniKill != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(humanKill, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oniKill, dest);
 		}
-		int survival = instance.survival;
-		if (survival != 0)
+		if (instance.humanKill != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(survival, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.humanKill, dest);
 		}
-		int rank = instance.rank;
-		if (rank != 0)
+		if (instance.survival != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.survival, dest);
 		}
-		int ladderRank = instance.ladderRank;
-		if (ladderRank != 0)
+		if (instance.rank != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(ladderRank, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.rank, dest);
 		}
-		string comment = instance.comment;
-		if (comment != null && comment != "")
+		if (instance.ladderRank != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(comment, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.ladderRank, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.comment != null && instance.comment != "")
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+			ProtoWriter.WriteString(instance.comment, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerDetailInfo Read(sylefen.TPlayerDetailInfo instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerDetailInfo Read(sylefen.TPlayerDetailInfo instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerDetailInfo();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.oniKill = reader.ReadInt32();
+					instance.oniKill = source.ReadInt32();
 					continue;
 				case 2:
-					instance.humanKill = reader.ReadInt32();
+					instance.humanKill = source.ReadInt32();
 					continue;
 				case 3:
-					instance.survival = reader.ReadInt32();
+					instance.survival = source.ReadInt32();
 					continue;
 				case 4:
-					instance.rank = reader.ReadInt32();
+					instance.rank = source.ReadInt32();
 					continue;
 				case 5:
-					instance.ladderRank = reader.ReadInt32();
+					instance.ladderRank = source.ReadInt32();
 					continue;
 				case 6:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.comment = value;
+					instance.comment = source.ReadString();
 					continue;
-				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerDetailInfo();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerFriend instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerFriend))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerFriend), ((object)instance).GetType());
-		bool biFriend = instance.biFriend;
-		if (biFriend)
+	private static void Write(sylefen.TPlayerFriend instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerFriend))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(biFriend, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerFriend), instance.GetType());
 		}
-		string coupleName = instance.coupleName;
-		if (coupleName != null && coupleName != "")
+		if (instance.biFriend)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(coupleName, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.biFriend, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.coupleName != null && instance.coupleName != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.coupleName, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerFriend Read(sylefen.TPlayerFriend instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerFriend Read(sylefen.TPlayerFriend instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerFriend();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.biFriend = reader.ReadBoolean();
+					instance.biFriend = source.ReadBoolean();
 					continue;
 				case 2:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.coupleName = value;
+					instance.coupleName = source.ReadString();
 					continue;
-				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerFriend();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerGame instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerGame))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerGame), ((object)instance).GetType());
-		int team = instance.team;
-		if (team != 0)
+	private static void Write(sylefen.TPlayerGame instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerGame))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(team, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerGame), instance.GetType());
 		}
-		bool dead = instance.dead;
-		if (dead)
+		if (instance.team != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteBoolean(dead, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.team, dest);
 		}
-		int oniKill = instance.oniKill;
-		if (oniKill != 0)
+		if (instance.dead)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oniKill, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.dead, dest);
 		}
-		int humanKill = instance.humanKill;
-		if (humanKill != 0)
+		if (instance.oniKill != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(humanKill, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oniKill, dest);
 		}
-		int survival = instance.survival;
-		if (survival != 0)
+		if (instance.humanKill != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(survival, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.humanKill, dest);
 		}
-		int ping = instance.ping;
-		if (ping != 0)
+		if (instance.survival != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(ping, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.survival, dest);
 		}
-		int role = instance.role;
-		if (role != 0)
+		if (instance.ping != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(role, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.ping, dest);
 		}
-		int deathCount = instance.deathCount;
-		if (deathCount != 0)
+		if (instance.role != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(deathCount, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.role, dest);
 		}
-		int score = instance.score;
-		if (score != 0)
+		if (instance.deathCount != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(score, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.deathCount, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.score != 0)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.score, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerGame Read(sylefen.TPlayerGame instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerGame Read(sylefen.TPlayerGame instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerGame();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.team = reader.ReadInt32();
+					instance.team = source.ReadInt32();
 					continue;
 				case 2:
-					instance.dead = reader.ReadBoolean();
+					instance.dead = source.ReadBoolean();
 					continue;
 				case 3:
-					instance.oniKill = reader.ReadInt32();
+					instance.oniKill = source.ReadInt32();
 					continue;
 				case 4:
-					instance.humanKill = reader.ReadInt32();
+					instance.humanKill = source.ReadInt32();
 					continue;
 				case 5:
-					instance.survival = reader.ReadInt32();
+					instance.survival = source.ReadInt32();
 					continue;
 				case 6:
-					instance.ping = reader.ReadInt32();
+					instance.ping = source.ReadInt32();
 					continue;
 				case 7:
-					instance.role = reader.ReadInt32();
+					instance.role = source.ReadInt32();
 					continue;
 				case 8:
-					instance.deathCount = reader.ReadInt32();
+					instance.deathCount = source.ReadInt32();
 					continue;
 				case 9:
-					instance.score = reader.ReadInt32();
+					instance.score = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerGame();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerGameResult instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerGameResult))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerGameResult), ((object)instance).GetType());
-		int exp = instance.exp;
-		if (exp != 0)
+	private static void Write(sylefen.TPlayerGameResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerGameResult))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(exp, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerGameResult), instance.GetType());
 		}
-		int gold = instance.gold;
-		if (gold != 0)
+		if (instance.exp != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(gold, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.exp, dest);
 		}
-		int rank = instance.rank;
-		if (rank != 0)
+		if (instance.gold != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.gold, dest);
 		}
-		int ladderScore = instance.ladderScore;
-		if (ladderScore != 0)
+		if (instance.rank != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(ladderScore, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.rank, dest);
 		}
-		float boostExpRatio = instance.boostExpRatio;
-		if (boostExpRatio != 0f)
+		if (instance.ladderScore != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
-			ProtoBuf.ProtoWriter.WriteSingle(boostExpRatio, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.ladderScore, dest);
 		}
-		float boostGoldRatio = instance.boostGoldRatio;
-		if (boostGoldRatio != 0f)
+		if (instance.boostExpRatio != 0f)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, writer);
-			ProtoBuf.ProtoWriter.WriteSingle(boostGoldRatio, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(instance.boostExpRatio, dest);
 		}
-		int expBonusLevel = instance.expBonusLevel;
-		if (expBonusLevel != 0)
+		if (instance.boostGoldRatio != 0f)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(expBonusLevel, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(instance.boostGoldRatio, dest);
 		}
-		int bonusGold = instance.bonusGold;
-		if (bonusGold != 0)
+		if (instance.expBonusLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(bonusGold, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.expBonusLevel, dest);
 		}
-		sylefen.TUnit unit = instance.unit;
-		if (unit != null)
+		if (instance.bonusGold != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)unit, writer);
-			Write(unit, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.bonusGold, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.unit != null)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.unit, dest);
+			Write(instance.unit, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerGameResult Read(sylefen.TPlayerGameResult instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerGameResult Read(sylefen.TPlayerGameResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerGameResult();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.exp = reader.ReadInt32();
+					instance.exp = source.ReadInt32();
 					continue;
 				case 2:
-					instance.gold = reader.ReadInt32();
+					instance.gold = source.ReadInt32();
 					continue;
 				case 3:
-					instance.rank = reader.ReadInt32();
+					instance.rank = source.ReadInt32();
 					continue;
 				case 4:
-					instance.ladderScore = reader.ReadInt32();
+					instance.ladderScore = source.ReadInt32();
 					continue;
 				case 5:
-					instance.boostExpRatio = reader.ReadSingle();
+					instance.boostExpRatio = source.ReadSingle();
 					continue;
 				case 6:
-					instance.boostGoldRatio = reader.ReadSingle();
+					instance.boostGoldRatio = source.ReadSingle();
 					continue;
 				case 7:
-					instance.expBonusLevel = reader.ReadInt32();
+					instance.expBonusLevel = source.ReadInt32();
 					continue;
 				case 8:
-					instance.bonusGold = reader.ReadInt32();
+					instance.bonusGold = source.ReadInt32();
 					continue;
 				case 9:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TUnit value = Read(instance.unit, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.unit = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.unit = Read(instance.unit, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerGameResult();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerPrivate instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerPrivate))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerPrivate), ((object)instance).GetType());
-		int gameMoney = instance.gameMoney;
-		if (gameMoney != 0)
+	private static void Write(sylefen.TPlayerPrivate instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerPrivate))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(gameMoney, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerPrivate), instance.GetType());
 		}
-		int cashMoney = instance.cashMoney;
-		if (cashMoney != 0)
+		if (instance.gameMoney != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(cashMoney, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.gameMoney, dest);
 		}
-		int exp = instance.exp;
-		if (exp != 0)
+		if (instance.cashMoney != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(exp, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.cashMoney, dest);
 		}
-		int oniKill = instance.oniKill;
-		if (oniKill != 0)
+		if (instance.exp != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oniKill, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.exp, dest);
 		}
-		int humanKill = instance.humanKill;
-		if (humanKill != 0)
+		if (instance.oniKill != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(humanKill, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oniKill, dest);
 		}
-		int rank = instance.rank;
-		if (rank != 0)
+		if (instance.humanKill != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.humanKill, dest);
 		}
-		int baseEXP = instance.baseEXP;
-		if (baseEXP != 0)
+		if (instance.rank != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(baseEXP, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.rank, dest);
 		}
-		int maxEXP = instance.maxEXP;
-		if (maxEXP != 0)
+		if (instance.baseEXP != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(maxEXP, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.baseEXP, dest);
 		}
-		int survival = instance.survival;
-		if (survival != 0)
+		if (instance.maxEXP != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(survival, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.maxEXP, dest);
 		}
-		int oniAvatarID = instance.oniAvatarID;
-		if (oniAvatarID != 0)
+		if (instance.survival != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oniAvatarID, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.survival, dest);
 		}
-		int humanAvatarID = instance.humanAvatarID;
-		if (humanAvatarID != 0)
+		if (instance.oniAvatarID != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(humanAvatarID, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oniAvatarID, dest);
 		}
-		long oniAvatarEndAt = instance.oniAvatarEndAt;
-		if (oniAvatarEndAt != 0L)
+		if (instance.humanAvatarID != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt64(oniAvatarEndAt, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.humanAvatarID, dest);
 		}
-		long humanAvatarEndAt = instance.humanAvatarEndAt;
-		if (humanAvatarEndAt != 0L)
+		if (instance.oniAvatarEndAt != 0L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt64(humanAvatarEndAt, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.oniAvatarEndAt, dest);
 		}
-		int ladderScore = instance.ladderScore;
-		if (ladderScore != 0)
+		if (instance.humanAvatarEndAt != 0L)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(ladderScore, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.humanAvatarEndAt, dest);
 		}
-		int ladderRank = instance.ladderRank;
-		if (ladderRank != 0)
+		if (instance.ladderScore != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(ladderRank, writer);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.ladderScore, dest);
 		}
-		List<sylefen.TItem> items = instance.items;
-		if (items != null)
+		if (instance.ladderRank != 0)
 		{
-			foreach (sylefen.TItem current in items)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.ladderRank, dest);
 		}
-		int expBonusLevel = instance.expBonusLevel;
-		if (expBonusLevel != 0)
+		foreach (sylefen.TItem value in instance.items)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(expBonusLevel, writer);
+			ProtoWriter.WriteFieldHeader(16, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int mineralBonusLevel = instance.mineralBonusLevel;
-		if (mineralBonusLevel != 0)
+		if (instance.expBonusLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(mineralBonusLevel, writer);
+			ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.expBonusLevel, dest);
 		}
-		int criticalBonusLevel = instance.criticalBonusLevel;
-		if (criticalBonusLevel != 0)
+		if (instance.mineralBonusLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(criticalBonusLevel, writer);
+			ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.mineralBonusLevel, dest);
 		}
-		int arrowAvatarID = instance.arrowAvatarID;
-		if (arrowAvatarID != 0)
+		if (instance.criticalBonusLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(arrowAvatarID, writer);
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.criticalBonusLevel, dest);
 		}
-		int oldLadderScore = instance.oldLadderScore;
-		if (oldLadderScore != 0)
+		if (instance.arrowAvatarID != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oldLadderScore, writer);
+			ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.arrowAvatarID, dest);
 		}
-		int oldLadderRank = instance.oldLadderRank;
-		if (oldLadderRank != 0)
+		if (instance.oldLadderScore != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oldLadderRank, writer);
+			ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oldLadderScore, dest);
 		}
-		int cumuLadderScore = instance.cumuLadderScore;
-		if (cumuLadderScore != 0)
+		if (instance.oldLadderRank != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(cumuLadderScore, writer);
+			ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oldLadderRank, dest);
 		}
-		int oldLadderMarkID = instance.oldLadderMarkID;
-		if (oldLadderMarkID != 0)
+		if (instance.cumuLadderScore != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(oldLadderMarkID, writer);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.cumuLadderScore, dest);
 		}
-		List<int> avatarIDs = instance.avatarIDs;
-		if (avatarIDs != null)
+		if (instance.oldLadderMarkID != 0)
 		{
-			foreach (int current in avatarIDs)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
-			}
+			ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.oldLadderMarkID, dest);
 		}
-		List<long> avatarEndAts = instance.avatarEndAts;
-		if (avatarEndAts != null)
+		foreach (int value in instance.avatarIDs)
 		{
-			foreach (long current in avatarEndAts)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt64(current, writer);
-			}
+			ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
 		}
-		List<sylefen.TEmblem> emblems = instance.emblems;
-		if (emblems != null)
+		foreach (long value in instance.avatarEndAts)
 		{
-			foreach (sylefen.TEmblem current in emblems)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
+			ProtoWriter.WriteFieldHeader(26, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(value, dest);
 		}
-		sylefen.TEmblem currentEmblem = instance.currentEmblem;
-		if (currentEmblem != null)
+		foreach (sylefen.TEmblem value in instance.emblems)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)currentEmblem, writer);
-			Write(currentEmblem, writer);
-			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+			ProtoWriter.WriteFieldHeader(27, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int chatMacroSlotLevel = instance.chatMacroSlotLevel;
-		if (chatMacroSlotLevel != 0)
+		if (instance.currentEmblem != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(chatMacroSlotLevel, writer);
+			ProtoWriter.WriteFieldHeader(28, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.currentEmblem, dest);
+			Write(instance.currentEmblem, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int weekLadderScore = instance.weekLadderScore;
-		if (weekLadderScore != 0)
+		if (instance.chatMacroSlotLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(weekLadderScore, writer);
+			ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.chatMacroSlotLevel, dest);
 		}
-		int weekLadderRank = instance.weekLadderRank;
-		if (weekLadderRank != 0)
+		if (instance.weekLadderScore != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(weekLadderRank, writer);
+			ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.weekLadderScore, dest);
 		}
-		string bestFriendName = instance.bestFriendName;
-		if (bestFriendName != null && bestFriendName != "")
+		if (instance.weekLadderRank != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(bestFriendName, writer);
+			ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.weekLadderRank, dest);
 		}
-		int bestFriendPresent = instance.bestFriendPresent;
-		if (bestFriendPresent != 0)
+		if (instance.bestFriendName != null && instance.bestFriendName != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(bestFriendPresent, writer);
+			ProtoWriter.WriteFieldHeader(32, WireType.String, dest);
+			ProtoWriter.WriteString(instance.bestFriendName, dest);
 		}
-		int bestFriendPlayTime = instance.bestFriendPlayTime;
-		if (bestFriendPlayTime != 0)
+		if (instance.bestFriendPresent != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(bestFriendPlayTime, writer);
+			ProtoWriter.WriteFieldHeader(33, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.bestFriendPresent, dest);
 		}
-		List<sylefen.TPet> pets = instance.pets;
-		if (pets != null)
+		if (instance.bestFriendPlayTime != 0)
 		{
-			foreach (sylefen.TPet current in pets)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
+			ProtoWriter.WriteFieldHeader(34, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.bestFriendPlayTime, dest);
 		}
-		List<sylefen.TEventItem> eventItems = instance.eventItems;
-		if (eventItems != null)
+		foreach (sylefen.TPet value in instance.pets)
 		{
-			foreach (sylefen.TEventItem current in eventItems)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
+			ProtoWriter.WriteFieldHeader(35, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int customRoomSlotCount = instance.customRoomSlotCount;
-		if (customRoomSlotCount != 0)
+		foreach (sylefen.TEventItem value in instance.eventItems)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(customRoomSlotCount, writer);
+			ProtoWriter.WriteFieldHeader(36, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int customRoomSize = instance.customRoomSize;
-		if (customRoomSize != 0)
+		if (instance.customRoomSlotCount != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(customRoomSize, writer);
+			ProtoWriter.WriteFieldHeader(37, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.customRoomSlotCount, dest);
 		}
-		int closetSlotLevel = instance.closetSlotLevel;
-		if (closetSlotLevel != 0)
+		if (instance.customRoomSize != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(closetSlotLevel, writer);
+			ProtoWriter.WriteFieldHeader(38, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.customRoomSize, dest);
 		}
-		List<sylefen.TCloset> closets = instance.closets;
-		if (closets != null)
+		if (instance.closetSlotLevel != 0)
 		{
-			foreach (sylefen.TCloset current in closets)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(40, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
+			ProtoWriter.WriteFieldHeader(39, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.closetSlotLevel, dest);
 		}
-		List<sylefen.TRide> rides = instance.rides;
-		if (rides != null)
+		foreach (sylefen.TCloset value in instance.closets)
 		{
-			foreach (sylefen.TRide current in rides)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
-				Write(current, writer);
-				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
-			}
+			ProtoWriter.WriteFieldHeader(40, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int eventValue = instance.eventValue;
-		if (eventValue != 0)
+		foreach (sylefen.TRide value in instance.rides)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(42, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(eventValue, writer);
+			ProtoWriter.WriteFieldHeader(41, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
-		int mileage = instance.mileage;
-		if (mileage != 0)
+		if (instance.eventValue != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(mileage, writer);
+			ProtoWriter.WriteFieldHeader(42, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.eventValue, dest);
 		}
-		int eventMileage = instance.eventMileage;
-		if (eventMileage != 0)
+		if (instance.mileage != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(44, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(eventMileage, writer);
+			ProtoWriter.WriteFieldHeader(43, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.mileage, dest);
 		}
-		int nameTagMileage = instance.nameTagMileage;
-		if (nameTagMileage != 0)
+		if (instance.eventMileage != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(45, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(nameTagMileage, writer);
+			ProtoWriter.WriteFieldHeader(44, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.eventMileage, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.nameTagMileage != 0)
+		{
+			ProtoWriter.WriteFieldHeader(45, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.nameTagMileage, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerPrivate Read(sylefen.TPlayerPrivate instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerPrivate Read(sylefen.TPlayerPrivate instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerPrivate();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.gameMoney = reader.ReadInt32();
+					instance.gameMoney = source.ReadInt32();
 					continue;
 				case 2:
-					instance.cashMoney = reader.ReadInt32();
+					instance.cashMoney = source.ReadInt32();
 					continue;
 				case 3:
-					instance.exp = reader.ReadInt32();
+					instance.exp = source.ReadInt32();
 					continue;
 				case 4:
-					instance.oniKill = reader.ReadInt32();
+					instance.oniKill = source.ReadInt32();
 					continue;
 				case 5:
-					instance.humanKill = reader.ReadInt32();
+					instance.humanKill = source.ReadInt32();
 					continue;
 				case 6:
-					instance.rank = reader.ReadInt32();
+					instance.rank = source.ReadInt32();
 					continue;
 				case 7:
-					instance.baseEXP = reader.ReadInt32();
+					instance.baseEXP = source.ReadInt32();
 					continue;
 				case 8:
-					instance.maxEXP = reader.ReadInt32();
+					instance.maxEXP = source.ReadInt32();
 					continue;
 				case 9:
-					instance.survival = reader.ReadInt32();
+					instance.survival = source.ReadInt32();
 					continue;
 				case 10:
-					instance.oniAvatarID = reader.ReadInt32();
+					instance.oniAvatarID = source.ReadInt32();
 					continue;
 				case 11:
-					instance.humanAvatarID = reader.ReadInt32();
+					instance.humanAvatarID = source.ReadInt32();
 					continue;
 				case 12:
-					instance.oniAvatarEndAt = reader.ReadInt64();
+					instance.oniAvatarEndAt = source.ReadInt64();
 					continue;
 				case 13:
-					instance.humanAvatarEndAt = reader.ReadInt64();
+					instance.humanAvatarEndAt = source.ReadInt64();
 					continue;
 				case 14:
-					instance.ladderScore = reader.ReadInt32();
+					instance.ladderScore = source.ReadInt32();
 					continue;
 				case 15:
-					instance.ladderRank = reader.ReadInt32();
+					instance.ladderRank = source.ReadInt32();
 					continue;
 				case 16:
 				{
-					List<sylefen.TItem> list = instance.items;
-					int fieldNumber = reader.FieldNumber;
+					int field = source.FieldNumber;
 					do
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						list.Add(Read((sylefen.TItem)null, reader));
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.items.Add(Read(default(sylefen.TItem), source));
+						ProtoReader.EndSubItem(token, source);
 					}
-					while (reader.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(field));
 					continue;
 				}
 				case 17:
-					instance.expBonusLevel = reader.ReadInt32();
+					instance.expBonusLevel = source.ReadInt32();
 					continue;
 				case 18:
-					instance.mineralBonusLevel = reader.ReadInt32();
+					instance.mineralBonusLevel = source.ReadInt32();
 					continue;
 				case 19:
-					instance.criticalBonusLevel = reader.ReadInt32();
+					instance.criticalBonusLevel = source.ReadInt32();
 					continue;
 				case 20:
-					instance.arrowAvatarID = reader.ReadInt32();
+					instance.arrowAvatarID = source.ReadInt32();
 					continue;
 				case 21:
-					instance.oldLadderScore = reader.ReadInt32();
+					instance.oldLadderScore = source.ReadInt32();
 					continue;
 				case 22:
-					instance.oldLadderRank = reader.ReadInt32();
+					instance.oldLadderRank = source.ReadInt32();
 					continue;
 				case 23:
-					instance.cumuLadderScore = reader.ReadInt32();
+					instance.cumuLadderScore = source.ReadInt32();
 					continue;
 				case 24:
-					instance.oldLadderMarkID = reader.ReadInt32();
+					instance.oldLadderMarkID = source.ReadInt32();
 					continue;
 				case 25:
 				{
-					List<int> list = instance.avatarIDs;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadInt32());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.avatarIDs.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
-							list.Add(reader.ReadInt32());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.avatarIDs.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 				case 26:
 				{
-					List<long> list = instance.avatarEndAts;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadInt64());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.avatarEndAts.Add(source.ReadInt64());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
-							list.Add(reader.ReadInt64());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.avatarEndAts.Add(source.ReadInt64());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 				case 27:
 				{
-					List<sylefen.TEmblem> list = instance.emblems;
-					int fieldNumber = reader.FieldNumber;
+					int field = source.FieldNumber;
 					do
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						list.Add(Read((sylefen.TEmblem)null, reader));
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.emblems.Add(Read(default(sylefen.TEmblem), source));
+						ProtoReader.EndSubItem(token, source);
 					}
-					while (reader.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(field));
 					continue;
 				}
 				case 28:
 				{
-					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					sylefen.TEmblem value = Read(instance.currentEmblem, reader);
-					ProtoBuf.ProtoReader.EndSubItem(token, reader);
-					if (value != null)
-						instance.currentEmblem = value;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.currentEmblem = Read(instance.currentEmblem, source);
+					ProtoReader.EndSubItem(token, source);
 					continue;
 				}
 				case 29:
-					instance.chatMacroSlotLevel = reader.ReadInt32();
+					instance.chatMacroSlotLevel = source.ReadInt32();
 					continue;
 				case 30:
-					instance.weekLadderScore = reader.ReadInt32();
+					instance.weekLadderScore = source.ReadInt32();
 					continue;
 				case 31:
-					instance.weekLadderRank = reader.ReadInt32();
+					instance.weekLadderRank = source.ReadInt32();
 					continue;
 				case 32:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.bestFriendName = value;
+					instance.bestFriendName = source.ReadString();
 					continue;
-				}
 				case 33:
-					instance.bestFriendPresent = reader.ReadInt32();
+					instance.bestFriendPresent = source.ReadInt32();
 					continue;
 				case 34:
-					instance.bestFriendPlayTime = reader.ReadInt32();
+					instance.bestFriendPlayTime = source.ReadInt32();
 					continue;
 				case 35:
 				{
-					List<sylefen.TPet> list = instance.pets;
-					int fieldNumber = reader.FieldNumber;
+					int field = source.FieldNumber;
 					do
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						list.Add(Read((sylefen.TPet)null, reader));
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.pets.Add(Read(default(sylefen.TPet), source));
+						ProtoReader.EndSubItem(token, source);
 					}
-					while (reader.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(field));
 					continue;
 				}
 				case 36:
 				{
-					List<sylefen.TEventItem> list = instance.eventItems;
-					int fieldNumber = reader.FieldNumber;
+					int field = source.FieldNumber;
 					do
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						list.Add(Read((sylefen.TEventItem)null, reader));
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.eventItems.Add(Read(default(sylefen.TEventItem), source));
+						ProtoReader.EndSubItem(token, source);
 					}
-					while (reader.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(field));
 					continue;
 				}
 				case 37:
-					instance.customRoomSlotCount = reader.ReadInt32();
+					instance.customRoomSlotCount = source.ReadInt32();
 					continue;
 				case 38:
-					instance.customRoomSize = reader.ReadInt32();
+					instance.customRoomSize = source.ReadInt32();
 					continue;
 				case 39:
-					instance.closetSlotLevel = reader.ReadInt32();
+					instance.closetSlotLevel = source.ReadInt32();
 					continue;
 				case 40:
 				{
-					List<sylefen.TCloset> list = instance.closets;
-					int fieldNumber = reader.FieldNumber;
+					int field = source.FieldNumber;
 					do
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						list.Add(Read((sylefen.TCloset)null, reader));
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.closets.Add(Read(default(sylefen.TCloset), source));
+						ProtoReader.EndSubItem(token, source);
 					}
-					while (reader.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(field));
 					continue;
 				}
 				case 41:
 				{
-					List<sylefen.TRide> list = instance.rides;
-					int fieldNumber = reader.FieldNumber;
+					int field = source.FieldNumber;
 					do
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						list.Add(Read((sylefen.TRide)null, reader));
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.rides.Add(Read(default(sylefen.TRide), source));
+						ProtoReader.EndSubItem(token, source);
 					}
-					while (reader.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(field));
 					continue;
 				}
 				case 42:
-					instance.eventValue = reader.ReadInt32();
+					instance.eventValue = source.ReadInt32();
 					continue;
 				case 43:
-					instance.mileage = reader.ReadInt32();
+					instance.mileage = source.ReadInt32();
 					continue;
 				case 44:
-					instance.eventMileage = reader.ReadInt32();
+					instance.eventMileage = source.ReadInt32();
 					continue;
 				case 45:
-					instance.nameTagMileage = reader.ReadInt32();
+					instance.nameTagMileage = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerPrivate();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerPublic instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerPublic))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerPublic), ((object)instance).GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TPlayerPublic instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerPublic))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerPublic), instance.GetType());
+		}
+		if (instance.name != null && instance.name != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.name, dest);
+		}
+		if (instance.level != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.level, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerPublic Read(sylefen.TPlayerPublic instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerPublic Read(sylefen.TPlayerPublic instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerPublic();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.name = source.ReadString();
+					continue;
+				case 2:
+					instance.level = source.ReadInt32();
+					continue;
+			}
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerPublic();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TPlayerRPG instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TPlayerRPG))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerRPG), ((object)instance).GetType());
-		int level = instance.level;
-		if (level != 0)
+	private static void Write(sylefen.TPlayerRPG instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TPlayerRPG))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(level, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TPlayerRPG), instance.GetType());
 		}
-		int exp = instance.exp;
-		if (exp != 0)
+		if (instance.level != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(exp, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.level, dest);
 		}
-		int weaponLevel = instance.weaponLevel;
-		if (weaponLevel != 0)
+		if (instance.exp != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(weaponLevel, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.exp, dest);
 		}
-		int baseExp = instance.baseExp;
-		if (baseExp != 0)
+		if (instance.weaponLevel != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(baseExp, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.weaponLevel, dest);
 		}
-		int maxExp = instance.maxExp;
-		if (maxExp != 0)
+		if (instance.baseExp != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(maxExp, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.baseExp, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.maxExp != 0)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.maxExp, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TPlayerRPG Read(sylefen.TPlayerRPG instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TPlayerRPG Read(sylefen.TPlayerRPG instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TPlayerRPG();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.level = reader.ReadInt32();
+					instance.level = source.ReadInt32();
 					continue;
 				case 2:
-					instance.exp = reader.ReadInt32();
+					instance.exp = source.ReadInt32();
 					continue;
 				case 3:
-					instance.weaponLevel = reader.ReadInt32();
+					instance.weaponLevel = source.ReadInt32();
 					continue;
 				case 4:
-					instance.baseExp = reader.ReadInt32();
+					instance.baseExp = source.ReadInt32();
 					continue;
 				case 5:
-					instance.maxExp = reader.ReadInt32();
+					instance.maxExp = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TPlayerRPG();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TRide instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TRide))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TRide), ((object)instance).GetType());
-		int unitID = instance.unitID;
-		if (unitID != 0)
+	private static void Write(sylefen.TRide instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TRide))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(unitID, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TRide), instance.GetType());
 		}
-		int state = instance.state;
-		if (state != 0)
+		if (instance.unitID != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(state, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.unitID, dest);
 		}
-		long masterID = instance.masterID;
-		if (masterID != 0L)
+		if (instance.state != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt64(masterID, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.state, dest);
 		}
-		List<long> partners = instance.partners;
-		if (partners != null)
+		if (instance.masterID != 0L)
 		{
-			foreach (long current in partners)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt64(current, writer);
-			}
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(instance.masterID, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		foreach (long value in instance.partners)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TRide Read(sylefen.TRide instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TRide Read(sylefen.TRide instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TRide();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.unitID = reader.ReadInt32();
+					instance.unitID = source.ReadInt32();
 					continue;
 				case 2:
-					instance.state = reader.ReadInt32();
+					instance.state = source.ReadInt32();
 					continue;
 				case 3:
-					instance.masterID = reader.ReadInt64();
+					instance.masterID = source.ReadInt64();
 					continue;
 				case 4:
 				{
-					List<long> list = instance.partners;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadInt64());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.partners.Add(source.ReadInt64());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
-							list.Add(reader.ReadInt64());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.partners.Add(source.ReadInt64());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TRide();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TRotation instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TRotation))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TRotation), ((object)instance).GetType());
-		int dataID = instance.dataID;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-		ProtoBuf.ProtoWriter.WriteInt32(dataID, writer);
-		int rotationType = instance.rotationType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-		ProtoBuf.ProtoWriter.WriteInt32(rotationType, writer);
-		int sort = instance.sort;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-		ProtoBuf.ProtoWriter.WriteInt32(sort, writer);
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+	private static void Write(sylefen.TRotation instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TRotation))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TRotation), instance.GetType());
+		}
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(instance.dataID, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(instance.rotationType, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(instance.sort, dest);
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TRotation Read(sylefen.TRotation instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TRotation Read(sylefen.TRotation instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TRotation();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.dataID = reader.ReadInt32();
+					instance.dataID = source.ReadInt32();
 					continue;
 				case 2:
-					instance.rotationType = reader.ReadInt32();
+					instance.rotationType = source.ReadInt32();
 					continue;
 				case 3:
-					instance.sort = reader.ReadInt32();
+					instance.sort = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TRotation();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TSetItem instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TSetItem))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TSetItem), ((object)instance).GetType());
-		int setID = instance.setID;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-		ProtoBuf.ProtoWriter.WriteInt32(setID, writer);
-		string setName = instance.setName;
-		if (setName != null && setName != "")
+	private static void Write(sylefen.TSetItem instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TSetItem))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(setName, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TSetItem), instance.GetType());
 		}
-		List<int> itemIDs = instance.itemIDs;
-		if (itemIDs != null)
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(instance.setID, dest);
+		if (instance.setName != null && instance.setName != "")
 		{
-			foreach (int current in itemIDs)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
-			}
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.setName, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		foreach (int value in instance.itemIDs)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TSetItem Read(sylefen.TSetItem instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TSetItem Read(sylefen.TSetItem instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TSetItem();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.setID = reader.ReadInt32();
+					instance.setID = source.ReadInt32();
 					continue;
 				case 2:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.setName = value;
+					instance.setName = source.ReadString();
 					continue;
-				}
 				case 3:
 				{
-					List<int> list = instance.itemIDs;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadInt32());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.itemIDs.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
-							list.Add(reader.ReadInt32());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.itemIDs.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TSetItem();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static sylefen.TUnitBase Read(sylefen.TUnitBase instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TUnitBase Read(sylefen.TUnitBase instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TUnitBase();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.dataID = reader.ReadInt32();
+					instance.dataID = source.ReadInt32();
 					continue;
 				case 2:
-					instance.head = reader.ReadInt32();
+					instance.head = source.ReadInt32();
 					continue;
 				case 3:
-					instance.left = reader.ReadInt32();
+					instance.left = source.ReadInt32();
 					continue;
 				case 4:
-					instance.right = reader.ReadInt32();
+					instance.right = source.ReadInt32();
 					continue;
 				case 5:
-					instance.shoes = reader.ReadInt32();
+					instance.shoes = source.ReadInt32();
 					continue;
 				case 6:
-					instance.dress = reader.ReadInt32();
+					instance.dress = source.ReadInt32();
 					continue;
 				case 7:
-					instance.wing = reader.ReadInt32();
+					instance.wing = source.ReadInt32();
 					continue;
 				case 8:
-					instance.chatBalloon = reader.ReadInt32();
+					instance.chatBalloon = source.ReadInt32();
 					continue;
 				case 9:
-					instance.aura = reader.ReadInt32();
+					instance.aura = source.ReadInt32();
 					continue;
 				case 10:
-					instance.nameTag = reader.ReadInt32();
+					instance.nameTag = source.ReadInt32();
 					continue;
 				case 11:
-					instance.ring = reader.ReadInt32();
+					instance.ring = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TUnitBase();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TUnitMovePoint instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TUnitMovePoint))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitMovePoint), ((object)instance).GetType());
-		string point = instance.point;
-		if (point != null)
+	private static void Write(sylefen.TUnitMovePoint instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TUnitMovePoint))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(point, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitMovePoint), instance.GetType());
 		}
-		string arriveAction = instance.arriveAction;
-		if (arriveAction != null && arriveAction != "")
+		if (instance.point != null)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(arriveAction, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.point, dest);
 		}
-		string arriveSound = instance.arriveSound;
-		if (arriveSound != null && arriveSound != "")
+		if (instance.arriveAction != null && instance.arriveAction != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(arriveSound, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.arriveAction, dest);
 		}
-		float arriveDelay = instance.arriveDelay;
-		if (arriveDelay != 0f)
+		if (instance.arriveSound != null && instance.arriveSound != "")
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
-			ProtoBuf.ProtoWriter.WriteSingle(arriveDelay, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.arriveSound, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.arriveDelay != 0f)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(instance.arriveDelay, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TUnitMovePoint Read(sylefen.TUnitMovePoint instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TUnitMovePoint Read(sylefen.TUnitMovePoint instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TUnitMovePoint();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.point = value;
+					instance.point = source.ReadString();
 					continue;
-				}
 				case 2:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.arriveAction = value;
+					instance.arriveAction = source.ReadString();
 					continue;
-				}
 				case 3:
-				{
-					string value = reader.ReadString();
-					if (value != null)
-						instance.arriveSound = value;
+					instance.arriveSound = source.ReadString();
 					continue;
-				}
 				case 4:
-					instance.arriveDelay = reader.ReadSingle();
+					instance.arriveDelay = source.ReadSingle();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TUnitMovePoint();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TUnitPrivate instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TUnitPrivate))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitPrivate), ((object)instance).GetType());
-		int skillPoint = instance.skillPoint;
-		if (skillPoint != 0)
+	private static void Write(sylefen.TUnitPrivate instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TUnitPrivate))
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(skillPoint, writer);
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitPrivate), instance.GetType());
 		}
-		int statAtt = instance.statAtt;
-		if (statAtt != 0)
+		if (instance.skillPoint != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(statAtt, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.skillPoint, dest);
 		}
-		int statDex = instance.statDex;
-		if (statDex != 0)
+		if (instance.statAtt != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(statDex, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.statAtt, dest);
 		}
-		int statInt = instance.statInt;
-		if (statInt != 0)
+		if (instance.statDex != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(statInt, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.statDex, dest);
 		}
-		int statVit = instance.statVit;
-		if (statVit != 0)
+		if (instance.statInt != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteInt32(statVit, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.statInt, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		if (instance.statVit != 0)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.statVit, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TUnitPrivate Read(sylefen.TUnitPrivate instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TUnitPrivate Read(sylefen.TUnitPrivate instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TUnitPrivate();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
-					instance.skillPoint = reader.ReadInt32();
+					instance.skillPoint = source.ReadInt32();
 					continue;
 				case 2:
-					instance.statAtt = reader.ReadInt32();
+					instance.statAtt = source.ReadInt32();
 					continue;
 				case 3:
-					instance.statDex = reader.ReadInt32();
+					instance.statDex = source.ReadInt32();
 					continue;
 				case 4:
-					instance.statInt = reader.ReadInt32();
+					instance.statInt = source.ReadInt32();
 					continue;
 				case 5:
-					instance.statVit = reader.ReadInt32();
+					instance.statVit = source.ReadInt32();
 					continue;
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TUnitPrivate();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
 
-	private static void Write(sylefen.TUnitSettings instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TUnitSettings))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitSettings), ((object)instance).GetType());
-		List<int> quickSkillIDs = instance.quickSkillIDs;
-		if (quickSkillIDs != null)
+	private static void Write(sylefen.TUnitSettings instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TUnitSettings))
 		{
-			foreach (int current in quickSkillIDs)
-			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
-			}
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitSettings), instance.GetType());
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		foreach (int value in instance.quickSkillIDs)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
-	private static sylefen.TUnitSettings Read(sylefen.TUnitSettings instance, ProtoBuf.ProtoReader reader) {
-		int fieldHeader;
-		while ((fieldHeader = reader.ReadFieldHeader()) > 0)
+	private static sylefen.TUnitSettings Read(sylefen.TUnitSettings instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
 				instance = new sylefen.TUnitSettings();
-				ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+				ProtoReader.NoteObject(instance, source);
 			}
-			switch (fieldHeader)
+			switch (fieldNumber)
 			{
 				case 1:
 				{
-					List<int> list = instance.quickSkillIDs;
-					if (reader.WireType != ProtoBuf.WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = reader.FieldNumber;
+						int field = source.FieldNumber;
 						do
-							list.Add(reader.ReadInt32());
-						while (reader.TryReadFieldHeader(fieldNumber));
+							instance.quickSkillIDs.Add(source.ReadInt32());
+						while (source.TryReadFieldHeader(field));
 					}
 					else
 					{
-						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
-							list.Add(reader.ReadInt32());
-						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
+							instance.quickSkillIDs.Add(source.ReadInt32());
+						ProtoReader.EndSubItem(token, source);
 					}
 					continue;
 				}
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
 			instance = new sylefen.TUnitSettings();
-			ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.UpdatedGameOptions instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.UpdatedGameOptions))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.UpdatedGameOptions), instance.GetType());
+		}
+		if (instance.options != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.options, dest);
+			Write(instance.options, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.UpdatedGameOptions Read(sylefen.UpdatedGameOptions instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.UpdatedGameOptions();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.options = Read(instance.options, source);
+					ProtoReader.EndSubItem(token, source);
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.UpdatedGameOptions();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.UseItemResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.UseItemResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.UseItemResult), instance.GetType());
+		}
+		if (instance.player != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(instance.player, dest);
+			Write(instance.player, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.UseItemResult Read(sylefen.UseItemResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.UseItemResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.player = Read(instance.player, source);
+					ProtoReader.EndSubItem(token, source);
+					continue;
+				}
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.UseItemResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.VoteCustomMap instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.VoteCustomMap))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.VoteCustomMap), instance.GetType());
+		}
+		if (instance.value)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.value, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.VoteCustomMap Read(sylefen.VoteCustomMap instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.VoteCustomMap();
+				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.value = source.ReadBoolean();
+					continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.VoteCustomMap();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
