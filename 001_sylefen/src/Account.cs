@@ -1,0 +1,223 @@
+namespace sylefen
+{
+	using global::System;
+	using global::System.Collections.Generic;
+	using global::System.ComponentModel;
+	using global::ProtoBuf;
+
+	[Serializable, ProtoContract(Name=@"AdminCommand")]
+	public class AdminCommand : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"AdminCommandResult")]
+	public class AdminCommandResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"Alert")]
+	public class Alert : global::ProtoBuf.IExtensible
+	{
+		private int _type;
+		[ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int type
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+		private string _text = "";
+		[ProtoMember(2, IsRequired = false, Name=@"text", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string text
+		{
+			get { return _text; }
+			set { _text = value; }
+		}
+		private long _param1;
+		[ProtoMember(3, IsRequired = false, Name=@"param1", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long param1
+		{
+			get { return _param1; }
+			set { _param1 = value; }
+		}
+		private long _param2;
+		[ProtoMember(4, IsRequired = false, Name=@"param2", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long param2
+		{
+			get { return _param2; }
+			set { _param2 = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"CashLimit")]
+	public class CashLimit : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"CashLimitResult")]
+	public class CashLimitResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"ClosePopupResult")]
+	public class ClosePopupResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"CreateAccount")]
+	public class CreateAccount : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"CreateAccountResult")]
+	public class CreateAccountResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"InputCoupon")]
+	public class InputCoupon : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"InputCouponResult")]
+	public class InputCouponResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"LoginedOtherDevice")]
+	public class LoginedOtherDevice : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"LoginGame")]
+	public class LoginGame : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"LoginGameResult")]
+	public class LoginGameResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NameCheck")]
+	public class NameCheck : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"NameCheckResult")]
+	public class NameCheckResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"Rename")]
+	public class Rename : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"RenameResult")]
+	public class RenameResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"RequestValidateApk")]
+	public class RequestValidateApk : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"RequestValidateApkResult")]
+	public class RequestValidateApkResult : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"SessionKey")]
+	public class SessionKey : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"TrackPage")]
+	public class TrackPage : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"UpdateInfo")]
+	public class UpdateInfo : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"UpdatePushToken")]
+	public class UpdatePushToken : global::ProtoBuf.IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
