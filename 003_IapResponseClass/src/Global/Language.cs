@@ -1,0 +1,9 @@
+namespace Global
+{
+	public enum Language
+	{
+		KOREAN,
+		CHINESE_TRADITIONAL,
+		ENGLISH,
+	}
+}

@@ -1,0 +1,9 @@
+namespace Global
+{
+	public enum Nations
+	{
+		KOREA,
+		TAIWAN,
+		USA,
+	}
+}

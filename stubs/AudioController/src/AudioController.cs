@@ -1,0 +1,57 @@
+// Stands in for the audio toolkit's AudioController and AudioObject: Play starts a sound object that plays for
+// AudioController.clipLength seconds of host time and then ends; what plays can be asked for.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class AudioController : MonoBehaviour
+{
+    // There are no clips here to take a length from: every sound lasts this long.
+    public static float clipLength = 1f;
+
+    static readonly List<AudioObject> playing = new List<AudioObject>();
+
+    public static AudioObject Play(string audioID)
+    {
+        AudioObject audio = new GameObject("AudioObject " + audioID).AddComponent<AudioObject>();
+        audio.Begin(audioID, clipLength);
+        playing.Add(audio);
+        return audio;
+    }
+
+    public static bool IsPlaying(string audioID)
+    {
+        return PlayingCount(audioID) > 0;
+    }
+
+    public static int PlayingCount(string audioID)
+    {
+        playing.RemoveAll(a => a == null || !a.isPlaying);
+        return playing.FindAll(a => a.audioID == audioID).Count;
+    }
+}
+
+public class AudioObject : MonoBehaviour
+{
+    private float _left;
+
+    public string audioID { get; private set; }
+
+    public bool isPlaying { get; private set; }
+
+    internal void Begin(string id, float length)
+    {
+        audioID = id;
+        _left = length;
+        isPlaying = true;
+    }
+
+    void Update()
+    {
+        _left -= Time.deltaTime;
+        if (isPlaying && _left <= 0)
+        {
+            isPlaying = false;
+            Destroy(gameObject);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+// Stands in for UnityEngine.Transform and UnityEngine.RectTransform: an object's place in the tree, its local position
+// and scale, and (RectTransform) its UI size.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Transform : Component, IEnumerable
+    {
+        internal readonly List<Transform> children = new List<Transform>();
+        private Transform _parent;
+
+        [SerializeField]
+        private Vector3 _localPosition;
+        [SerializeField]
+        private Vector3 _localScale = Vector3.one;
+
+        public Transform parent
+        {
+            get { return _parent; }
+            set { SetParent(value); }
+        }
+
+        public Vector3 localPosition
+        {
+            get { return _localPosition; }
+            set { _localPosition = value; }
+        }
+
+        public Vector3 localScale
+        {
+            get { return _localScale; }
+            set { _localScale = value; }
+        }
+
+        public void SetParent(Transform parent)
+        {
+            if (_parent == parent)
+                return;
+            Engine.ChangeActivation(gameObject, () =>
+            {
+                if (_parent != null)
+                    _parent.children.Remove(this);
+                _parent = parent;
+                if (parent != null)
+                    parent.children.Add(this);
+            });
+        }
+
+        // Walks a copy of the children, so a child destroyed or moved during the walk does not break it.
+        public IEnumerator GetEnumerator()
+        {
+            return children.ToArray().GetEnumerator();
+        }
+
+        internal virtual void CopyFrom(Transform other)
+        {
+            _localPosition = other._localPosition;
+            _localScale = other._localScale;
+            _parent = other._parent;
+            if (_parent != null)
+                _parent.children[_parent.children.IndexOf(other)] = this;
+            children.AddRange(other.children);
+            foreach (Transform child in children)
+                child._parent = this;
+        }
+    }
+
+    public sealed class RectTransform : Transform
+    {
+        [SerializeField]
+        private Vector2 _sizeDelta;
+
+        public Vector2 sizeDelta
+        {
+            get { return _sizeDelta; }
+            set { _sizeDelta = value; }
+        }
+    }
+}

@@ -1,0 +1,88 @@
+// Stands in for the engine's UI (UnityEngine.UI, UnityEngine.EventSystems.UIBehaviour): the components keep what the
+// scripts set on them (text, color, sprite, sizes); Button.onClick is raised by the host's click.
+using UnityEngine.Events;
+
+namespace UnityEngine.EventSystems
+{
+    public class UIBehaviour : MonoBehaviour
+    {
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public class Graphic : EventSystems.UIBehaviour
+    {
+        [SerializeField]
+        private Color _color = Color.white;
+
+        public virtual Color color
+        {
+            get { return _color; }
+            set { _color = value; }
+        }
+    }
+
+    public class Text : Graphic
+    {
+        [SerializeField]
+        private string _text = "";
+
+        public virtual string text
+        {
+            get { return _text; }
+            set { _text = value; }
+        }
+    }
+
+    public class Image : Graphic
+    {
+        [SerializeField]
+        private Sprite _sprite;
+
+        public Sprite sprite
+        {
+            get { return _sprite; }
+            set { _sprite = value; }
+        }
+    }
+
+    public class Selectable : EventSystems.UIBehaviour
+    {
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : UnityEvent
+        {
+        }
+
+        private ButtonClickedEvent _onClick = new ButtonClickedEvent();
+
+        public ButtonClickedEvent onClick
+        {
+            get { return _onClick; }
+            set { _onClick = value; }
+        }
+    }
+
+    public class ScrollRect : EventSystems.UIBehaviour
+    {
+    }
+
+    public class LayoutGroup : EventSystems.UIBehaviour
+    {
+    }
+
+    public class GridLayoutGroup : LayoutGroup
+    {
+        [SerializeField]
+        private Vector2 _cellSize = new Vector2(100, 100);
+
+        public Vector2 cellSize
+        {
+            get { return _cellSize; }
+            set { _cellSize = value; }
+        }
+    }
+}

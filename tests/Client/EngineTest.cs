@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Client
+{
+    // The engine stand-in is one static world: tests that drive it run one at a time, each from a fresh scene.
+    [CollectionDefinition("Engine")]
+    public class EngineCollection
+    {
+    }
+
+    [Collection("Engine")]
+    public abstract class EngineTest
+    {
+        protected EngineTest()
+        {
+            Engine.Reset();
+        }
+
+        // A scene object carrying T, its serialized references wired; ui gives it a RectTransform.
+        protected static T Root<T>(bool ui = false) where T : Component
+        {
+            return new GameObject(typeof(T).Name, ui ? new[] { typeof(RectTransform) } : Type.EmptyTypes).AddComponent<T>();
+        }
+
+        protected static void Frames(int count, float deltaTime = 0.5f)
+        {
+            for (int i = 0; i < count; i++)
+                Engine.Frame(deltaTime);
+        }
+
+        // The child that wiring made for the owner's field of that name.
+        protected static T Child<T>(Component owner, string name) where T : Component
+        {
+            foreach (Transform child in owner.transform)
+                if (child.name == name)
+                    return child.GetComponent<T>();
+            return null;
+        }
+    }
+}
