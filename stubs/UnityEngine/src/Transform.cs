@@ -53,7 +53,7 @@ namespace UnityEngine
             return children.ToArray().GetEnumerator();
         }
 
-        internal virtual void CopyFrom(Transform other)
+        internal void CopyFrom(Transform other)
         {
             _localPosition = other._localPosition;
             _localScale = other._localScale;
