@@ -192,6 +192,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"SessionKey")]
 	public class SessionKey : global::ProtoBuf.IExtensible
 	{
+		private string _key = "";
+		[ProtoMember(1, IsRequired = false, Name=@"key", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string key
+		{
+			get { return _key; }
+			set { _key = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -2209,6 +2209,11 @@ public sealed partial class SyleFenSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.SessionKey), instance.GetType());
 		}
+		if (instance.key != null && instance.key != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.key, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -2221,6 +2226,12 @@ public sealed partial class SyleFenSerializer : TypeModel
 			{
 				instance = new sylefen.SessionKey();
 				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.key = source.ReadString();
+					continue;
 			}
 			source.AppendExtensionData(instance);
 		}

@@ -1,5 +1,8 @@
+using System;
 using System.Collections;
 using System.Globalization;
+using ProtoBuf;
+using sylefen;
 using UnityEngine;
 
 public static class Utility
@@ -48,6 +51,61 @@ public static class Utility
     public static string ToMoneyNum(this int value)
     {
         return value.ToString("#,0", CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
+    /// The precompiled model that writes and reads every packet.
+    /// </summary>
+    public static readonly SyleFenSerializer serializer = new SyleFenSerializer();
+
+    /// <summary>
+    /// Milliseconds between the server's clock and this one, taken at login.
+    /// </summary>
+    public static long serverTimeOffset;
+
+    public static void Log(object message)
+    {
+        Debug.Log(message);
+    }
+
+    /// <summary>
+    /// Puts the message into the packet as its extension field numbered (int)packet.type, written by
+    /// SyleFenSerializer.
+    /// </summary>
+    public static void AppendValue(Packet packet, IExtensible value)
+    {
+        Extensible.AppendValue(Utility.serializer, packet, (int)packet.type, DataFormat.Default, value);
+    }
+
+    /// <summary>
+    /// The message that the packet carries in its extension field numbered (int)packet.type, or null.
+    /// </summary>
+    public static T GetExtensible<T>(Packet packet) where T : class, IExtensible
+    {
+        object value;
+        Extensible.TryGetValue(Utility.serializer, typeof(T), packet, (int)packet.type, DataFormat.Default, false, out value);
+        return value as T;
+    }
+
+    public static bool IsNetworkReachable()
+    {
+        return Application.internetReachability != NetworkReachability.NotReachable;
+    }
+
+    /// <summary>
+    /// The server's time now, in milliseconds since 1970 (UTC).
+    /// </summary>
+    public static long GetNowTimeInServer()
+    {
+        return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + serverTimeOffset;
+    }
+
+    /// <summary>
+    /// Makes NGUI show the text as written: an opening bracket would start a markup tag, so each becomes "[[]".
+    /// </summary>
+    public static string escapeNGUISymbols(string s)
+    {
+        return s.Replace("[", "[[]");
     }
 
     private class CoroutineHost : MonoBehaviour

@@ -30,6 +30,22 @@ namespace Global
 		}
 
 		/// <summary>
+		/// The nation's two-letter code: KR, TW, US.
+		/// </summary>
+		public string NationShortName()
+		{
+			switch (nation)
+			{
+			case Nations.TAIWAN:
+				return "TW";
+			case Nations.USA:
+				return "US";
+			default:
+				return "KR";
+			}
+		}
+
+		/// <summary>
 		/// The languages a player of that nation may choose, the nation's own first.
 		/// </summary>
 		public List<Language> GetUsableLanguage(Nations nation)

@@ -3,6 +3,14 @@ namespace Global
 	public static class GlobalUtility
 	{
 		/// <summary>
+		/// The game's name as players of that language know it (the strings file's GameName).
+		/// </summary>
+		public static string GetGameName(Language language)
+		{
+			return LocalizerUtility.Localized("GameName");
+		}
+
+		/// <summary>
 		/// The language's name written in that language, as a player picking it would look for it.
 		/// </summary>
 		public static string GetLanguageName(Language language)

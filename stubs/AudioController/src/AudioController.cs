@@ -1,5 +1,6 @@
 // Stands in for the audio toolkit's AudioController and AudioObject: Play starts a sound object that plays for
-// AudioController.clipLength seconds of host time and then ends; what plays can be asked for.
+// AudioController.clipLength seconds of host time and then ends; PlayMusic plays one looping track; what plays can be
+// asked for.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -16,6 +17,23 @@ public class AudioController : MonoBehaviour
         audio.Begin(audioID, clipLength);
         playing.Add(audio);
         return audio;
+    }
+
+    static AudioObject music;
+
+    // One music track plays at a time, looping until another replaces it.
+    public static AudioObject PlayMusic(string audioID)
+    {
+        if (music != null)
+            Destroy(music.gameObject);
+        music = new GameObject("AudioObject " + audioID).AddComponent<AudioObject>();
+        music.Begin(audioID, float.PositiveInfinity);
+        return music;
+    }
+
+    public static AudioObject GetCurrentMusic()
+    {
+        return music;
     }
 
     public static bool IsPlaying(string audioID)

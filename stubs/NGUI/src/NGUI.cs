@@ -1,6 +1,7 @@
 // Stands in for NGUI (global namespace): the widgets keep what the scripts set on them (label text, sprite name,
 // progress value, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
-// NGUITools.AddChild puts a copy of a prefab under a parent.
+// NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
+// their typed value.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
@@ -90,4 +91,23 @@ public static class NGUITools
         child.transform.localScale = Vector3.one;
         return child;
     }
+}
+
+// A panel draws its widgets; panels of a higher depth are drawn over the others.
+public class UIPanel : MonoBehaviour
+{
+    public int depth;
+}
+
+// The root of an NGUI layout: the screen heights it fits its content to.
+public class UIRoot : MonoBehaviour
+{
+    public int manualHeight = 720;
+    public int maximumHeight = 1536;
+}
+
+// A text field; value is what was typed (the host sets it as a player would type).
+public class UIInput : MonoBehaviour
+{
+    public string value = "";
 }

@@ -27,3 +27,35 @@ namespace UnityEngine
     {
     }
 }
+
+namespace UnityEngine
+{
+    // Stands in for UnityEngine.Canvas, the root of a UGUI layout.
+    public class Canvas : Behaviour
+    {
+    }
+
+    // Stands in for UnityEngine.Renderer: whether it draws, and its order among the renderers of its layer.
+    public class Renderer : Component
+    {
+        public bool enabled { get; set; } = true;
+
+        public int sortingOrder { get; set; }
+    }
+
+    public class Texture : Object
+    {
+    }
+
+    // Stands in for UnityEngine.Texture2D: an image; the stand-in keeps its bytes (a download's, for one).
+    public class Texture2D : Texture
+    {
+        public byte[] bytes { get; internal set; }
+    }
+
+    // Stands in for UnityEngine.TextAsset: a text file under Resources/ (.csv, .txt, .json ...).
+    public class TextAsset : Object
+    {
+        public string text { get; internal set; }
+    }
+}

@@ -60,18 +60,21 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            DestroyScene();
+            DestroyScene(true);
             toDestroy.Clear();
+            SceneManagement.SceneManager.Reset();
+            Application.Reset();
             Time.time = 0;
             Time.deltaTime = 0;
             Time.frameCount = 0;
             Input.Clear();
         }
 
-        internal static void DestroyScene()
+        // Objects kept with DontDestroyOnLoad survive a scene load, not a Reset.
+        internal static void DestroyScene(bool all = false)
         {
             foreach (GameObject go in objects.ToArray())
-                if (!go.destroyed && go.transform.parent == null)
+                if (!go.destroyed && go.transform.parent == null && (all || !go.keepOnLoad))
                     DestroyNow(go);
         }
 

@@ -8,6 +8,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool isAsset;
+        internal bool keepOnLoad;
         private bool _activeSelf = true;
         private Transform _transform;
 

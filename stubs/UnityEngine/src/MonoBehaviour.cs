@@ -32,6 +32,12 @@ namespace UnityEngine
         }
     }
 
+    // A public field that the inspector doesn't show: nothing wires it.
+    [System.AttributeUsage(System.AttributeTargets.Field)]
+    public sealed class HideInInspector : System.Attribute
+    {
+    }
+
     [System.AttributeUsage(System.AttributeTargets.Field)]
     public sealed class SerializeField : System.Attribute
     {

@@ -1,4 +1,5 @@
-// Stands in for UnityEngine.Object: names, copies (Instantiate), deferred Destroy and the engine's null test for destroyed objects.
+// Stands in for UnityEngine.Object: names, copies (Instantiate), deferred Destroy, objects kept across scene loads
+// (DontDestroyOnLoad) and the engine's null test for destroyed objects.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -12,6 +13,21 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object
         {
             return (T)Prefabs.Clone(original);
+        }
+
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            T copy = Instantiate(original);
+            Transform t = copy is Component c ? c.transform : ((GameObject)(Object)copy).transform;
+            t.localPosition = position;
+            t.localRotation = rotation;
+            return copy;
+        }
+
+        public static void DontDestroyOnLoad(Object target)
+        {
+            GameObject go = target is Component c ? c.gameObject : (GameObject)target;
+            go.transform.Root().gameObject.keepOnLoad = true;
         }
 
         public static void Destroy(Object obj)

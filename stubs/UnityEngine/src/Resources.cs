@@ -1,6 +1,7 @@
 // Stands in for UnityEngine.Resources: loads from the client's Resources/ folder beside the build (Resources.root).
 // A GameObject (or a component on one) comes from a placeholder prefab <path>.prefab (see Prefabs.cs); any other
-// asset (Sprite, ...) from a blank placeholder file <path>.<any extension>, named after it. Null where there is none.
+// asset (Sprite, ...) from a blank placeholder file <path>.<any extension>, named after it; a TextAsset holds the
+// file's text. Null where there is none.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,8 @@ namespace UnityEngine
                 {
                     asset = (Object)Activator.CreateInstance(systemTypeInstance, true);
                     asset.name = name;
+                    if (asset is TextAsset text)
+                        text.text = File.ReadAllText(Directory.GetFiles(Path.GetDirectoryName(file), name + ".*")[0]);
                 }
                 if (asset == null)
                     return null;
@@ -42,6 +45,12 @@ namespace UnityEngine
             if (asset is GameObject go && systemTypeInstance != typeof(GameObject))
                 return go.GetComponent(systemTypeInstance);
             return asset;
+        }
+
+        // Forgets the loaded assets; the next Load reads them again.
+        public static void UnloadUnusedAssets()
+        {
+            loaded.Clear();
         }
     }
 }

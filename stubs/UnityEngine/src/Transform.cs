@@ -1,5 +1,5 @@
 // Stands in for UnityEngine.Transform and UnityEngine.RectTransform: an object's place in the tree, its local position
-// and scale, and (RectTransform) its UI size.
+// rotation and scale, and (RectTransform) its UI size.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -14,6 +14,8 @@ namespace UnityEngine
         private Vector3 _localPosition;
         [SerializeField]
         private Vector3 _localScale = Vector3.one;
+        [SerializeField]
+        private Quaternion _localRotation = Quaternion.identity;
 
         public Transform parent
         {
@@ -25,6 +27,12 @@ namespace UnityEngine
         {
             get { return _localPosition; }
             set { _localPosition = value; }
+        }
+
+        public Quaternion localRotation
+        {
+            get { return _localRotation; }
+            set { _localRotation = value; }
         }
 
         public Vector3 localScale
@@ -47,6 +55,11 @@ namespace UnityEngine
             });
         }
 
+        internal Transform Root()
+        {
+            return _parent == null ? this : _parent.Root();
+        }
+
         // Walks a copy of the children, so a child destroyed or moved during the walk does not break it.
         public IEnumerator GetEnumerator()
         {
@@ -57,6 +70,7 @@ namespace UnityEngine
         {
             _localPosition = other._localPosition;
             _localScale = other._localScale;
+            _localRotation = other._localRotation;
             _parent = other._parent;
             if (_parent != null)
                 _parent.children[_parent.children.IndexOf(other)] = this;

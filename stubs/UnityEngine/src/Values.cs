@@ -1,4 +1,4 @@
-// Stands in for the engine's value types Vector2, Vector3 and Color.
+// Stands in for the engine's value types Vector2, Vector3, Quaternion and Color.
 namespace UnityEngine
 {
     public struct Vector2
@@ -42,9 +42,49 @@ namespace UnityEngine
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 
+        public static Vector3 operator +(Vector3 a, Vector3 b)
+        {
+            return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+        }
+
+        public static Vector3 operator *(Vector3 a, float d)
+        {
+            return new Vector3(a.x * d, a.y * d, a.z * d);
+        }
+
         public override string ToString()
         {
             return string.Format("({0}, {1}, {2})", x, y, z);
+        }
+    }
+
+    // A rotation, kept as its unit quaternion.
+    public struct Quaternion
+    {
+        public float x;
+        public float y;
+        public float z;
+        public float w;
+
+        public Quaternion(float x, float y, float z, float w)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+            this.w = w;
+        }
+
+        public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+
+        // Degrees about z, then x, then y, as the engine applies them.
+        public static Quaternion Euler(Vector3 euler)
+        {
+            double rad = System.Math.PI / 360;
+            double cx = System.Math.Cos(euler.x * rad), sx = System.Math.Sin(euler.x * rad);
+            double cy = System.Math.Cos(euler.y * rad), sy = System.Math.Sin(euler.y * rad);
+            double cz = System.Math.Cos(euler.z * rad), sz = System.Math.Sin(euler.z * rad);
+            return new Quaternion((float)(sx * cy * cz + cx * sy * sz), (float)(cx * sy * cz - sx * cy * sz),
+                (float)(cx * cy * sz - sx * sy * cz), (float)(cx * cy * cz + sx * sy * sz));
         }
     }
 

@@ -2,7 +2,8 @@
 // Each [SerializeField] or public field of a component or GameObject type that is still null gets the child object
 // named after the field (made if there is none, with that component added if it lacks it); a field whose type is
 // a component being wired further up refers to that one; an asset field (Sprite, ...) gets a blank asset named
-// after the field; a null array or list becomes empty. Fields declared by the engine stand-in itself are left alone.
+// after the field; a null array or list becomes empty. Fields declared by the engine stand-in itself, and public
+// fields marked [HideInInspector], are left alone.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,7 +36,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in SerializedFields(component.GetType(), false))
                 {
-                    if (f.GetValue(component) == null)
+                    if (f.GetValue(component) == null && !f.IsDefined(typeof(HideInInspector)))
                     {
                         object value = Value(component, f);
                         if (value != null)

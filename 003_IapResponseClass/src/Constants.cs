@@ -1,0 +1,52 @@
+/// <summary>
+/// The client's build flags and fixed values.
+/// </summary>
+public static class Constants
+{
+    /// <summary>
+    /// Development build: developer shortcuts, the ZH and guest logins, SDK debug logging.
+    /// </summary>
+    public const bool DEVELOPMENT_MODE = false;
+    /// <summary>
+    /// ONE store build: purchases go through the ONE store cash stack instead of Unity IAP.
+    /// </summary>
+    public const bool ONESTORE = false;
+    /// <summary>
+    /// Timeline posts are real (not marked as test) once the LINE version is released.
+    /// </summary>
+    public const bool LINE_RELEASED = false;
+    public const bool USE_AIRARMOR = false;
+
+    public static class Scene
+    {
+        /// <summary>
+        /// Scenes built with UGUI (a Canvas) rather than NGUI. The lab is the UGUI scene.
+        /// </summary>
+        public static bool IsUGUIScene(Scene_Base scene)
+        {
+            return scene is Scene_Lab;
+        }
+    }
+
+    public static class ItemID
+    {
+        /// <summary>
+        /// Gas (cash) items, bought from the store, are numbered from 3200 to 3299.
+        /// </summary>
+        public const int GAS_FIRST = 3200;
+        public const int GAS_LAST = 3299;
+
+        public static bool IsGas(int itemID)
+        {
+            return itemID >= GAS_FIRST && itemID <= GAS_LAST;
+        }
+    }
+
+    public static class RoomJoinID
+    {
+        /// <summary>
+        /// The room id that asks the server for the player's clan room.
+        /// </summary>
+        public const long CLAN_ROOM_ID = -2;
+    }
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// A popup that PopupManager opens from its prefab. Closing it destroys it.
+/// </summary>
+public class PopupBase : MonoBehaviour
+{
+    protected const string DEFAULT_TITLE = "Notice";
+
+    public bool isOpen;
+    public PopupManager.Type popupType;
+
+    internal void Opened(PopupManager.Type type)
+    {
+        popupType = type;
+        isOpen = true;
+    }
+
+    public virtual void Close()
+    {
+        if (!isOpen)
+            return;
+        isOpen = false;
+        Singleton<PopupManager>.Get().Closed(this);
+        gameObject.SetActive(false);
+        Destroy(gameObject);
+    }
+
+    /// <summary>
+    /// The back key closes the popup; true when it did.
+    /// </summary>
+    public virtual bool OnBack()
+    {
+        if (!isOpen)
+            return false;
+        Close();
+        return true;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The player's clan.
+/// </summary>
+public class Scene_Clan : Scene_Base
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The player's collection (gallery).
+/// </summary>
+public class Scene_Collection : Scene_Base
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The rankings.
+/// </summary>
+public class Scene_Ranking : Scene_Base
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The shop.
+/// </summary>
+public class Scene_Shop : Scene_Base
+{
+}
