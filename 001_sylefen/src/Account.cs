@@ -88,6 +88,38 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"CreateAccount")]
 	public class CreateAccount : global::ProtoBuf.IExtensible
 	{
+		private string _userID = "";
+		[ProtoMember(1, IsRequired = false, Name=@"userID", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string userID
+		{
+			get { return _userID; }
+			set { _userID = value; }
+		}
+		private string _password = "";
+		[ProtoMember(2, IsRequired = false, Name=@"password", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string password
+		{
+			get { return _password; }
+			set { _password = value; }
+		}
+		private string _name = "";
+		[ProtoMember(3, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private string _email = "";
+		[ProtoMember(4, IsRequired = false, Name=@"email", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string email
+		{
+			get { return _email; }
+			set { _email = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -96,6 +128,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"CreateAccountResult")]
 	public class CreateAccountResult : global::ProtoBuf.IExtensible
 	{
+		private int _status = 0;
+		[ProtoMember(1, IsRequired = false, Name=@"status", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0)]
+		public int status
+		{
+			get { return _status; }
+			set { _status = value; }
+		}
+		private string _message = "";
+		[ProtoMember(2, IsRequired = false, Name=@"message", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string message
+		{
+			get { return _message; }
+			set { _message = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -144,6 +192,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"NameCheck")]
 	public class NameCheck : global::ProtoBuf.IExtensible
 	{
+		private string _name = "";
+		[ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -152,6 +208,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"NameCheckResult")]
 	public class NameCheckResult : global::ProtoBuf.IExtensible
 	{
+		private int _status = 0;
+		[ProtoMember(1, IsRequired = false, Name=@"status", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(0)]
+		public int status
+		{
+			get { return _status; }
+			set { _status = value; }
+		}
+		private string _message = "";
+		[ProtoMember(2, IsRequired = false, Name=@"message", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string message
+		{
+			get { return _message; }
+			set { _message = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -446,6 +446,26 @@ public sealed partial class SyleFenSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.CreateAccount), instance.GetType());
 		}
+		if (instance.userID != null && instance.userID != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.userID, dest);
+		}
+		if (instance.password != null && instance.password != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.password, dest);
+		}
+		if (instance.name != null && instance.name != "")
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(instance.name, dest);
+		}
+		if (instance.email != null && instance.email != "")
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(instance.email, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -458,6 +478,21 @@ public sealed partial class SyleFenSerializer : TypeModel
 			{
 				instance = new sylefen.CreateAccount();
 				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.userID = source.ReadString();
+					continue;
+				case 2:
+					instance.password = source.ReadString();
+					continue;
+				case 3:
+					instance.name = source.ReadString();
+					continue;
+				case 4:
+					instance.email = source.ReadString();
+					continue;
 			}
 			source.AppendExtensionData(instance);
 		}
@@ -475,6 +510,16 @@ public sealed partial class SyleFenSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.CreateAccountResult), instance.GetType());
 		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -487,6 +532,15 @@ public sealed partial class SyleFenSerializer : TypeModel
 			{
 				instance = new sylefen.CreateAccountResult();
 				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+				case 2:
+					instance.message = source.ReadString();
+					continue;
 			}
 			source.AppendExtensionData(instance);
 		}
@@ -1820,6 +1874,11 @@ public sealed partial class SyleFenSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.NameCheck), instance.GetType());
 		}
+		if (instance.name != null && instance.name != "")
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(instance.name, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -1832,6 +1891,12 @@ public sealed partial class SyleFenSerializer : TypeModel
 			{
 				instance = new sylefen.NameCheck();
 				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.name = source.ReadString();
+					continue;
 			}
 			source.AppendExtensionData(instance);
 		}
@@ -1849,6 +1914,16 @@ public sealed partial class SyleFenSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.NameCheckResult), instance.GetType());
 		}
+		if (instance.status != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.status, dest);
+		}
+		if (instance.message != null && instance.message != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.message, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -1861,6 +1936,15 @@ public sealed partial class SyleFenSerializer : TypeModel
 			{
 				instance = new sylefen.NameCheckResult();
 				ProtoReader.NoteObject(instance, source);
+			}
+			switch (fieldNumber)
+			{
+				case 1:
+					instance.status = source.ReadInt32();
+					continue;
+				case 2:
+					instance.message = source.ReadString();
+					continue;
 			}
 			source.AppendExtensionData(instance);
 		}
