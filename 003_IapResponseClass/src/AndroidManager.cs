@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The device's side of the game: runtime permissions, installed apps, the device id and the ad
-/// banner. Off a phone there is no permission to ask for and no other app installed.
+/// banner. Off a phone there is no permission to ask for.
 /// </summary>
 public class AndroidManager
 {
@@ -34,9 +34,12 @@ public class AndroidManager
         onSuccess();
     }
 
+    /// <summary>
+    /// Whether the device's package manager has the app of that package name.
+    /// </summary>
     public static bool isAppInstalled(string packageName)
     {
-        return false;
+        return UnityEngine.Android.InstalledApps.Contains(packageName);
     }
 
     /// <summary>

@@ -24,19 +24,21 @@ public class AwesomeSceneManager
     /// </summary>
     public bool stopAutoLogin;
 
-    private string _loadingScene;
+    private bool _loadCalled;
+    private Scene _sceneAtLoad;
 
     /// <summary>
-    /// True from a load's call until the scene is the loaded one.
+    /// True from a load's call until a scene is loaded in place of the one that made the call.
     /// </summary>
     public bool isLoading
     {
-        get { return _loadingScene != null && Application.loadedLevelName != _loadingScene; }
+        get { return _loadCalled && SceneManager.GetSceneAt(SceneManager.sceneCount - 1) == _sceneAtLoad; }
     }
 
     private void Load(string sceneName)
     {
-        _loadingScene = sceneName;
+        _loadCalled = true;
+        _sceneAtLoad = SceneManager.GetSceneAt(SceneManager.sceneCount - 1);
         SceneManager.LoadScene(sceneName);
     }
 

@@ -6,7 +6,7 @@ public static class Constants
     /// <summary>
     /// Development build: developer shortcuts, the ZH and guest logins, SDK debug logging.
     /// </summary>
-    public const bool DEVELOPMENT_MODE = false;
+    public static bool DEVELOPMENT_MODE = false;
     /// <summary>
     /// ONE store build: purchases go through the ONE store cash stack instead of Unity IAP.
     /// </summary>
@@ -15,7 +15,7 @@ public static class Constants
     /// Timeline posts are real (not marked as test) once the LINE version is released.
     /// </summary>
     public const bool LINE_RELEASED = false;
-    public const bool USE_AIRARMOR = false;
+    public static bool USE_AIRARMOR = false;
 
     public static class Scene
     {

@@ -319,7 +319,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 
 		bool isLoadingPopup = this.isLoading();
 			
-		isLoadingPopup = Singleton<PopupManager>.Get().Contains (PopupManager.Type.Popup_Loading);
+		isLoadingPopup |= Singleton<PopupManager>.Get().Contains (PopupManager.Type.Popup_Loading);
 		
 		if(isLoadingPopup)
 			return true;

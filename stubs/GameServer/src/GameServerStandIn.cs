@@ -169,7 +169,7 @@ namespace GameServer
                     Answer(client, packet);
                 }
             }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ProtoException || e is EndOfStreamException)
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ProtoException || e is EndOfStreamException || e is ArgumentException)
             {
                 Log("read ended: " + e.Message);
             }
