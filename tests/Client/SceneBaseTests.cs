@@ -35,9 +35,16 @@ namespace Tests.Client
         {
             Engine.Reset();
             ClientManager.DisconnectInClient();
-            _server.Stop();
-            Thread.Sleep(50);
+            Until(() => _server.ClientCount == 0);
+            StopServer();
             ClientManager.Get().LateUpdate();
+        }
+
+        // The server drops the link. Its reader is given the time to get back to waiting for the next packet.
+        private void StopServer()
+        {
+            Thread.Sleep(100);
+            _server.Stop();
         }
 
         private static GameServerStandIn StartServer()
@@ -119,7 +126,7 @@ namespace Tests.Client
         public void LostConnection_ShowsThePopupOnce_AndTheNextSceneReplaysWhatArrivedMeanwhile()
         {
             Load("Scene_Lobby");
-            _server.Stop();
+            StopServer();
             Assert.True(Until(() => OpenOneBtnPopups().Count > 0));
             Frames(3);
             List<Popup_OneBtn> popups = OpenOneBtnPopups();
@@ -139,7 +146,7 @@ namespace Tests.Client
             Assert.Equal(202, PlayerID());
 
             // In the login scene a lost connection shows no popup.
-            _server.Stop();
+            StopServer();
             Assert.True(Until(() => !ClientManager.Get().connected));
             Frames(2);
             Assert.Empty(OpenOneBtnPopups());
