@@ -138,6 +138,11 @@ namespace GameServer
                 {
                     return;
                 }
+                catch (InvalidOperationException)
+                {
+                    // Stop() came between two accepts.
+                    return;
+                }
                 Connection client = new Connection(tcp);
                 lock (_clients)
                 {
@@ -169,7 +174,8 @@ namespace GameServer
                     Answer(client, packet);
                 }
             }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ProtoException || e is EndOfStreamException)
+            // ArgumentException: Stop() closed the socket between two reads.
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ProtoException || e is EndOfStreamException || e is ArgumentException)
             {
                 Log("read ended: " + e.Message);
             }
