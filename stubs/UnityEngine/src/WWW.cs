@@ -1,6 +1,7 @@
 // Stands in for UnityEngine.WWW: an HTTP request made with HttpClient; a coroutine that yields it waits until it is
 // done. WWW.hosts points an outside host that the code names (e.g. "api.line.me") at a local stand-in
-// ("http://127.0.0.1:8080"); a host not listed is asked as named.
+// ("http://127.0.0.1:8080"); a host not listed is asked only when it is this machine, and is otherwise an error, so
+// nothing leaves the machine.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -39,7 +40,9 @@ namespace UnityEngine
                 if (contentType != null)
                     request.Content.Headers.TryAddWithoutValidation("Content-Type", contentType);
             }
-            _request = client.SendAsync(request);
+            _request = request.RequestUri.IsLoopback
+                ? client.SendAsync(request)
+                : Task.FromException<HttpResponseMessage>(new HttpRequestException(request.RequestUri.Host + " is not set in WWW.hosts"));
         }
 
         static Uri Redirect(string url)
