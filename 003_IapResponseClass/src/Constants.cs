@@ -4,9 +4,10 @@
 public static class Constants
 {
     /// <summary>
-    /// Development build: developer shortcuts, the ZH and guest logins, SDK debug logging.
+    /// Development build: developer shortcuts, the ZH and guest logins, SDK debug logging. A build flag that
+    /// a host (the example, a test) may set before the scene starts.
     /// </summary>
-    public const bool DEVELOPMENT_MODE = false;
+    public static bool DEVELOPMENT_MODE = false;
     /// <summary>
     /// ONE store build: purchases go through the ONE store cash stack instead of Unity IAP.
     /// </summary>

@@ -12,7 +12,9 @@ public class GameManager : Singleton<GameManager>
     /// </summary>
     public enum AccountType
     {
+        GOOGLE_PLAY = 1,
         LINE = 2,
+        GAME_CENTER = 3,
         GUEST = 5,
     }
 

@@ -87,6 +87,22 @@ public static class Utility
         return value as T;
     }
 
+    /// <summary>
+    /// The longest nickname: 16 columns, where a Hangul or other wide (CJK) letter takes two, so 8 Korean letters
+    /// or 16 Latin ones.
+    /// </summary>
+    public const int MAX_NICKNAME_WIDTH = 16;
+
+    public static bool IsTooLongNickname(string nickname)
+    {
+        int width = 0;
+        foreach (char c in nickname)
+        {
+            width += c >= '\u1100' ? 2 : 1;
+        }
+        return width > MAX_NICKNAME_WIDTH;
+    }
+
     public static bool IsNetworkReachable()
     {
         return Application.internetReachability != NetworkReachability.NotReachable;

@@ -30,6 +30,14 @@ namespace Global
 		}
 
 		/// <summary>
+		/// Whether a language was chosen, or the nation's first is taken.
+		/// </summary>
+		public bool languageChosen
+		{
+			get { return _language.HasValue; }
+		}
+
+		/// <summary>
 		/// The nation's two-letter code: KR, TW, US.
 		/// </summary>
 		public string NationShortName()

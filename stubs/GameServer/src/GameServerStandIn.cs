@@ -201,13 +201,27 @@ namespace GameServer
         }
 
         /// <summary>
+        /// LoginResult status for an SNS login (accountType not 0, the game's own id) whose id has no
+        /// account yet: the client signs it up with CreateAccount.
+        /// </summary>
+        public const int StatusNoAccount = 2;
+
+        /// <summary>
         /// A login whose id and password match an account gets status 0 with its player, then the
-        /// session key; any other gets status 1 and a message.
+        /// session key; an SNS id without an account gets StatusNoAccount; any other gets status 1
+        /// and a message.
         /// </summary>
         private void Login(Connection client, Login request)
         {
             Account account = _accounts.Find(request.userID);
             LoginResult result = new LoginResult();
+            if (account == null && request.accountType != 0)
+            {
+                result.status = StatusNoAccount;
+                result.message = "No account yet: sign up first.";
+                Send(client, Packet.Type.LOGIN_RESULT, result);
+                return;
+            }
             if (account == null || account.password != request.password)
             {
                 result.status = 1;
@@ -257,6 +271,7 @@ namespace GameServer
             player.id = account.playerId;
             player.@public = new TPlayerPublic();
             player.@public.name = account.name;
+            player.@private = new TPlayerPrivate();
             return player;
         }
 

@@ -1,5 +1,6 @@
 // Stands in for UnityEngine.Application and SleepTimeout: the loaded scene's name, the frame rate and sleep settings
-// the scripts ask for, the network state the host sets, and Quit, which the host sees in isQuitting.
+// the scripts ask for, the network state the host sets, the pages opened (openedURLs), and Quit, which the host
+// sees in isQuitting.
 namespace UnityEngine
 {
     public enum NetworkReachability
@@ -22,6 +23,15 @@ namespace UnityEngine
             get { return SceneManagement.SceneManager.loadedName ?? ""; }
         }
 
+        // The pages the scripts asked the device's browser to open, in order.
+        public static readonly System.Collections.Generic.List<string> openedURLs = new System.Collections.Generic.List<string>();
+
+        public static void OpenURL(string url)
+        {
+            openedURLs.Add(url);
+            Debug.Log("Open URL: " + url);
+        }
+
         public static void Quit()
         {
             isQuitting = true;
@@ -30,6 +40,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             isQuitting = false;
+            openedURLs.Clear();
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         }
     }

@@ -1,5 +1,5 @@
 // Stands in for the engine's UI (UnityEngine.UI, UnityEngine.EventSystems.UIBehaviour): the components keep what the
-// scripts set on them (text, color, sprite, sizes); Button.onClick is raised by the host's click.
+// scripts set on them (text, color, sprite, sizes, ticks, typed text); Button.onClick is raised by the host's click.
 using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
@@ -49,6 +49,40 @@ namespace UnityEngine.UI
 
     public class Selectable : EventSystems.UIBehaviour
     {
+        [SerializeField]
+        private bool _interactable = true;
+
+        public bool interactable
+        {
+            get { return _interactable; }
+            set { _interactable = value; }
+        }
+    }
+
+    // The host ticks a toggle by setting isOn, as a click would.
+    public class Toggle : Selectable
+    {
+        [SerializeField]
+        private bool _isOn;
+
+        public bool isOn
+        {
+            get { return _isOn; }
+            set { _isOn = value; }
+        }
+    }
+
+    // The host types into a field by setting text.
+    public class InputField : Selectable
+    {
+        [SerializeField]
+        private string _text = "";
+
+        public string text
+        {
+            get { return _text; }
+            set { _text = value ?? ""; }
+        }
     }
 
     public class Button : Selectable

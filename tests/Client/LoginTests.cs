@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using GameServer;
+using ProtoBuf;
+using sylefen;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests.Client
+{
+    // The login scene as a player uses its panels, signing in to the game server stand-in on 127.0.0.1.
+    public class LoginTests : EngineTest, IDisposable
+    {
+        private readonly GameServerStandIn _server;
+
+        public LoginTests()
+        {
+            PlayerPrefs.DeleteAll();
+            Constants.DEVELOPMENT_MODE = false;
+            Global.GlobalManager.Get().nation = Global.Nations.KOREA;
+            Accounts accounts = new Accounts();
+            accounts.Add("tester", "test1234", "Tester", string.Empty);
+            _server = new GameServerStandIn(0, accounts);
+            _server.Start();
+            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
+        }
+
+        public void Dispose()
+        {
+            Engine.Reset();
+            ClientManager.DisconnectInClient();
+            _server.Stop();
+            ClientManager.Get().LateUpdate();
+            Constants.DEVELOPMENT_MODE = false;
+            PlayerPrefs.DeleteAll();
+        }
+
+        private static Scene_Login LoadLogin()
+        {
+            SceneManager.LoadScene("Scene_Login");
+            Frames(1);
+            Assert.True(Until(() => ClientManager.Get().connected));
+            return Scene_Login.Get();
+        }
+
+        private static bool Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 250 && !condition(); i++)
+            {
+                Thread.Sleep(20);
+                Frames(1, 0.02f);
+            }
+            return condition();
+        }
+
+        private static IEnumerable<T> All<T>(Transform root) where T : Component
+        {
+            T own = root.GetComponent<T>();
+            if (own != null)
+                yield return own;
+            foreach (Transform child in root)
+                foreach (T found in All<T>(child))
+                    yield return found;
+        }
+
+        // The message of the one-button popup that the scene shows, once one is up; the press closes it.
+        private static string PopupMessage(Scene_Base scene)
+        {
+            Assert.True(Until(() => All<Popup_OneBtn>(scene.transform).Any(p => p.isOpen)));
+            Popup_OneBtn popup = All<Popup_OneBtn>(scene.transform).Last(p => p.isOpen);
+            string message = popup.message;
+            popup.OnClickButton();
+            return message;
+        }
+
+        private static void Set(object owner, string field, object value)
+        {
+            owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
+        }
+
+        [Fact]
+        public void Terms_AgreeWaitsForEveryTick_ThenSavesAndResumesTheWaitingLogin()
+        {
+            Scene_Login scene = LoadLogin();
+            Panel_Terms terms = Child<Panel_Terms>(scene, "_termsPanel");
+            // The three terms as the scene lays them out: a tick and its text each.
+            Toggle[] checks = new Toggle[3];
+            Text[] texts = new Text[3];
+            for (int i = 0; i < 3; i++)
+            {
+                checks[i] = new GameObject("check" + i, typeof(RectTransform)).AddComponent<Toggle>();
+                texts[i] = new GameObject("text" + i, typeof(RectTransform)).AddComponent<Text>();
+            }
+            Set(terms, "_checks", checks);
+            Set(terms, "_texts", texts);
+            Button agree = Child<Button>(terms, "_agreeButton");
+
+            Child<Panel_SNSLogin>(scene, "_snsLoginPanel").OnClick((int)Panel_SNSLogin.LoginType.ZH);
+
+            Assert.True(terms.gameObject.activeSelf);
+            Assert.False(agree.interactable);
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.False(agree.interactable);
+                checks[i].isOn = true;
+                terms.OnTermsCheckChanged(i);
+            }
+            Assert.True(agree.interactable);
+            Assert.Equal(Color.white, texts[0].color);
+
+            terms.OnClickTermAgree();
+
+            Assert.Equal(1, PlayerPrefs.GetInt("TermsAgree"));
+            Assert.False(scene.ShouldShowTerms());
+            Assert.False(terms.gameObject.activeSelf);
+            Assert.True(Child<Panel_ZHLogin>(scene, "_zhLoginPanel").isOpen);
+        }
+
+        [Theory]
+        [InlineData(Global.Nations.KOREA, false, "_lineLoginButton:-250,-164 _ZHLoginButton:250,-164")]
+        [InlineData(Global.Nations.USA, false, "_lineLoginButton:0,-164")]
+        [InlineData(Global.Nations.USA, true, "_lineLoginButton:-250,-104 _ZHLoginButton:250,-104 _guestLoginButton:0,-218")]
+        public void SNSLogin_ButtonsAndPlacesFollowNationAndDevelopmentMode(Global.Nations nation, bool development, string expected)
+        {
+            Global.GlobalManager.Get().nation = nation;
+            Constants.DEVELOPMENT_MODE = development;
+
+            Panel_SNSLogin panel = Root<Panel_SNSLogin>(true);
+
+            string shown = string.Join(" ", All<Button>(panel.transform).Where(b => b.gameObject.activeSelf)
+                .Select(b => b.name + ":" + b.transform.localPosition.x + "," + b.transform.localPosition.y));
+            Assert.Equal(expected, shown);
+        }
+
+        private static Panel_ZHLogin ShowZHLogin(Scene_Login scene, string id, string password)
+        {
+            Child<Panel_SNSLogin>(scene, "_snsLoginPanel").OnClick((int)Panel_SNSLogin.LoginType.ZH);
+            Panel_ZHLogin panel = Child<Panel_ZHLogin>(scene, "_zhLoginPanel");
+            Child<InputField>(panel, "_id").text = id;
+            Child<InputField>(panel, "_password").text = password;
+            return panel;
+        }
+
+        [Fact]
+        public void ZHLogin_AnAccountsIdAndPassword_LoadTheLobby()
+        {
+            PlayerPrefs.SetInt("TermsAgree", 1);
+            Scene_Login scene = LoadLogin();
+
+            ShowZHLogin(scene, " tester ", "test1234").OnClickLogin();
+
+            Assert.True(Until(() => Application.loadedLevelName == "Scene_Lobby"));
+            Packet packet = _server.Received.Last(p => p.type == Packet.Type.LOGIN);
+            Login sent = Extensible.GetValue<Login>(packet, (int)packet.type);
+            Assert.Equal("tester", sent.userID);
+            Assert.Equal(Scene_Login.CLIENT_VERSION, sent.clientVersion);
+            Assert.Equal("Tester", GameManager.Get().myPlayer.tplayer.@public.name);
+            Assert.Equal("tester", PlayerPrefs.GetString("ZH_ID"));
+        }
+
+        [Fact]
+        public void ZHLogin_AWrongPassword_ShowsTheServersMessageAndStays()
+        {
+            PlayerPrefs.SetInt("TermsAgree", 1);
+            Scene_Login scene = LoadLogin();
+
+            ShowZHLogin(scene, "tester", "wrong").OnClickLogin();
+
+            Assert.Equal("Wrong ID or password.", PopupMessage(scene));
+            RunFrames();
+            Assert.Equal("Scene_Login", Application.loadedLevelName);
+            Assert.True(Child<Panel_ZHLogin>(scene, "_zhLoginPanel").isOpen);
+        }
+
+        private static void RunFrames()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Thread.Sleep(20);
+                Frames(1, 0.02f);
+            }
+        }
+
+        [Fact]
+        public void SignUp_RefusesEmptyTooLongAndUncheckedNames_ThenACheckedFreeNameCreatesTheAccountAndLogsIn()
+        {
+            PlayerPrefs.SetInt("TermsAgree", 1);
+            Constants.DEVELOPMENT_MODE = true;
+            Scene_Login scene = LoadLogin();
+
+            // A guest that the server doesn't know is asked for a nickname.
+            Child<Panel_SNSLogin>(scene, "_snsLoginPanel").OnClick((int)Panel_SNSLogin.LoginType.Guest);
+            Panel_SNSSignUp signUp = Child<Panel_SNSSignUp>(scene, "_snsSignUpPanel");
+            Assert.True(Until(() => signUp.isOpen));
+            InputField nickname = Child<InputField>(signUp, "_nicknameField");
+
+            nickname.text = "  ";
+            signUp.OnSignup();
+            Assert.Equal("Fill in every field.", PopupMessage(scene));
+
+            nickname.text = "ABCDEFGHIJKLMNOPQ";
+            signUp.OnCheckNickname();
+            Assert.Equal("A nickname can be up to 8 Korean or 16 other letters.", PopupMessage(scene));
+
+            nickname.text = "Tester";
+            signUp.NameChanged();
+            signUp.OnSignup();
+            Assert.Equal("Check whether the nickname is taken first.", PopupMessage(scene));
+            signUp.OnCheckNickname();
+            Assert.Equal("The name is already taken.", PopupMessage(scene));
+            Assert.False(scene.nameChecked);
+
+            nickname.text = "Newbie";
+            signUp.NameChanged();
+            signUp.OnCheckNickname();
+            Assert.Equal("This nickname is available.", PopupMessage(scene));
+            signUp.OnSignup();
+
+            Assert.True(Until(() => Application.loadedLevelName == "Scene_Lobby"));
+            string guestID = PlayerPrefs.GetString("GUEST_USER_ID");
+            Assert.Equal("Newbie", _server.Accounts.Find(guestID).name);
+            Assert.Equal("Newbie", GameManager.Get().myPlayer.tplayer.@public.name);
+        }
+    }
+}
