@@ -86,19 +86,19 @@ public class Scene_Login : Scene_Base
 	{
 		base.Start();
 
+		Global.GlobalManager global = Global.GlobalManager.Get();
+		if (!global.languageChosen && global.GetUsableLanguage(global.nation).Count > 1)
+		{
+			_languageSelectPanel = NGUITools.AddChild(gameObject, Resources.Load<GameObject>("Panel_LanguageSelect")).GetComponent<Panel_LanguageSelect>();
+			_languageSelectPanel.Show();
+		}
+
 		if (!CheckNetworkReachability(false))
 			return;
 		if (!ClientManager.Get().connected)
 		{
 			Popup_OneBtn.Show(LocalizerUtility.Localized("CantConnectServer"), () => AwesomeSceneManager.Get().LoadLogin(true));
 			return;
-		}
-
-		Global.GlobalManager global = Global.GlobalManager.Get();
-		if (!global.languageChosen && global.GetUsableLanguage(global.nation).Count > 1)
-		{
-			_languageSelectPanel = NGUITools.AddChild(gameObject, Resources.Load<GameObject>("Panel_LanguageSelect")).GetComponent<Panel_LanguageSelect>();
-			_languageSelectPanel.Show();
 		}
 
 		if (!AwesomeSceneManager.Get().stopAutoLogin && !ShouldShowTerms() && PlayerPrefs.GetInt(PREF_USE_AUTOLOGIN, 0) == 1)

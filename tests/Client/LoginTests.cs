@@ -20,9 +20,10 @@ namespace Tests.Client
 
         public LoginTests()
         {
+            // A device that starts the game for the first time, in Korea.
             PlayerPrefs.DeleteAll();
             Constants.DEVELOPMENT_MODE = false;
-            Global.GlobalManager.Get().nation = Global.Nations.KOREA;
+            typeof(Global.GlobalManager).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Accounts accounts = new Accounts();
             accounts.Add("tester", "test1234", "Tester", string.Empty);
             _server = new GameServerStandIn(0, accounts);
@@ -37,6 +38,7 @@ namespace Tests.Client
             _server.Stop();
             ClientManager.Get().LateUpdate();
             Constants.DEVELOPMENT_MODE = false;
+            Global.GlobalManager.Get().nation = Global.Nations.KOREA;
             PlayerPrefs.DeleteAll();
         }
 
@@ -119,6 +121,21 @@ namespace Tests.Client
             Assert.False(scene.ShouldShowTerms());
             Assert.False(terms.gameObject.activeSelf);
             Assert.True(Child<Panel_ZHLogin>(scene, "_zhLoginPanel").isOpen);
+        }
+
+        [Fact]
+        public void LanguageSelect_IsShownWhereTheNationOffersMoreThanOneLanguage()
+        {
+            Global.GlobalManager.Get().nation = Global.Nations.TAIWAN;
+            Scene_Login scene = LoadLogin();
+
+            Panel_LanguageSelect panel = All<Panel_LanguageSelect>(scene.transform).Single();
+            Assert.True(panel.gameObject.activeSelf);
+            Assert.Equal(new[] { "繁體中文", "English" }, All<Cell_Language>(panel.transform).Where(c => c.gameObject.activeSelf)
+                .Select(c => Child<Text>(c, "text").text));
+            panel.CellClicked(Global.Language.ENGLISH);
+            panel.OnConfirm();
+            Assert.Equal(Global.Language.ENGLISH, Global.GlobalManager.Get().language);
         }
 
         [Theory]
