@@ -25,7 +25,7 @@ public class Scene_Login : Scene_Base
 	private const string PREF_ZH_PASSWORD = "ZH_PASSWORD";
 
 	/// <summary>
-	/// Sent in every login; the server turns away clients older than it takes.
+	/// The client's version, sent in every login.
 	/// </summary>
 	public const int CLIENT_VERSION = 1;
 
