@@ -4,7 +4,8 @@
 public static class Constants
 {
     /// <summary>
-    /// Development build: developer shortcuts, the ZH and guest logins, SDK debug logging.
+    /// Development build: developer shortcuts, the ZH and guest logins, SDK debug logging. A build flag that
+    /// a host (the example, a test) may set before the scene starts.
     /// </summary>
     public static bool DEVELOPMENT_MODE = false;
     /// <summary>
