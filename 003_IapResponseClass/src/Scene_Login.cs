@@ -72,8 +72,9 @@ public class Scene_Login : Scene_Base
 		// itself to the server.
 		GameManager.Get();
 		Singleton<PopupManager>.Get();
-		if (!ClientManager.Get().connected && Utility.IsNetworkReachable())
-			ClientManager.Get().Connect();
+		// A channel change ends here, with the new connection.
+		if (!ClientManager.Get().connected && Utility.IsNetworkReachable() && ClientManager.Get().Connect())
+			ChangeChannelManager.Get().isChangeChannel = false;
 
 		base.Awake();
 

@@ -267,8 +267,8 @@ namespace Tests.Client
             GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(2, 8, -1, false, false, FollowRoomType.ID)));
             Frames(1);
             Assert.Equal("Scene_Login", Application.loadedLevelName);
-            Assert.True(ChangeChannelManager.Get().isChangeChannel);
-            Assert.False(ClientManager.Get().connected);
+            Assert.True(ClientManager.Get().connected);
+            Assert.False(ChangeChannelManager.Get().isChangeChannel);
             Assert.Empty(Open<Popup_OneBtn>());
 
             GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(3, 8, -1, false, false, FollowRoomType.ID)));
@@ -412,6 +412,8 @@ namespace Tests.Client
             Assert.Equal("Scene_Login", Application.loadedLevelName);
             Assert.True(AwesomeSceneManager.Get().stopAutoLogin);
 
+            // The login scene connects again; a client-side disconnect found on the next load shows the same popup.
+            ClientManager.DisconnectInClient();
             Load("Scene_Shop");
             Assert.Contains(Open<Popup_OneBtn>(), p => p.message == "Your account has connected from another device.");
         }
