@@ -837,8 +837,8 @@ public class LineManager
                     ClientManager.DisconnectInClient();
                     AwesomeSceneManager.Get().LoadLogin(false);
                 }
-            }, LocalizerUtility.Localized(NO),
-            LocalizerUtility.Localized(YES), null);
+            }, null, LocalizerUtility.Localized(NO),
+            LocalizerUtility.Localized(YES));
     }
 
     void CheckLineAccount(bool success)
