@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -28,6 +29,17 @@ namespace Tests.Client
         {
             for (int i = 0; i < count; i++)
                 Engine.Frame(deltaTime);
+        }
+
+        // Runs frames, giving the socket time between them, until the condition holds (or 5 seconds pass).
+        protected static bool Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 250 && !condition(); i++)
+            {
+                Thread.Sleep(20);
+                Frames(1, 0.02f);
+            }
+            return condition();
         }
 
         // The child that wiring made for the owner's field of that name.

@@ -50,16 +50,6 @@ namespace Tests.Client
             return Scene_Login.Get();
         }
 
-        private static bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 250 && !condition(); i++)
-            {
-                Thread.Sleep(20);
-                Frames(1, 0.02f);
-            }
-            return condition();
-        }
-
         private static IEnumerable<T> All<T>(Transform root) where T : Component
         {
             T own = root.GetComponent<T>();

@@ -79,17 +79,6 @@ namespace Tests.Client
             Frames(1, 0.02f);
         }
 
-        // Runs frames, giving the socket time between them, until the condition holds (or 5 seconds pass).
-        private static bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 250 && !condition(); i++)
-            {
-                Thread.Sleep(20);
-                Frames(1, 0.02f);
-            }
-            return condition();
-        }
-
         private static Packet Make<T>(Packet.Type type, T message) where T : IExtensible
         {
             Packet packet = new Packet();
