@@ -18,7 +18,7 @@ using sylefen;
 
 namespace GameServer
 {
-    public class GameServerStandIn
+    public partial class GameServerStandIn
     {
         public const int DefaultPort = 7600;
 
