@@ -7,7 +7,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -56,7 +55,6 @@ public static class Program
 
         SceneManager.LoadScene("Scene_Login");
         RunFrames(1);
-        TermChecks(Find<Panel_Terms>(Scene_Login.Get().transform));
         RunFrames(29);
         Print("The game starts");
         if (id == null)
@@ -70,9 +68,10 @@ public static class Program
         if (terms.gameObject.activeSelf)
         {
             Print("ZH login pressed: the terms come first");
-            for (int i = 0; i < 3; i++)
+            Toggle[] checks = terms.transform.Cast<Transform>().Select(t => t.GetComponent<Toggle>()).Where(t => t != null).ToArray();
+            for (int i = 0; i < checks.Length; i++)
             {
-                TermChecks(terms)[i].isOn = true;
+                checks[i].isOn = true;
                 terms.OnTermsCheckChanged(i);
             }
             Print("Every term ticked");
@@ -98,31 +97,6 @@ public static class Program
             Engine.Frame(FRAME_TIME);
             Thread.Sleep((int)(FRAME_TIME * 1000));
         }
-    }
-
-    /// <summary>
-    /// The terms panel as the scene lays it out: three terms, each a tick and its text, in the order of its links.
-    /// </summary>
-    private static Toggle[] TermChecks(Panel_Terms terms)
-    {
-        FieldInfo checks = typeof(Panel_Terms).GetField("_checks", BindingFlags.Instance | BindingFlags.NonPublic);
-        if (((Toggle[])checks.GetValue(terms)).Length == 0)
-        {
-            Toggle[] toggles = new Toggle[3];
-            Text[] texts = new Text[3];
-            string[] names = { "Terms of play", "Operation policy", "Privacy policy" };
-            for (int i = 0; i < 3; i++)
-            {
-                GameObject term = new GameObject("term" + i, typeof(RectTransform));
-                term.transform.SetParent(terms.transform);
-                toggles[i] = term.AddComponent<Toggle>();
-                texts[i] = term.AddComponent<Text>();
-                texts[i].text = names[i];
-            }
-            checks.SetValue(terms, toggles);
-            typeof(Panel_Terms).GetField("_texts", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(terms, texts);
-        }
-        return (Toggle[])checks.GetValue(terms);
     }
 
     private static bool PopupOpen()

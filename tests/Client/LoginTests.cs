@@ -27,6 +27,7 @@ namespace Tests.Client
             Accounts accounts = new Accounts();
             accounts.Add("tester", "test1234", "Tester", string.Empty);
             _server = new GameServerStandIn(0, accounts);
+            _server.events = Events.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "events.txt"));
             _server.Start();
             Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
         }
@@ -70,26 +71,15 @@ namespace Tests.Client
             return message;
         }
 
-        private static void Set(object owner, string field, object value)
-        {
-            owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
-        }
-
         [Fact]
         public void Terms_AgreeWaitsForEveryTick_ThenSavesAndResumesTheWaitingLogin()
         {
             Scene_Login scene = LoadLogin();
             Panel_Terms terms = Child<Panel_Terms>(scene, "_termsPanel");
-            // The three terms as the scene lays them out: a tick and its text each.
-            Toggle[] checks = new Toggle[3];
-            Text[] texts = new Text[3];
-            for (int i = 0; i < 3; i++)
-            {
-                checks[i] = new GameObject("check" + i, typeof(RectTransform)).AddComponent<Toggle>();
-                texts[i] = new GameObject("text" + i, typeof(RectTransform)).AddComponent<Text>();
-            }
-            Set(terms, "_checks", checks);
-            Set(terms, "_texts", texts);
+            // The three terms as the panel's prefab lays them out: a tick and its text each.
+            Toggle[] checks = All<Toggle>(terms.transform).ToArray();
+            Text[] texts = terms.transform.Cast<Transform>().Where(t => t.name == "_texts").Select(t => t.GetComponent<Text>()).ToArray();
+            Assert.Equal(3, checks.Length);
             Button agree = Child<Button>(terms, "_agreeButton");
 
             Child<Panel_SNSLogin>(scene, "_snsLoginPanel").OnClick((int)Panel_SNSLogin.LoginType.ZH);
@@ -154,7 +144,7 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void ZHLogin_AnAccountsIdAndPassword_LoadTheLobby()
+        public void ZHLogin_AnAccountsIdAndPassword_LoadTheLobby_WhereTheServersEventsAndRoomsFollow()
         {
             PlayerPrefs.SetInt("TermsAgree", 1);
             Scene_Login scene = LoadLogin();
@@ -168,6 +158,38 @@ namespace Tests.Client
             Assert.Equal(Scene_Login.CLIENT_VERSION, sent.clientVersion);
             Assert.Equal("Tester", GameManager.Get().myPlayer.tplayer.@public.name);
             Assert.Equal("tester", PlayerPrefs.GetString("ZH_ID"));
+            Assert.Equal(1, GameManager.Get().channel.serverID);
+
+            // The events of the apps installed on the device are joined on focus.
+            UnityEngine.Android.InstalledApps.Install("com.example.notice");
+            UnityEngine.Android.InstalledApps.Install("com.example.cross");
+            try
+            {
+                Engine.Focus(true);
+                Assert.True(Until(() => _server.Received.Count(p => p.type == Packet.Type.JOIN_EVENT) == 2));
+                Assert.Equal(new[] { "notice", "com.example.cross" }, _server.Received.Where(p => p.type == Packet.Type.JOIN_EVENT)
+                    .Select(p => Extensible.GetValue<JoinEvent>(p, (int)p.type).name));
+                Assert.True(GameManager.Get().currentScene.IsApplcationFocused);
+            }
+            finally
+            {
+                UnityEngine.Android.InstalledApps.Remove("com.example.notice");
+                UnityEngine.Android.InstalledApps.Remove("com.example.cross");
+            }
+
+            // A friend's room and a followed room on this server are joined through the lobby.
+            FollowFriendResult found = new FollowFriendResult();
+            found.roomID = 31;
+            Packet push = new Packet();
+            push.type = Packet.Type.FOLLOWFRIENDRESULT;
+            Extensible.AppendValue(push, (int)push.type, found);
+            _server.Push(push);
+            Assert.True(Until(() => GameManager.Get().savedFollowRoom != null));
+            Assert.Equal(new object[] { 1, 31L }, new object[] { GameManager.Get().savedFollowRoom.serverID, GameManager.Get().savedFollowRoom.roomID });
+            GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(1, 8, -1, false, false, FollowRoomType.ID)));
+            Frames(1);
+            Assert.Equal("Scene_Lobby", Application.loadedLevelName);
+            Assert.True(ClientManager.Get().connected);
         }
 
         [Fact]

@@ -14,10 +14,7 @@ namespace Tests.Client
         [Fact]
         public void ScrollableListUGUI_OpensOneCellPerItemAndAClickSelectsAndCloses()
         {
-            GameObject root = new GameObject("List", typeof(RectTransform));
-            // The cell template of the prefab carries a Text beside its Button.
-            new GameObject("_cell", typeof(Button), typeof(Text)).transform.SetParent(root.transform);
-            ScrollableListUGUI list = root.AddComponent<ScrollableListUGUI>();
+            ScrollableListUGUI list = UnityEngine.Object.Instantiate(Resources.Load<ScrollableListUGUI>("ScrollableListUGUI"));
             GameObject datas = Child<Transform>(list, "_scrollDatas").gameObject;
             Transform layout = Child<Transform>(list, "_scrollLayout");
             List<Text> Cells() => layout.Cast<Transform>().Select(t => t.GetComponent<Text>()).ToList();

@@ -8,7 +8,6 @@ using LGCoreLite;
 using ProtoBuf;
 using sylefen;
 using UnityEngine;
-using UnityEngine.Android;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -482,38 +481,9 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void Focus_JoinsTheEventsOfInstalledApps_AndChecksTheLineAccountOutsideTheLogin()
+        public void Focus_ChecksTheLineAccountOutsideTheLogin()
         {
-            LoginResult login = new LoginResult();
-            login.noticeEvent = new TNoticeEvent();
-            login.noticeEvent.id = "notice";
-            login.noticeEvent.packageID = "com.example.notice";
-            TNoticeAD ad = new TNoticeAD();
-            ad.eventID = "ad";
-            ad.packageName = "com.example.ad";
-            login.otherNoticeADs.Add(ad);
-            login.crossRewardAppIDs.Add("com.example.cross");
-            GameManager.Get().loginResult = login;
-            InstalledApps.Install("com.example.notice");
-            InstalledApps.Install("com.example.cross");
-            try
-            {
-                Load("Scene_Lobby");
-                Engine.Focus(true);
-                Assert.True(Until(() => Got<JoinEvent>(Packet.Type.JOIN_EVENT).Count == 2));
-                List<JoinEvent> joins = Got<JoinEvent>(Packet.Type.JOIN_EVENT);
-                Assert.Equal(new[] { "notice", "com.example.cross" }, joins.Select(j => j.name));
-                Assert.All(joins, j => Assert.Equal(AndroidManager.GenerateDeviceUniqueIdentifier(), j.deviceID));
-                Assert.True(GameManager.Get().currentScene.IsApplcationFocused);
-            }
-            finally
-            {
-                InstalledApps.Remove("com.example.notice");
-                InstalledApps.Remove("com.example.cross");
-            }
-
             // A LINE account signed out of LINE meanwhile: its auth is dropped on resume, but not on the login scene.
-            GameManager.Get().loginResult = null;
             LocalLine.Reset();
             LocalLine.account = new UserProfile("U1", "Line User", "");
             Assert.True(LineManager.Get().Initailize());

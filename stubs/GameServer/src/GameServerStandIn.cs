@@ -237,6 +237,7 @@ namespace GameServer
             }
             result.status = 0;
             result.player = Player(account);
+            AddChannelAndEvents(result);
             Send(client, Packet.Type.LOGIN_RESULT, result);
 
             // The key is 32 random bytes (an AES-256 key), base64; each login gets a new one.

@@ -1,6 +1,6 @@
 // Stand-in for the game server process: starts GameServerStandIn on 127.0.0.1 and runs until
 // stopped. Options: --port N (else GAME_SERVER_PORT, else 7600; 0 = a free port) and
-// --accounts FILE (else accounts.txt beside the program).
+// --accounts FILE (else accounts.txt beside the program); the events from events.txt beside the accounts.
 using System;
 using System.IO;
 using System.Threading;
@@ -31,6 +31,7 @@ namespace GameServer
             }
 
             GameServerStandIn server = new GameServerStandIn(port, Accounts.Load(accountsFile));
+            server.events = Events.Load(Path.Combine(Path.GetDirectoryName(accountsFile), "events.txt"));
             server.Start();
 
             ManualResetEvent stop = new ManualResetEvent(false);

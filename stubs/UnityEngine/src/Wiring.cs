@@ -1,8 +1,9 @@
 // Part of the engine stand-in: sets a new component's serialized references as a wired prefab would have them.
 // Each [SerializeField] or public field of a component or GameObject type that is still null gets the child object
-// named after the field (made if there is none, with that component added if it lacks it); a field whose type is
-// a component being wired further up refers to that one; an asset field (Sprite, ...) gets a blank asset named
-// after the field; a null array or list becomes empty. Fields declared by the engine stand-in itself, and public
+// named after the field (if there is none: a copy of the placeholder prefab Resources/<component type>.prefab where
+// there is one, else a new object; with that component added if it lacks it); a field whose type is a component
+// being wired further up refers to that one; an asset field (Sprite, ...) gets a blank asset named after the field;
+// a null array gets the children named after the field, in order (empty where there are none); a list becomes empty. Fields declared by the engine stand-in itself, and public
 // fields marked [HideInInspector], are left alone.
 using System;
 using System.Collections;
@@ -55,7 +56,7 @@ namespace UnityEngine
         {
             Type type = field.FieldType;
             if (type.IsArray)
-                return Array.CreateInstance(type.GetElementType(), 0);
+                return Children(owner, field.Name, type.GetElementType());
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
                 return Activator.CreateInstance(type);
             if (type == typeof(GameObject))
@@ -67,7 +68,8 @@ namespace UnityEngine
                         return chain[i];
                 if (type.IsAbstract)
                     return null;
-                Transform child = Child(owner, field.Name, typeof(EventSystems.UIBehaviour).IsAssignableFrom(type));
+                Transform child = Existing(owner, field.Name) ?? FromPrefab(owner, field.Name, type)
+                    ?? Child(owner, field.Name, typeof(EventSystems.UIBehaviour).IsAssignableFrom(type));
                 return child.gameObject.GetComponent(type) ?? child.gameObject.AddComponent(type);
             }
             if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract)
@@ -79,11 +81,44 @@ namespace UnityEngine
             return null;
         }
 
-        static Transform Child(Component owner, string name, bool ui)
+        static Array Children(Component owner, string name, Type element)
+        {
+            List<object> items = new List<object>();
+            if (element == typeof(GameObject) || typeof(Component).IsAssignableFrom(element))
+                foreach (Transform child in owner.transform.children)
+                    if (child.name == name)
+                        items.Add(element == typeof(GameObject) ? child.gameObject
+                            : (object)(child.gameObject.GetComponent(element) ?? child.gameObject.AddComponent(element)));
+            Array array = Array.CreateInstance(element, items.Count);
+            for (int i = 0; i < items.Count; i++)
+                array.SetValue(items[i], i);
+            return array;
+        }
+
+        static Transform Existing(Component owner, string name)
         {
             foreach (Transform existing in owner.transform.children)
                 if (existing.name == name)
                     return existing;
+            return null;
+        }
+
+        // A scene object's copy of the component type's placeholder prefab, if it has one.
+        static Transform FromPrefab(Component owner, string name, Type type)
+        {
+            if (owner.gameObject.isAsset || !(Resources.Load(type.Name, type) is Component prefab))
+                return null;
+            Component copy = Object.Instantiate(prefab);
+            copy.gameObject.name = name;
+            copy.transform.SetParent(owner.transform);
+            return copy.transform;
+        }
+
+        static Transform Child(Component owner, string name, bool ui)
+        {
+            Transform existing = Existing(owner, name);
+            if (existing != null)
+                return existing;
             bool rect = ui || owner.transform is RectTransform;
             GameObject child = new GameObject(name, rect ? new[] { typeof(RectTransform) } : Type.EmptyTypes);
             child.transform.SetParent(owner.transform);
