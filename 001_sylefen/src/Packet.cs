@@ -144,7 +144,16 @@ namespace sylefen
 			USE_ITEM_RESULT = 48,
 			
 			[ProtoEnum(Name=@"VOTE_CUSTOM_MAP", Value=49)]
-			VOTE_CUSTOM_MAP = 49
+			VOTE_CUSTOM_MAP = 49,
+			
+			[ProtoEnum(Name=@"JOIN_ROOM", Value=50)]
+			JOIN_ROOM = 50,
+			
+			[ProtoEnum(Name=@"WELCOME_ROOM", Value=51)]
+			WELCOME_ROOM = 51,
+			
+			[ProtoEnum(Name=@"ROOM_STATE_CHANGED", Value=52)]
+			ROOM_STATE_CHANGED = 52
 		}
 	}
 }

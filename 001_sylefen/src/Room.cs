@@ -136,6 +136,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"JoinRoom")]
 	public class JoinRoom : global::ProtoBuf.IExtensible
 	{
+		private long _roomID;
+		[ProtoMember(1, IsRequired = false, Name=@"roomID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long roomID
+		{
+			get { return _roomID; }
+			set { _roomID = value; }
+		}
+		private int _mode;
+		[ProtoMember(2, IsRequired = false, Name=@"mode", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int mode
+		{
+			get { return _mode; }
+			set { _mode = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -240,6 +256,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"RoomStateChanged")]
 	public class RoomStateChanged : global::ProtoBuf.IExtensible
 	{
+		private TRoom _room = null;
+		[ProtoMember(1, IsRequired = false, Name=@"room", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TRoom room
+		{
+			get { return _room; }
+			set { _room = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -400,6 +424,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"WelcomeRoom")]
 	public class WelcomeRoom : global::ProtoBuf.IExtensible
 	{
+		private TRoom _room = null;
+		[ProtoMember(1, IsRequired = false, Name=@"room", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TRoom room
+		{
+			get { return _room; }
+			set { _room = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -100,6 +100,9 @@ public sealed partial class SyleFenSerializer : TypeModel
             case 103:
                 Write((sylefen.JoinEvent)value, dest);
                 return;
+            case 105:
+                Write((sylefen.JoinRoom)value, dest);
+                return;
             case 113:
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.LabRequest.Type)value, dest);
@@ -430,6 +433,8 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return (sylefen.RideRequest.Type)source.ReadInt32();
             case 189:
                 return (sylefen.RoomReport.Type)source.ReadInt32();
+            case 190:
+                return Read((sylefen.RoomStateChanged)value, source);
             case 192:
                 return Read((sylefen.Say)value, source);
             case 193:
@@ -450,6 +455,8 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.TCloset)value, source);
             case 245:
                 return Read((sylefen.TCubeSave)value, source);
+            case 247:
+                return Read((sylefen.TDefenseRecord)value, source);
             case 249:
                 return Read((sylefen.TEmblem)value, source);
             case 250:
@@ -500,12 +507,20 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return (sylefen.TPost.Type)source.ReadInt32();
             case 289:
                 return Read((sylefen.TRide)value, source);
+            case 290:
+                return Read((sylefen.TRoom)value, source);
+            case 291:
+                return Read((sylefen.TRoomCustom)value, source);
             case 293:
                 return Read((sylefen.TRotation)value, source);
             case 294:
                 return (sylefen.TRotation.Type)source.ReadInt32();
             case 295:
                 return Read((sylefen.TSetItem)value, source);
+            case 297:
+                return Read((sylefen.TSingleItem)value, source);
+            case 298:
+                return Read((sylefen.TSingleModeInfo)value, source);
             case 301:
                 return Read((sylefen.TUnit)value, source);
             case 302:
@@ -524,6 +539,8 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.UseItemResult)value, source);
             case 325:
                 return Read((sylefen.VoteCustomMap)value, source);
+            case 331:
+                return Read((sylefen.WelcomeRoom)value, source);
             case 333:
                 return (sylefen.WhisperBlockRequest.BlockType)source.ReadInt32();
             case 335:

@@ -47,6 +47,11 @@ public class AwesomeSceneManager
         Load("Scene_Lobby");
     }
 
+    public void LoadGame()
+    {
+        Load("Scene_Game");
+    }
+
     public void LoadShop()
     {
         Load("Scene_Shop");

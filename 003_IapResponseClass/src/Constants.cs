@@ -43,6 +43,17 @@ public static class Constants
         }
     }
 
+    /// <summary>
+    /// A room's state (TRoom.state). PLAYING and WAVE are a game under way.
+    /// </summary>
+    public enum RoomState
+    {
+        WAITING = 0,
+        MAP_LOADED = 1,
+        PLAYING = 2,
+        WAVE = 3,
+    }
+
     public static class RoomJoinID
     {
         /// <summary>

@@ -51,6 +51,11 @@ public class GameManager : Singleton<GameManager>
     public FollowRoom savedFollowRoom;
 
     /// <summary>
+    /// The room that the player is in, kept from the server's WelcomeRoom; Scene_Game plays it.
+    /// </summary>
+    public Room room;
+
+    /// <summary>
     /// Chat kept here while no ChattingManager is in the scene.
     /// </summary>
     public List<ChatObject> chatObjects = new List<ChatObject>();

@@ -7,6 +7,11 @@ public class MyPlayer
 {
     public TPlayer tplayer;
 
+    public long id
+    {
+        get { return tplayer == null ? 0 : tplayer.id; }
+    }
+
     /// <summary>
     /// The last friend list that the server sent.
     /// </summary>

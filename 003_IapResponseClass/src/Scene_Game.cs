@@ -32,6 +32,78 @@ public partial class Scene_Game : Scene_Base
         base.Awake();
     }
 
+    /// <summary>
+    /// The room being played: GameManager's.
+    /// </summary>
+    public Room room
+    {
+        get { return GameManager.Get().room; }
+    }
+
+    /// <summary>
+    /// Makes the room's mode manager; a room that the scene enters under way has its game started.
+    /// </summary>
+    public override void Start()
+    {
+        if (room != null)
+        {
+            room.modeManager = CreateModeManager(room);
+            if (IsPlaying(room.state))
+                StartGame();
+        }
+        base.Start();
+    }
+
+    /// <summary>
+    /// The mode manager by the room's mode: a plain ModeManagerBase for a mode without one of its own.
+    /// </summary>
+    private static ModeManagerBase CreateModeManager(Room room)
+    {
+        return new ModeManagerBase(room);
+    }
+
+    private static bool IsPlaying(int state)
+    {
+        return state == (int)Constants.RoomState.PLAYING || state == (int)Constants.RoomState.WAVE;
+    }
+
+    public override void handleEvent(GameEvent e)
+    {
+        if (e.type == GameEventType.SOCKET_GOT_PACKET && !gatheringPackets)
+        {
+            Packet packet = e.args[0] as Packet;
+            if (packet.type == Packet.Type.ROOM_STATE_CHANGED && room != null)
+            {
+                HandleRoomStateChanged(Utility.GetExtensible<RoomStateChanged>(packet).room);
+                return;
+            }
+        }
+        base.handleEvent(e);
+    }
+
+    /// <summary>
+    /// The server's new room state: the room takes it, and the game starts when its state turns to
+    /// play and ends when it leaves play.
+    /// </summary>
+    public void HandleRoomStateChanged(TRoom p)
+    {
+        room.troom = p;
+        if (IsPlaying(p.state) && !room.isStarted)
+            StartGame();
+        else if (!IsPlaying(p.state) && room.isStarted)
+            EndGame();
+    }
+
+    public void StartGame()
+    {
+        room.isStarted = true;
+    }
+
+    public void EndGame()
+    {
+        room.isStarted = false;
+    }
+
     public override void OnDestroy()
     {
         if (_instance == this)

@@ -1,7 +1,9 @@
+using sylefen;
 using UnityEngine;
 
 /// <summary>
-/// The lobby: the scene that a login loads. It shows the signed-in player's money in the top bar.
+/// The lobby: the scene that a login loads. It shows the signed-in player's money in the top bar and
+/// joins the room that the player follows.
 /// </summary>
 public class Scene_Lobby : Scene_Base
 {
@@ -11,5 +13,34 @@ public class Scene_Lobby : Scene_Base
 	{
 		base.Start();
 		RefreshTopbar();
+
+		// Joined once, so the lobby that a game goes back to does not join it again.
+		FollowRoom follow = GameManager.Get().savedFollowRoom;
+		if (follow != null)
+		{
+			GameManager.Get().savedFollowRoom = null;
+			JoinRoom join = new JoinRoom();
+			join.roomID = follow.roomID;
+			join.mode = follow.mode;
+			ClientManager.SendPacket(Packet.Type.JOIN_ROOM, join);
+		}
+	}
+
+	/// <summary>
+	/// The server's WelcomeRoom puts the player in its room: kept on GameManager, played in Scene_Game.
+	/// </summary>
+	public override void handleEvent(GameEvent e)
+	{
+		if (e.type == GameEventType.SOCKET_GOT_PACKET && !gatheringPackets)
+		{
+			Packet packet = e.args[0] as Packet;
+			if (packet.type == Packet.Type.WELCOME_ROOM)
+			{
+				GameManager.Get().room = new Room(Utility.GetExtensible<WelcomeRoom>(packet).room);
+				AwesomeSceneManager.Get().LoadGame();
+				return;
+			}
+		}
+		base.handleEvent(e);
 	}
 }

@@ -103,6 +103,12 @@ namespace Tests.Client
             Push(Packet.Type.GETEMBLEMALERT, marker, () => GameManager.Get().emblemQueue.Count > count);
         }
 
+        // The lobby sent JoinRoom for that id and the game scene plays the room that the server answered with.
+        private bool InRoom(long roomID)
+        {
+            return Application.loadedLevelName == "Scene_Game" && Got<JoinRoom>(Packet.Type.JOIN_ROOM).Any(j => j.roomID == roomID);
+        }
+
         private List<T> Got<T>(Packet.Type type) where T : class, IExtensible
         {
             return _server.Received.Where(p => p.type == type).Select(p => Extensible.GetValue<T>(p, (int)p.type)).ToList();
@@ -195,8 +201,7 @@ namespace Tests.Client
             Open<Panel_Alert>()[0].OnClickTrue();
             Frames(1);
             Assert.Equal("Scene_Lobby", Application.loadedLevelName);
-            Assert.Equal(900, GameManager.Get().savedFollowRoom.roomID);
-            Assert.Equal(4, GameManager.Get().savedFollowRoom.serverID);
+            Assert.True(Until(() => InRoom(900)));
         }
 
         [Fact]
@@ -243,14 +248,12 @@ namespace Tests.Client
             FollowFriendResult found = new FollowFriendResult();
             found.roomID = 31;
             found.hasSecret = true;
-            Push(Packet.Type.FOLLOWFRIENDRESULT, found, () => Application.loadedLevelName == "Scene_Lobby");
-            FollowRoom room = GameManager.Get().savedFollowRoom;
-            Assert.Equal(new object[] { 1, 31L, true }, new object[] { room.serverID, room.roomID, room.hasSecret });
-
+            // The lobby joins the followed room, then the clan room, and the server puts the player in each.
+            Push(Packet.Type.FOLLOWFRIENDRESULT, found, () => InRoom(31));
+            Load("Scene_Friend");
             GameManager.Get().currentScene.JoinClanRoom();
-            Frames(1);
-            Assert.Equal(Constants.RoomJoinID.CLAN_ROOM_ID, GameManager.Get().savedFollowRoom.roomID);
-            Assert.Equal(FollowRoomType.TYPE, GameManager.Get().savedFollowRoom.type);
+            Assert.True(Until(() => InRoom(Constants.RoomJoinID.CLAN_ROOM_ID)));
+            Load("Scene_Friend");
 
             // Another server: the client leaves this one and signs in again from the login scene.
             GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(2, 8, -1, false, false, FollowRoomType.ID)));

@@ -203,6 +203,9 @@ namespace GameServer
                 case Packet.Type.CREATE_ACCOUNT:
                     CreateAccount(client, Extensible.GetValue<CreateAccount>(packet, (int)packet.type));
                     break;
+                case Packet.Type.JOIN_ROOM:
+                    JoinRoom(client, Extensible.GetValue<JoinRoom>(packet, (int)packet.type));
+                    break;
             }
         }
 
