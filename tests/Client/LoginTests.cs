@@ -177,18 +177,18 @@ namespace Tests.Client
                 UnityEngine.Android.InstalledApps.Remove("com.example.cross");
             }
 
-            // A friend's room and a followed room on this server are joined through the lobby.
+            // A followed room on this server and a friend's room are joined through the lobby.
+            GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(1, 8, -1, false, false, FollowRoomType.ID)));
+            Assert.True(Until(() => Application.loadedLevelName == "Scene_Game"));
             FollowFriendResult found = new FollowFriendResult();
             found.roomID = 31;
             Packet push = new Packet();
             push.type = Packet.Type.FOLLOWFRIENDRESULT;
             Extensible.AppendValue(push, (int)push.type, found);
             _server.Push(push);
-            Assert.True(Until(() => GameManager.Get().savedFollowRoom != null));
-            Assert.Equal(new object[] { 1, 31L }, new object[] { GameManager.Get().savedFollowRoom.serverID, GameManager.Get().savedFollowRoom.roomID });
-            GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(1, 8, -1, false, false, FollowRoomType.ID)));
-            Frames(1);
-            Assert.Equal("Scene_Lobby", Application.loadedLevelName);
+            Assert.True(Until(() => _server.Received.Count(p => p.type == Packet.Type.JOIN_ROOM) == 2));
+            Assert.Equal(new[] { 8L, 31L }, _server.Received.Where(p => p.type == Packet.Type.JOIN_ROOM)
+                .Select(p => Extensible.GetValue<JoinRoom>(p, (int)p.type).roomID));
             Assert.True(ClientManager.Get().connected);
         }
 
