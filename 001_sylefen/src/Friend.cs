@@ -188,6 +188,12 @@ namespace sylefen
 			get { return _status; }
 			set { _status = value; }
 		}
+		private readonly List<TPlayer> _friends = new List<TPlayer>();
+		[ProtoMember(2, Name=@"friends", DataFormat = DataFormat.Default)]
+		public List<TPlayer> friends
+		{
+			get { return _friends; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

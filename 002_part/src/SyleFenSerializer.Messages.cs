@@ -916,6 +916,13 @@ public sealed partial class SyleFenSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(instance.status, dest);
 		}
+		foreach (sylefen.TPlayer value in instance.friends)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -934,6 +941,18 @@ public sealed partial class SyleFenSerializer : TypeModel
 				case 1:
 					instance.status = source.ReadInt32();
 					continue;
+				case 2:
+				{
+					int field = source.FieldNumber;
+					do
+					{
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						instance.friends.Add(Read(default(sylefen.TPlayer), source));
+						ProtoReader.EndSubItem(token, source);
+					}
+					while (source.TryReadFieldHeader(field));
+					continue;
+				}
 			}
 			source.AppendExtensionData(instance);
 		}

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using sylefen;
 
 /// <summary>
@@ -8,12 +9,12 @@ public class MyPlayer
     public TPlayer tplayer;
 
     /// <summary>
-    /// The last friend list that the server sent.
+    /// The friends in the last friend list that the server sent.
     /// </summary>
-    public GetFriendsResult friends;
+    public List<TPlayer> friends;
 
     public void handleGetFriendsResult(GetFriendsResult result)
     {
-        friends = result;
+        friends = result.friends;
     }
 }

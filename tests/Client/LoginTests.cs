@@ -22,6 +22,7 @@ namespace Tests.Client
         {
             // A device that starts the game for the first time, in Korea.
             PlayerPrefs.DeleteAll();
+            PlayerPrefs.Save();
             Constants.DEVELOPMENT_MODE = false;
             typeof(Global.GlobalManager).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Accounts accounts = new Accounts();
@@ -114,7 +115,7 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void LanguageSelect_IsShownWhereTheNationOffersMoreThanOneLanguage()
+        public void LanguageSelect_IsShownWhereTheNationOffersMoreThanOneLanguage_AndTheConfirmedOneIsKeptWithItsGameName()
         {
             Global.GlobalManager.Get().nation = Global.Nations.TAIWAN;
             Scene_Login scene = LoadLogin();
@@ -123,9 +124,18 @@ namespace Tests.Client
             Assert.True(panel.gameObject.activeSelf);
             Assert.Equal(new[] { "繁體中文", "English" }, All<Cell_Language>(panel.transform).Where(c => c.gameObject.activeSelf)
                 .Select(c => Child<Text>(c, "text").text));
+            Assert.Equal("遊戲", Global.GlobalUtility.GetGameName(Global.GlobalManager.Get().language));
             panel.CellClicked(Global.Language.ENGLISH);
             panel.OnConfirm();
+
+            // The next start on the same device: the managers and the settings are read anew.
+            typeof(Global.GlobalManager).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(PlayerPrefs).GetField("values", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            Engine.Reset();
+            Global.GlobalManager.Get().nation = Global.Nations.TAIWAN;
+            Assert.Empty(All<Panel_LanguageSelect>(LoadLogin().transform));
             Assert.Equal(Global.Language.ENGLISH, Global.GlobalManager.Get().language);
+            Assert.Equal("Game", Global.GlobalUtility.GetGameName(Global.GlobalManager.Get().language));
         }
 
         [Theory]

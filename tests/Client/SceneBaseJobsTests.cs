@@ -329,8 +329,11 @@ namespace Tests.Client
             Flush();
             Assert.Null(GameManager.Get().myPlayer.friends);
             GetFriendsResult friends = new GetFriendsResult();
+            friends.friends.Add(new TPlayer { id = 7, friend = new TPlayerFriend { biFriend = true } });
+            friends.friends.Add(new TPlayer { id = 8 });
             Push(Packet.Type.GETFRIENDSRESULT, friends, () => GameManager.Get().myPlayer.friends != null);
-            Assert.Equal(0, GameManager.Get().myPlayer.friends.status);
+            Assert.Equal(new long[] { 7, 8 }, GameManager.Get().myPlayer.friends.Select(f => f.id));
+            Assert.True(GameManager.Get().myPlayer.friends[0].friend.biFriend);
 
             SendInviteRoomResult invite = new SendInviteRoomResult();
             invite.message = "Invited.";

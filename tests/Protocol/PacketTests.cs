@@ -37,7 +37,7 @@ namespace Tests.Protocol
             yield return new object[] { false, Packet.Type.PLAYERUPDATED, new PlayerUpdated { player = Player() } };
             yield return new object[] { false, Packet.Type.UPDATEDGAMEOPTIONS, new UpdatedGameOptions { options = new TGameOptions { lang = 1 } } };
             yield return new object[] { false, Packet.Type.ALERT, new Alert { type = 3, text = "follow?", param1 = 2, param2 = 77 } };
-            yield return new object[] { false, Packet.Type.GETFRIENDSRESULT, new GetFriendsResult { status = -2 } };
+            yield return new object[] { false, Packet.Type.GETFRIENDSRESULT, new GetFriendsResult { status = -2, friends = { Player() } } };
             yield return new object[] { false, Packet.Type.SENDINVITEROOMRESULT, new SendInviteRoomResult { message = "sent" } };
             yield return new object[] { false, Packet.Type.GETEMBLEMALERT, new GetEmblemAlert { emblemIDs = { 4, 9 } } };
             yield return new object[] { false, Packet.Type.SAY, new Say { unitID = -1, unitName = "n", type = 5, text = "hi", color = 0xFF8000, playerID = 3 } };

@@ -1,15 +1,16 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Global
 {
 	/// <summary>
-	/// The nation the client is built for and the language it shows.
+	/// The nation the client is built for and the language it shows, kept in PlayerPrefs once chosen.
 	/// </summary>
 	public class GlobalManager
 	{
 		private static GlobalManager _instance;
 
-		private Language? _language;
+		private const string PREF_LANGUAGE = "LANGUAGE";
 
 		public Nations nation;
 
@@ -25,8 +26,12 @@ namespace Global
 		/// </summary>
 		public Language language
 		{
-			get { return _language ?? GetUsableLanguage(nation)[0]; }
-			set { _language = value; }
+			get { return languageChosen ? (Language)PlayerPrefs.GetInt(PREF_LANGUAGE) : GetUsableLanguage(nation)[0]; }
+			set
+			{
+				PlayerPrefs.SetInt(PREF_LANGUAGE, (int)value);
+				PlayerPrefs.Save();
+			}
 		}
 
 		/// <summary>
@@ -34,7 +39,7 @@ namespace Global
 		/// </summary>
 		public bool languageChosen
 		{
-			get { return _language.HasValue; }
+			get { return PlayerPrefs.HasKey(PREF_LANGUAGE); }
 		}
 
 		/// <summary>

@@ -3,11 +3,11 @@ namespace Global
 	public static class GlobalUtility
 	{
 		/// <summary>
-		/// The game's name as players of that language know it (the strings file's GameName).
+		/// The game's name as players of that language know it (the strings file's GameName_ line for it, as GameName_ENGLISH).
 		/// </summary>
 		public static string GetGameName(Language language)
 		{
-			return LocalizerUtility.Localized("GameName");
+			return LocalizerUtility.Localized("GameName_" + language);
 		}
 
 		/// <summary>
