@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using sylefen;
 
 /// <summary>
@@ -13,12 +14,12 @@ public class MyPlayer
     }
 
     /// <summary>
-    /// The last friend list that the server sent.
+    /// The friends in the last friend list that the server sent.
     /// </summary>
-    public GetFriendsResult friends;
+    public List<TPlayer> friends;
 
     public void handleGetFriendsResult(GetFriendsResult result)
     {
-        friends = result;
+        friends = result.friends;
     }
 }
