@@ -144,7 +144,10 @@ namespace sylefen
 			USE_ITEM_RESULT = 48,
 			
 			[ProtoEnum(Name=@"VOTE_CUSTOM_MAP", Value=49)]
-			VOTE_CUSTOM_MAP = 49
+			VOTE_CUSTOM_MAP = 49,
+			
+			[ProtoEnum(Name=@"MAIL_LIST_RESULT_REQ", Value=360)]
+			MAIL_LIST_RESULT_REQ = 360
 		}
 	}
 }

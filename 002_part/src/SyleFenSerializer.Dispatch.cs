@@ -328,6 +328,9 @@ public sealed partial class SyleFenSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.WhisperBlockResult.BlockType)value, dest);
                 return;
+            case 336:
+                Write((sylefen.C2SMailListReq)value, dest);
+                return;
         }
         throw new NotSupportedException("SyleFenSerializer has no Write for " + value.GetType().FullName);
     }

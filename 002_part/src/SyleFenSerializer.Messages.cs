@@ -392,6 +392,25 @@ public sealed partial class SyleFenSerializer : TypeModel
 		return instance;
 	}
 
+	private static void Write(sylefen.C2SMailListReq instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.C2SMailListReq))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.C2SMailListReq), instance.GetType());
+		}
+		if (instance.t != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.t, dest);
+		}
+		if (instance.reason != null && instance.reason != "")
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(instance.reason, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
 	private static void Write(sylefen.ChatReportResult instance, ProtoWriter dest)
 	{
 		if (instance.GetType() != typeof(sylefen.ChatReportResult))

@@ -347,6 +347,7 @@ public sealed partial class SyleFenSerializer : TypeModel
         {typeof(sylefen.WhisperBlockRequest), 332},
         {typeof(sylefen.WhisperBlockRequest.BlockType), 333},
         {typeof(sylefen.WhisperBlockResult), 334},
-        {typeof(sylefen.WhisperBlockResult.BlockType), 335}
+        {typeof(sylefen.WhisperBlockResult.BlockType), 335},
+        {typeof(sylefen.C2SMailListReq), 336}
     };
 }

@@ -12,6 +12,11 @@ public class MyPlayer
     /// </summary>
     public GetFriendsResult friends;
 
+    /// <summary>
+    /// The mail box; null until the server has listed the mails.
+    /// </summary>
+    public MailBox mails;
+
     public void handleGetFriendsResult(GetFriendsResult result)
     {
         friends = result;

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A popup that PopupManager opens from its prefab. Closing it destroys it.
+/// A popup that PopupManager opens from its prefab. Closing it destroys it, or hides it when
+/// PopupManager keeps it to open again (pooled).
 /// </summary>
 public class PopupBase : MonoBehaviour
 {
@@ -9,11 +10,13 @@ public class PopupBase : MonoBehaviour
 
     public bool isOpen;
     public PopupManager.Type popupType;
+    private bool _pooled;
 
-    internal void Opened(PopupManager.Type type)
+    internal void Opened(PopupManager.Type type, bool pooled)
     {
         popupType = type;
         isOpen = true;
+        _pooled = pooled;
     }
 
     public virtual void Close()
@@ -23,7 +26,8 @@ public class PopupBase : MonoBehaviour
         isOpen = false;
         Singleton<PopupManager>.Get().Closed(this);
         gameObject.SetActive(false);
-        Destroy(gameObject);
+        if (!_pooled)
+            Destroy(gameObject);
     }
 
     /// <summary>

@@ -19,6 +19,12 @@ public class PopupManager : Singleton<PopupManager>
         Popup_Cube,
         Popup_Gas,
         Popup_TwoBtnPurchasable,
+        Popup_Cafe,
+        Popup_GettableSkinList,
+        Popup_Image_OneBtn,
+        Popup_Input_OneBtn,
+        Popup_Mails,
+        Popup_Prob,
     }
 
     public const string ALERT_PREFAB = "Panel_Alert";
@@ -27,11 +33,33 @@ public class PopupManager : Singleton<PopupManager>
     private readonly List<PopupBase> _popups = new List<PopupBase>();
     private readonly List<Panel_Alert> _alerts = new List<Panel_Alert>();
     private Panel_Alert _loadingAlert;
+    private readonly Dictionary<Type, PopupBase> _pool = new Dictionary<Type, PopupBase>();
 
-    public T OpenFromPrefab<T>(Type type) where T : PopupBase
+    /// <summary>
+    /// With usePooling, a popup of that type that was closed is kept hidden and opened again instead
+    /// of a new copy; useAutoReset puts such a popup back where it opens, at its own size.
+    /// </summary>
+    public T OpenFromPrefab<T>(Type type, bool usePooling = false, bool useAutoReset = false) where T : PopupBase
     {
-        T popup = Create(POPUP_FOLDER + type).GetComponent<T>();
-        popup.Opened(type);
+        PopupBase pooled;
+        T popup;
+        if (usePooling && _pool.TryGetValue(type, out pooled) && pooled != null && !pooled.isOpen)
+        {
+            popup = (T)pooled;
+            popup.gameObject.SetActive(true);
+            if (useAutoReset)
+            {
+                popup.transform.localPosition = Vector3.zero;
+                popup.transform.localScale = Vector3.one;
+            }
+        }
+        else
+        {
+            popup = Create(POPUP_FOLDER + type).GetComponent<T>();
+            if (usePooling)
+                _pool[type] = popup;
+        }
+        popup.Opened(type, usePooling);
         _popups.Add(popup);
         return popup;
     }

@@ -60,7 +60,7 @@ public class Popup_Mails : Panel
 
         // A null mail list means the list has not been fetched yet, so it is requested and the
         // scroll view stays hidden until data arrives.
-        if (Singleton<GameManager>.Get().myPlayer.tplayer.mails == null)
+        if (Singleton<GameManager>.Get().myPlayer.mails == null)
         {
             C2SMailListReq req = new C2SMailListReq();
             // The packet number tells the server which result packet to answer with.
@@ -68,7 +68,7 @@ public class Popup_Mails : Panel
             req.reason = "Req_MailListResultData";
             _MailTab.SelectBtn();
 
-            NetworkManager.Get().SendPacket(req);
+            ClientManager.SendPacket((Packet.Type)req.t, req);
             _ReceiveMailScrollView.ScrollView.gameObject.SetActive(false);
         }
 		else

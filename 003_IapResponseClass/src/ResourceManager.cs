@@ -3,13 +3,26 @@ using UnityEngine;
 
 /// <summary>
 /// The game's tables, read from CSV files under Resources (a header line, then one row per entry):
-/// items.csv (id,name,type,productID), emblems.csv (id,name), collections.csv (id,name).
+/// items.csv (id,name,type,productID,fullName,unitID,countable,labLevel,labPrice; the columns after productID
+/// may be left empty), emblems.csv (id,name), collections.csv (id,name), units.csv (id,name,sprite),
+/// labs.csv (level,skinLevelFrom,skinLevelTo), nickColors.csv (id,color as rrggbb,isGacha).
 /// </summary>
 public class ResourceManager : Singleton<ResourceManager>
 {
+    /// <summary>
+    /// Item types that are groups of their own (ResourceItem.type).
+    /// </summary>
+    public static class Group
+    {
+        public const int GROUP_HEADBG = 4;
+    }
+
     public Dictionary<int, ResourceItem> items = new Dictionary<int, ResourceItem>();
     public Dictionary<int, ResourceEmblem> emblems = new Dictionary<int, ResourceEmblem>();
     public Dictionary<int, ResourceCollection> collections = new Dictionary<int, ResourceCollection>();
+    public Dictionary<int, ResourceNickColor> nickColors = new Dictionary<int, ResourceNickColor>();
+    private readonly Dictionary<int, ResourceUnit> _units = new Dictionary<int, ResourceUnit>();
+    private readonly Dictionary<int, ResourceLab> _labs = new Dictionary<int, ResourceLab>();
 
     public ResourceManager()
     {
@@ -20,6 +33,11 @@ public class ResourceManager : Singleton<ResourceManager>
             item.name = row[1];
             item.type = int.Parse(row[2]);
             item.productID = row[3];
+            item.fullName = Column(row, 4, item.name);
+            item.unitID = int.Parse(Column(row, 5, "-1"));
+            item.countable = Column(row, 6, "0") == "1";
+            item.labLevel = int.Parse(Column(row, 7, "0"));
+            item.labPrice = int.Parse(Column(row, 8, "0"));
             items[item.id] = item;
         }
         foreach (string[] row in ReadTable("emblems"))
@@ -35,6 +53,30 @@ public class ResourceManager : Singleton<ResourceManager>
             collection.id = int.Parse(row[0]);
             collection.name = row[1];
             collections[collection.id] = collection;
+        }
+        foreach (string[] row in ReadTable("units"))
+        {
+            ResourceUnit unit = new ResourceUnit();
+            unit.id = int.Parse(row[0]);
+            unit.name = row[1];
+            unit.sprite = new ResourceSprite();
+            unit.sprite.name = row[2];
+            _units[unit.id] = unit;
+        }
+        foreach (string[] row in ReadTable("labs"))
+        {
+            ResourceLab lab = new ResourceLab();
+            lab.level = int.Parse(row[0]);
+            lab.skinLevelFrom = int.Parse(row[1]);
+            lab.skinLevelTo = int.Parse(row[2]);
+            _labs[lab.level] = lab;
+        }
+        foreach (string[] row in ReadTable("nickColors"))
+        {
+            ResourceNickColor nickColor = new ResourceNickColor();
+            nickColor.color = row[1];
+            nickColor.isGacha = row[2] == "1";
+            nickColors[int.Parse(row[0])] = nickColor;
         }
     }
 
@@ -55,6 +97,32 @@ public class ResourceManager : Singleton<ResourceManager>
                 rows.Add(line.Split(','));
         }
         return rows;
+    }
+
+    private static string Column(string[] row, int index, string empty)
+    {
+        return index < row.Length && row[index].Length > 0 ? row[index] : empty;
+    }
+
+    public ResourceItem getItemByID(int id)
+    {
+        ResourceItem item;
+        return items.TryGetValue(id, out item) ? item : null;
+    }
+
+    public ResourceUnit getUnitByID(int id)
+    {
+        ResourceUnit unit;
+        return _units.TryGetValue(id, out unit) ? unit : null;
+    }
+
+    /// <summary>
+    /// The lab of that level, or null.
+    /// </summary>
+    public ResourceLab GetLabByLevel(int level)
+    {
+        ResourceLab lab;
+        return _labs.TryGetValue(level, out lab) ? lab : null;
     }
 
     public ResourceEmblem GetEmblemByID(int id)
@@ -115,11 +183,31 @@ public class ResourceBase
 
 public class ResourceItem : ResourceBase
 {
+    public static class Type
+    {
+        public const int SKIN = 2;
+        public const int NORMALGACHASKIN = 3;
+    }
+
     public int type;
     /// <summary>
     /// The store's product id; empty for items not sold for money.
     /// </summary>
     public string productID;
+    public string fullName;
+    /// <summary>
+    /// The unit that shows the item; -1: the unit of the item's own id.
+    /// </summary>
+    public int unitID;
+    /// <summary>
+    /// Held as a count rather than for a number of days.
+    /// </summary>
+    public bool countable;
+    /// <summary>
+    /// A skin's level: a lab gives the skins of its level range (ResourceLab), for labPrice.
+    /// </summary>
+    public int labLevel;
+    public int labPrice;
 }
 
 public class ResourceEmblem : ResourceBase
@@ -128,4 +216,36 @@ public class ResourceEmblem : ResourceBase
 
 public class ResourceCollection : ResourceBase
 {
+}
+
+public class ResourceUnit : ResourceBase
+{
+    public ResourceSprite sprite;
+}
+
+/// <summary>
+/// A unit's animated sprite sheet, by name; GameSprite plays its actions.
+/// </summary>
+public class ResourceSprite
+{
+    public string name;
+}
+
+/// <summary>
+/// A lab level and the range of skin levels (ResourceItem.labLevel) that it gives.
+/// </summary>
+public class ResourceLab
+{
+    public int level;
+    public int skinLevelFrom;
+    public int skinLevelTo;
+}
+
+public class ResourceNickColor
+{
+    public string color;
+    /// <summary>
+    /// Won from the gacha.
+    /// </summary>
+    public bool isGacha;
 }

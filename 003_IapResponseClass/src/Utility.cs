@@ -124,6 +124,39 @@ public static class Utility
         return s.Replace("[", "[[]");
     }
 
+    public static T LoadResource<T>(string path) where T : UnityEngine.Object
+    {
+        return Resources.Load<T>(path);
+    }
+
+    /// <summary>
+    /// A day count of 0 or less is an item that never runs out.
+    /// </summary>
+    public static bool IsInfiniteInDays(int days)
+    {
+        return days <= 0;
+    }
+
+    /// <summary>
+    /// NGUI's colour markup as UGUI rich text: "[ff0000]red[-]" gives "<color=#ff0000>red</color>".
+    /// </summary>
+    public static string ToUguiFormat(string s)
+    {
+        s = System.Text.RegularExpressions.Regex.Replace(s, @"\[([0-9a-fA-F]{6})\]", "<color=#$1>");
+        return s.Replace("[-]", "</color>");
+    }
+
+    /// <summary>
+    /// The name in the nick colour of that index, as UGUI rich text; unchanged for an index that has no colour (-1).
+    /// </summary>
+    public static string NickColorUGUI(this string name, int colorIndex)
+    {
+        ResourceNickColor color;
+        if (!ResourceManager.Get().nickColors.TryGetValue(colorIndex, out color))
+            return name;
+        return "<color=#" + color.color + ">" + name + "</color>";
+    }
+
     private class CoroutineHost : MonoBehaviour
     {
     }

@@ -1,9 +1,18 @@
 // Stands in for the engine's components and assets that these scripts hold without a behaviour of their own here:
-// Animator, ParticleSystem (it counts what it emits and whether it plays) and Sprite.
+// Animator (it keeps the triggers set, in order), ParticleSystem (it counts what it emits and whether it plays) and
+// Sprite.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public class Animator : Behaviour
     {
+        public readonly List<string> triggers = new List<string>();
+
+        public void SetTrigger(string name)
+        {
+            triggers.Add(name);
+        }
     }
 
     public class ParticleSystem : Component

@@ -47,6 +47,10 @@ namespace UnityEngine.UI
         }
     }
 
+    public class RawImage : Graphic
+    {
+    }
+
     public class Selectable : EventSystems.UIBehaviour
     {
         [SerializeField]
