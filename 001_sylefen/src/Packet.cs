@@ -153,7 +153,10 @@ namespace sylefen
 			WELCOME_ROOM = 51,
 			
 			[ProtoEnum(Name=@"ROOM_STATE_CHANGED", Value=52)]
-			ROOM_STATE_CHANGED = 52
+			ROOM_STATE_CHANGED = 52,
+			
+			[ProtoEnum(Name=@"MAIL_LIST_RESULT_REQ", Value=360)]
+			MAIL_LIST_RESULT_REQ = 360
 		}
 	}
 }

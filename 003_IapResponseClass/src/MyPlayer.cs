@@ -18,6 +18,11 @@ public class MyPlayer
     /// </summary>
     public List<TPlayer> friends;
 
+    /// <summary>
+    /// The mail box; null until the server has listed the mails.
+    /// </summary>
+    public MailBox mails;
+
     public void handleGetFriendsResult(GetFriendsResult result)
     {
         friends = result.friends;
