@@ -54,6 +54,14 @@ public static class Constants
         WAVE = 3,
     }
 
+    /// <summary>
+    /// What happened on the client that a mode manager hears of (ModeManagerBase.HandleClientGameEvent).
+    /// </summary>
+    public enum ClientGameEvent
+    {
+        ANIMATION_END = 0,
+    }
+
     public static class RoomJoinID
     {
         /// <summary>

@@ -3,13 +3,15 @@ using UnityEngine;
 
 /// <summary>
 /// The game's tables, read from CSV files under Resources (a header line, then one row per entry):
-/// items.csv (id,name,type,productID), emblems.csv (id,name), collections.csv (id,name).
+/// items.csv (id,name,type,productID), emblems.csv (id,name), collections.csv (id,name),
+/// itemtiles.csv (ResourceItemTile).
 /// </summary>
 public class ResourceManager : Singleton<ResourceManager>
 {
     public Dictionary<int, ResourceItem> items = new Dictionary<int, ResourceItem>();
     public Dictionary<int, ResourceEmblem> emblems = new Dictionary<int, ResourceEmblem>();
     public Dictionary<int, ResourceCollection> collections = new Dictionary<int, ResourceCollection>();
+    public Dictionary<int, ResourceItemTile> itemTiles = new Dictionary<int, ResourceItemTile>();
 
     public ResourceManager()
     {
@@ -36,6 +38,11 @@ public class ResourceManager : Singleton<ResourceManager>
             collection.name = row[1];
             collections[collection.id] = collection;
         }
+        foreach (string[] row in ReadTable("itemtiles"))
+        {
+            ResourceItemTile tile = new ResourceItemTile(row);
+            itemTiles[tile.id] = tile;
+        }
     }
 
     private static List<string[]> ReadTable(string name)
@@ -61,6 +68,12 @@ public class ResourceManager : Singleton<ResourceManager>
     {
         ResourceEmblem emblem;
         return emblems.TryGetValue(id, out emblem) ? emblem : null;
+    }
+
+    public ResourceItemTile GetItemTileByID(int id)
+    {
+        ResourceItemTile tile;
+        return itemTiles.TryGetValue(id, out tile) ? tile : null;
     }
 
     public ResourceCollection GetCollectionById(int id)

@@ -1,3 +1,4 @@
+using UnityEngine;
 using sylefen;
 
 /// <summary>
@@ -41,15 +42,18 @@ public partial class Scene_Game : Scene_Base
     }
 
     /// <summary>
-    /// Makes the room's mode manager; a room that the scene enters under way has its game started.
+    /// Makes the room's mode manager and starts it; a room that the scene enters under way has its
+    /// game started.
     /// </summary>
     public override void Start()
     {
         if (room != null)
         {
             room.modeManager = CreateModeManager(room);
+            room.modeManager.Start();
             if (IsPlaying(room.state))
                 StartGame();
+            RefreshMode();
         }
         base.Start();
     }
@@ -59,7 +63,19 @@ public partial class Scene_Game : Scene_Base
     /// </summary>
     private static ModeManagerBase CreateModeManager(Room room)
     {
-        return new ModeManagerBase(room);
+        switch (room.mode)
+        {
+            case 40:
+                return new Mode40Manager_BATTLE_GROUND(room);
+            default:
+                return new ModeManagerBase(room);
+        }
+    }
+
+    void Update()
+    {
+        if (room != null && room.modeManager != null)
+            room.modeManager.Update(Time.deltaTime);
     }
 
     private static bool IsPlaying(int state)
@@ -83,15 +99,20 @@ public partial class Scene_Game : Scene_Base
 
     /// <summary>
     /// The server's new room state: the room takes it, and the game starts when its state turns to
-    /// play and ends when it leaves play.
+    /// play and ends when it leaves play. The mode manager hears of it, and of a state that begins.
     /// </summary>
     public void HandleRoomStateChanged(TRoom p)
     {
+        int oldState = room.state;
         room.troom = p;
         if (IsPlaying(p.state) && !room.isStarted)
             StartGame();
         else if (!IsPlaying(p.state) && room.isStarted)
             EndGame();
+        room.modeManager.HandleRoomStateChanged(p);
+        if (p.state != oldState)
+            room.modeManager.HandleBeginState(p.state);
+        RefreshMode();
     }
 
     public void StartGame()
