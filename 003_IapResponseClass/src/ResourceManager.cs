@@ -5,7 +5,8 @@ using UnityEngine;
 /// The game's tables, read from CSV files under Resources (a header line, then one row per entry):
 /// items.csv (id,name,type,productID,fullName,unitID,countable,labLevel,labPrice; the columns after productID
 /// may be left empty), emblems.csv (id,name), collections.csv (id,name), units.csv (id,name,sprite),
-/// labs.csv (level,skinLevelFrom,skinLevelTo), nickColors.csv (id,color as rrggbb,isGacha).
+/// labs.csv (level,skinLevelFrom,skinLevelTo), nickColors.csv (id,color as rrggbb,isGacha),
+/// itemtiles.csv (ResourceItemTile).
 /// </summary>
 public class ResourceManager : Singleton<ResourceManager>
 {
@@ -23,6 +24,7 @@ public class ResourceManager : Singleton<ResourceManager>
     public Dictionary<int, ResourceNickColor> nickColors = new Dictionary<int, ResourceNickColor>();
     private readonly Dictionary<int, ResourceUnit> _units = new Dictionary<int, ResourceUnit>();
     private readonly Dictionary<int, ResourceLab> _labs = new Dictionary<int, ResourceLab>();
+    public Dictionary<int, ResourceItemTile> itemTiles = new Dictionary<int, ResourceItemTile>();
 
     public ResourceManager()
     {
@@ -78,6 +80,11 @@ public class ResourceManager : Singleton<ResourceManager>
             nickColor.isGacha = row[2] == "1";
             nickColors[int.Parse(row[0])] = nickColor;
         }
+        foreach (string[] row in ReadTable("itemtiles"))
+        {
+            ResourceItemTile tile = new ResourceItemTile(row);
+            itemTiles[tile.id] = tile;
+        }
     }
 
     private static List<string[]> ReadTable(string name)
@@ -129,6 +136,12 @@ public class ResourceManager : Singleton<ResourceManager>
     {
         ResourceEmblem emblem;
         return emblems.TryGetValue(id, out emblem) ? emblem : null;
+    }
+
+    public ResourceItemTile GetItemTileByID(int id)
+    {
+        ResourceItemTile tile;
+        return itemTiles.TryGetValue(id, out tile) ? tile : null;
     }
 
     public ResourceCollection GetCollectionById(int id)
