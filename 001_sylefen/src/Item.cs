@@ -482,6 +482,14 @@ namespace sylefen
 			get { return _count; }
 			set { _count = value; }
 		}
+		private int _itemID;
+		[ProtoMember(2, IsRequired = false, Name=@"itemID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int itemID
+		{
+			get { return _itemID; }
+			set { _itemID = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

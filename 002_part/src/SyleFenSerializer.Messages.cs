@@ -2587,6 +2587,11 @@ public sealed partial class SyleFenSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(instance.count, dest);
 		}
+		if (instance.itemID != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(instance.itemID, dest);
+		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
@@ -2604,6 +2609,9 @@ public sealed partial class SyleFenSerializer : TypeModel
 			{
 				case 1:
 					instance.count = source.ReadInt32();
+					continue;
+				case 2:
+					instance.itemID = source.ReadInt32();
 					continue;
 			}
 			source.AppendExtensionData(instance);

@@ -12,6 +12,16 @@ public class MyPlayer
     /// </summary>
     public GetFriendsResult friends;
 
+    /// <summary>
+    /// The held item of that id, or null when the player holds none.
+    /// </summary>
+    public TItem getItem(int itemID)
+    {
+        if (tplayer == null || tplayer.@private == null)
+            return null;
+        return tplayer.@private.items.Find(item => item.itemID == itemID);
+    }
+
     public void handleGetFriendsResult(GetFriendsResult result)
     {
         friends = result;

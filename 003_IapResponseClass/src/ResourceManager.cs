@@ -3,13 +3,14 @@ using UnityEngine;
 
 /// <summary>
 /// The game's tables, read from CSV files under Resources (a header line, then one row per entry):
-/// items.csv (id,name,type,productID), emblems.csv (id,name), collections.csv (id,name).
+/// items.csv (id,name,type,productID), emblems.csv (id,name), collections.csv (id,name), units.csv (id,name,sprite).
 /// </summary>
 public class ResourceManager : Singleton<ResourceManager>
 {
     public Dictionary<int, ResourceItem> items = new Dictionary<int, ResourceItem>();
     public Dictionary<int, ResourceEmblem> emblems = new Dictionary<int, ResourceEmblem>();
     public Dictionary<int, ResourceCollection> collections = new Dictionary<int, ResourceCollection>();
+    private readonly Dictionary<int, ResourceUnit> _units = new Dictionary<int, ResourceUnit>();
 
     public ResourceManager()
     {
@@ -36,6 +37,15 @@ public class ResourceManager : Singleton<ResourceManager>
             collection.name = row[1];
             collections[collection.id] = collection;
         }
+        foreach (string[] row in ReadTable("units"))
+        {
+            ResourceUnit unit = new ResourceUnit();
+            unit.id = int.Parse(row[0]);
+            unit.name = row[1];
+            unit.sprite = new ResourceSprite();
+            unit.sprite.name = row[2];
+            _units[unit.id] = unit;
+        }
     }
 
     private static List<string[]> ReadTable(string name)
@@ -55,6 +65,18 @@ public class ResourceManager : Singleton<ResourceManager>
                 rows.Add(line.Split(','));
         }
         return rows;
+    }
+
+    public ResourceItem getItemByID(int id)
+    {
+        ResourceItem item;
+        return items.TryGetValue(id, out item) ? item : null;
+    }
+
+    public ResourceUnit getUnitByID(int id)
+    {
+        ResourceUnit unit;
+        return _units.TryGetValue(id, out unit) ? unit : null;
     }
 
     public ResourceEmblem GetEmblemByID(int id)
@@ -120,6 +142,18 @@ public class ResourceItem : ResourceBase
     /// The store's product id; empty for items not sold for money.
     /// </summary>
     public string productID;
+
+    /// <summary>
+    /// An item is drawn as the unit of its id; null when there is none.
+    /// </summary>
+    public ResourceSprite sprite
+    {
+        get
+        {
+            ResourceUnit unit = ResourceManager.Get().getUnitByID(id);
+            return unit == null ? null : unit.sprite;
+        }
+    }
 }
 
 public class ResourceEmblem : ResourceBase
@@ -128,4 +162,17 @@ public class ResourceEmblem : ResourceBase
 
 public class ResourceCollection : ResourceBase
 {
+}
+
+public class ResourceUnit : ResourceBase
+{
+    public ResourceSprite sprite;
+}
+
+/// <summary>
+/// A unit's animated sprite sheet, by name; GameSprite plays its actions.
+/// </summary>
+public class ResourceSprite
+{
+    public string name;
 }

@@ -1,15 +1,40 @@
+using sylefen;
 using UnityEngine;
 
 /// <summary>
-/// The lobby: the scene that a login loads. It shows the signed-in player's money in the top bar.
+/// The lobby: the scene that a login loads. It shows the signed-in player's money in the top bar and hands the
+/// server's replies to its events on.
 /// </summary>
 public class Scene_Lobby : Scene_Base
 {
 	[SerializeField] private Panel_TopBar _topBar;
+	[SerializeField] private Panel_4rdAnniv _4rdAnniv;
 
 	public override void Start()
 	{
 		base.Start();
 		RefreshTopbar();
+	}
+
+	/// <summary>
+	/// A CustomLobbyEvent reply: the anniversary event's counts (type 4) go to its panel while it is open, and the
+	/// Goblings sticker's reply (type 5) closes the loading popup that waits for it.
+	/// </summary>
+	public override void handleEvent(GameEvent e)
+	{
+		if (e.type == GameEventType.SOCKET_GOT_PACKET && !gatheringPackets)
+		{
+			Packet packet = e.args[0] as Packet;
+			if (packet.type == Packet.Type.CUSTOM_LOBBY_EVENT)
+			{
+				CustomLobbyEvent reply = Utility.GetExtensible<CustomLobbyEvent>(packet);
+				if (reply.type == 4 && _4rdAnniv.isOpen)
+					_4rdAnniv.Refresh(reply.@params);
+				else if (reply.type == 5)
+					Singleton<PopupManager>.Get().CloseLoading();
+				return;
+			}
+		}
+		base.handleEvent(e);
 	}
 }

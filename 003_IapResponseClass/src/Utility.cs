@@ -124,6 +124,18 @@ public static class Utility
         return s.Replace("[", "[[]");
     }
 
+    /// <summary>
+    /// The asset of a file under Resources, named with its extension ("Data/Sprites/White.png"), or null; a missing
+    /// one is logged unless quiet.
+    /// </summary>
+    public static T LoadResource<T>(string path, bool quiet = false) where T : UnityEngine.Object
+    {
+        T asset = Resources.Load<T>(System.IO.Path.ChangeExtension(path, null));
+        if (asset == null && !quiet)
+            Log("No resource " + path);
+        return asset;
+    }
+
     private class CoroutineHost : MonoBehaviour
     {
     }

@@ -203,6 +203,9 @@ namespace GameServer
                 case Packet.Type.CREATE_ACCOUNT:
                     CreateAccount(client, Extensible.GetValue<CreateAccount>(packet, (int)packet.type));
                     break;
+                case Packet.Type.CUSTOM_LOBBY_EVENT:
+                    LobbyEvent(client, Extensible.GetValue<CustomLobbyEvent>(packet, (int)packet.type));
+                    break;
             }
         }
 

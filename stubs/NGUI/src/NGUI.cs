@@ -1,5 +1,6 @@
 // Stands in for NGUI (global namespace): the widgets keep what the scripts set on them (label text, sprite name,
-// progress value, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
+// texture, progress value, enabled); a tween moves (scales, fades) its object from `from` to `to` over `duration`
+// while it is enabled, ResetToBeginning puts it back at `from` and PlayForward enables it;
 // NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
 // their typed value.
 using UnityEngine;
@@ -36,6 +37,11 @@ public class UISprite : UIWidget
     }
 }
 
+public class UITexture : UIWidget
+{
+    public Texture mainTexture;
+}
+
 public class UIProgressBar : MonoBehaviour
 {
     [SerializeField]
@@ -65,6 +71,17 @@ public abstract class UITweener : MonoBehaviour
         OnUpdate(_factor);
     }
 
+    public void ResetToBeginning()
+    {
+        _factor = 0f;
+        OnUpdate(0f);
+    }
+
+    public void PlayForward()
+    {
+        enabled = true;
+    }
+
     protected abstract void OnUpdate(float factor);
 }
 
@@ -77,6 +94,31 @@ public class TweenPosition : UITweener
     {
         transform.localPosition = new Vector3(from.x + (to.x - from.x) * factor, from.y + (to.y - from.y) * factor,
             from.z + (to.z - from.z) * factor);
+    }
+}
+
+public class TweenScale : UITweener
+{
+    public Vector3 from = Vector3.one;
+    public Vector3 to = Vector3.one;
+
+    protected override void OnUpdate(float factor)
+    {
+        transform.localScale = new Vector3(from.x + (to.x - from.x) * factor, from.y + (to.y - from.y) * factor,
+            from.z + (to.z - from.z) * factor);
+    }
+}
+
+// The widget's alpha, kept here as the widgets keep no colour.
+public class TweenAlpha : UITweener
+{
+    public float from = 1f;
+    public float to = 1f;
+    public float value = 1f;
+
+    protected override void OnUpdate(float factor)
+    {
+        value = from + (to - from) * factor;
     }
 }
 

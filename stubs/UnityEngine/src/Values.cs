@@ -113,6 +113,8 @@ namespace UnityEngine
 
         public static Color white { get { return new Color(1, 1, 1); } }
 
+        public static Color green { get { return new Color(0, 1, 0); } }
+
         public static Color yellow { get { return new Color(1, 0.92156863f, 0.015686275f); } }
 
         public override string ToString()
