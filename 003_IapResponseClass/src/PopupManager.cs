@@ -25,6 +25,7 @@ public class PopupManager : Singleton<PopupManager>
         Popup_Input_OneBtn,
         Popup_Mails,
         Popup_Prob,
+        Panel_Goblings,
     }
 
     public const string ALERT_PREFAB = "Panel_Alert";

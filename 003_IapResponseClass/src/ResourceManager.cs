@@ -221,6 +221,18 @@ public class ResourceItem : ResourceBase
     /// </summary>
     public int labLevel;
     public int labPrice;
+
+    /// <summary>
+    /// An item is drawn as the unit of its id; null when there is none.
+    /// </summary>
+    public ResourceSprite sprite
+    {
+        get
+        {
+            ResourceUnit unit = ResourceManager.Get().getUnitByID(id);
+            return unit == null ? null : unit.sprite;
+        }
+    }
 }
 
 public class ResourceEmblem : ResourceBase

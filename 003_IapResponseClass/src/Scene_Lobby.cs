@@ -2,12 +2,13 @@ using sylefen;
 using UnityEngine;
 
 /// <summary>
-/// The lobby: the scene that a login loads. It shows the signed-in player's money in the top bar and
-/// joins the room that the player follows.
+/// The lobby: the scene that a login loads. It shows the signed-in player's money in the top bar, joins the room
+/// that the player follows and hands the server's replies to its events on.
 /// </summary>
 public class Scene_Lobby : Scene_Base
 {
 	[SerializeField] private Panel_TopBar _topBar;
+	[SerializeField] private Panel_4rdAnniv _4rdAnniv;
 
 	public override void Start()
 	{
@@ -27,7 +28,9 @@ public class Scene_Lobby : Scene_Base
 	}
 
 	/// <summary>
-	/// The server's WelcomeRoom puts the player in its room: kept on GameManager, played in Scene_Game.
+	/// The server's WelcomeRoom puts the player in its room: kept on GameManager, played in Scene_Game. A
+	/// CustomLobbyEvent reply: the anniversary event's counts (type 4) go to its panel while it is open, and the
+	/// Goblings sticker's reply (type 5) closes the loading popup that waits for it.
 	/// </summary>
 	public override void handleEvent(GameEvent e)
 	{
@@ -38,6 +41,15 @@ public class Scene_Lobby : Scene_Base
 			{
 				GameManager.Get().room = new Room(Utility.GetExtensible<WelcomeRoom>(packet).room);
 				AwesomeSceneManager.Get().LoadGame();
+				return;
+			}
+			if (packet.type == Packet.Type.CUSTOM_LOBBY_EVENT)
+			{
+				CustomLobbyEvent reply = Utility.GetExtensible<CustomLobbyEvent>(packet);
+				if (reply.type == 4 && _4rdAnniv.isOpen)
+					_4rdAnniv.Refresh(reply.@params);
+				else if (reply.type == 5)
+					Singleton<PopupManager>.Get().CloseLoading();
 				return;
 			}
 		}

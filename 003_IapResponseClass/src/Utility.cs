@@ -124,9 +124,16 @@ public static class Utility
         return s.Replace("[", "[[]");
     }
 
-    public static T LoadResource<T>(string path) where T : UnityEngine.Object
+    /// <summary>
+    /// The asset of a file under Resources, named with its extension ("Data/Sprites/White.png"), or null; a missing
+    /// one is logged unless quiet.
+    /// </summary>
+    public static T LoadResource<T>(string path, bool quiet = false) where T : UnityEngine.Object
     {
-        return Resources.Load<T>(path);
+        T asset = Resources.Load<T>(System.IO.Path.ChangeExtension(path, null));
+        if (asset == null && !quiet)
+            Log("No resource " + path);
+        return asset;
     }
 
     /// <summary>

@@ -206,6 +206,9 @@ namespace GameServer
                 case Packet.Type.JOIN_ROOM:
                     JoinRoom(client, Extensible.GetValue<JoinRoom>(packet, (int)packet.type));
                     break;
+                case Packet.Type.CUSTOM_LOBBY_EVENT:
+                    LobbyEvent(client, Extensible.GetValue<CustomLobbyEvent>(packet, (int)packet.type));
+                    break;
             }
         }
 
