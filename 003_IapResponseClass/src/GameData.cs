@@ -12,4 +12,9 @@ public class GameData : Singleton<GameData>
     /// The background particle that scenes show (Resources path).
     /// </summary>
     public string particleEffectName = "Effect/BackgroundParticle";
+
+    /// <summary>
+    /// The reward for each LINE friend invited.
+    /// </summary>
+    public int rewardPerInvite = 50;
 }

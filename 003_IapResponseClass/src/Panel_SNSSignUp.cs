@@ -10,7 +10,8 @@ public class Panel_SNSSignUp : PopupPanel
 	private string _email;
 
 	/// <summary>
-	/// Account types 1, 3 and 5 choose the email source; any other value leaves _email unchanged.
+	/// Account types 1 and 3 take their service's email; a LINE account (2) has none, as a guest (5);
+	/// any other value leaves _email unchanged.
 	/// </summary>
 	public void Initialize(Scene_Login scene, int accountType)
 	{
@@ -22,7 +23,7 @@ public class Panel_SNSSignUp : PopupPanel
 			_email = GooglePlayManager.Get().email;
 		else if (accountType == 3)
 			_email = GameCenterManager.Get().GetUserEmail();
-		else if (accountType == 5)
+		else if (accountType == 2 || accountType == 5)
 			_email = string.Empty;
 	}
 

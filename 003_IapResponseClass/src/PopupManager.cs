@@ -19,6 +19,7 @@ public class PopupManager : Singleton<PopupManager>
         Popup_Cube,
         Popup_Gas,
         Popup_TwoBtnPurchasable,
+        Popup_InviteLineFriendBulk,
     }
 
     public const string ALERT_PREFAB = "Panel_Alert";

@@ -203,6 +203,15 @@ namespace GameServer
                 case Packet.Type.CREATE_ACCOUNT:
                     CreateAccount(client, Extensible.GetValue<CreateAccount>(packet, (int)packet.type));
                     break;
+                case Packet.Type.CS_LINE_ACCOUNT:
+                    LineAccount(client, Extensible.GetValue<LineAccount>(packet, (int)packet.type));
+                    break;
+                case Packet.Type.REQ_INVITE_LINE_FRIEND:
+                    InviteLineFriend(client, Extensible.GetValue<InviteLineFriend>(packet, (int)packet.type));
+                    break;
+                case Packet.Type.CS_RESPONSE_LINE_INVITED:
+                    ResponseLineInvite(client, Extensible.GetValue<ResponseLineInvite>(packet, (int)packet.type));
+                    break;
             }
         }
 
@@ -243,6 +252,8 @@ namespace GameServer
             // The key is 32 random bytes (an AES-256 key), base64; each login gets a new one.
             SessionKey key = new SessionKey();
             key.key = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32));
+            client.sessionKey = Convert.FromBase64String(key.key);
+            client.account = account;
             Send(client, Packet.Type.SESSION_KEY, key);
         }
 
@@ -316,6 +327,10 @@ namespace GameServer
         {
             public readonly TcpClient tcp;
             public readonly NetworkStream stream;
+
+            // The session key and the account of the last login on this connection.
+            public byte[] sessionKey;
+            public Account account;
 
             public Connection(TcpClient tcp)
             {

@@ -90,9 +90,7 @@ namespace LGCoreLite
                 callback(false, new Error(LGCErrorCode.NOT_INITIALIZED, "not initialized"));
                 return;
             }
-            UserAuth auth = LocalLine.storedAuth;
-            bool valid = auth != null && (auth.isGuest || (LocalLine.account != null && LocalLine.account.getUserId() == auth.getUserProfile().getUserId()));
-            callback(valid, null);
+            callback(LocalLine.IsValid(LocalLine.storedAuth), null);
         }
 
         public void deleteAuthInfo()

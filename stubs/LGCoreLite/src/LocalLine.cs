@@ -46,6 +46,21 @@ namespace LGCoreLite
             LGCoreLiteAPIFactory.Release();
         }
 
+        /// <summary>
+        /// The LINE user whose login on the device has this access token and is still valid, else null: whom LINE's
+        /// web API takes a request with that token from.
+        /// </summary>
+        public static UserProfile UserOfToken(string token)
+        {
+            UserAuth auth = storedAuth;
+            return auth != null && !auth.isGuest && auth.getAccessToken() == token && IsValid(auth) ? auth.getUserProfile() : null;
+        }
+
+        internal static bool IsValid(UserAuth auth)
+        {
+            return auth != null && (auth.isGuest || (account != null && account.getUserId() == auth.getUserProfile().getUserId()));
+        }
+
         internal static bool IsFriend(string userId)
         {
             return gameFriends.Exists(f => f.getUserId() == userId) || nonGameFriends.Exists(f => f.getUserId() == userId);

@@ -47,6 +47,18 @@ namespace UnityEngine.UI
         }
     }
 
+    public class RawImage : Graphic
+    {
+        [SerializeField]
+        private Texture _texture;
+
+        public Texture texture
+        {
+            get { return _texture; }
+            set { _texture = value; }
+        }
+    }
+
     public class Selectable : EventSystems.UIBehaviour
     {
         [SerializeField]
