@@ -26,6 +26,7 @@ public class PopupManager : Singleton<PopupManager>
         Popup_Mails,
         Popup_Prob,
         Panel_Goblings,
+        Popup_InviteLineFriendBulk,
     }
 
     public const string ALERT_PREFAB = "Panel_Alert";
