@@ -188,7 +188,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Login, NameCheck and CreateAccount get their results; everything else is only logged.
+        /// The requests that the client waits on get their answers (each topic in its own file); everything else is only logged.
         /// </summary>
         private void Answer(Connection client, Packet packet)
         {
