@@ -61,4 +61,14 @@ public class AndroidManager
     {
         bannerAdHidden = hide;
     }
+
+    /// <summary>
+    /// True while the full-screen ad of a game's result shows.
+    /// </summary>
+    public static bool resultAdShown;
+
+    public static void ShowResultAD(bool show)
+    {
+        resultAdShown = show;
+    }
 }

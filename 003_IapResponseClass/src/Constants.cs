@@ -1,3 +1,5 @@
+using System.Linq;
+
 /// <summary>
 /// The client's build flags and fixed values.
 /// </summary>
@@ -26,6 +28,39 @@ public static class Constants
         public static bool IsUGUIScene(Scene_Base scene)
         {
             return scene is Scene_Lab;
+        }
+    }
+
+    /// <summary>
+    /// Kinds of game mode (TRoom.mode), beside the modes that the result names by number.
+    /// </summary>
+    public static class Mode
+    {
+        // Ranked modes: 32 is played red against blue, 33 each for oneself.
+        private static readonly int[] LADDER = { 32, 33 };
+        private static readonly int[] TEAM = { 4, 6, 22, 32 };
+        private static readonly int[] PARTY = { 41 };
+        // Infection modes: a caught human turns oni, so the oni's kills count.
+        private static readonly int[] ONI_KILL_INFECTION = { 1 };
+
+        public static bool IsLadderMode(int mode)
+        {
+            return LADDER.Contains(mode);
+        }
+
+        public static bool IsTeamMode(int mode)
+        {
+            return TEAM.Contains(mode);
+        }
+
+        public static bool IsPartyMode(int mode)
+        {
+            return PARTY.Contains(mode);
+        }
+
+        public static bool OniKillInfectionMode(int mode)
+        {
+            return ONI_KILL_INFECTION.Contains(mode);
         }
     }
 

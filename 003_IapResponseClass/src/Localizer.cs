@@ -44,6 +44,14 @@ public class Localizer
     }
 
     /// <summary>
+    /// The folder of the chosen language's own art under Resources, as "Localizing/ENGLISH/".
+    /// </summary>
+    public static string LocalizingPath()
+    {
+        return "Localizing/" + Global.GlobalManager.Get().language + "/";
+    }
+
+    /// <summary>
     /// The text of key, or null when the file has none.
     /// </summary>
     public string Find(string key)

@@ -19,6 +19,9 @@ public class PopupManager : Singleton<PopupManager>
         Popup_Cube,
         Popup_Gas,
         Popup_TwoBtnPurchasable,
+        Popup_GameResult,
+        Popup_AddFriend,
+        Popup_Report,
     }
 
     public const string ALERT_PREFAB = "Panel_Alert";

@@ -77,6 +77,8 @@ public partial class Scene_Game : Scene_Base
                 HandleRoomStateChanged(Utility.GetExtensible<RoomStateChanged>(packet).room);
                 return;
             }
+            if (HandleInGamePacket(packet))
+                return;
         }
         base.handleEvent(e);
     }
@@ -102,6 +104,7 @@ public partial class Scene_Game : Scene_Base
     public void EndGame()
     {
         room.isStarted = false;
+        _gameResult = Popup_GameResult.Show(this);
     }
 
     public override void OnDestroy()

@@ -124,6 +124,26 @@ public static class Utility
         return s.Replace("[", "[[]");
     }
 
+    /// <summary>
+    /// The asset at that path under Resources (written with its file's extension), or null; a
+    /// missing one is logged unless silent.
+    /// </summary>
+    public static T LoadResource<T>(string path, bool silent = false) where T : UnityEngine.Object
+    {
+        T asset = Resources.Load<T>(System.IO.Path.ChangeExtension(path, null));
+        if (asset == null && !silent)
+            Log("No resource " + path);
+        return asset;
+    }
+
+    /// <summary>
+    /// A time in seconds as minutes and seconds: 754 gives "12:34".
+    /// </summary>
+    public static string beautyTime(int seconds)
+    {
+        return string.Format("{0:D2}:{1:D2}", seconds / 60, seconds % 60);
+    }
+
     private class CoroutineHost : MonoBehaviour
     {
     }

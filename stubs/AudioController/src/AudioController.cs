@@ -1,5 +1,5 @@
 // Stands in for the audio toolkit's AudioController and AudioObject: Play starts a sound object that plays for
-// AudioController.clipLength seconds of host time and then ends; PlayMusic plays one looping track; what plays can be
+// AudioController.clipLength seconds of host time and then ends (or until Stop); PlayMusic plays one looping track; what plays can be
 // asked for.
 using System.Collections.Generic;
 using UnityEngine;
@@ -36,6 +36,13 @@ public class AudioController : MonoBehaviour
         return music;
     }
 
+    // Stops every sound of that id that plays.
+    public static void Stop(string audioID)
+    {
+        foreach (AudioObject audio in playing.FindAll(a => a != null && a.audioID == audioID))
+            audio.End();
+    }
+
     public static bool IsPlaying(string audioID)
     {
         return PlayingCount(audioID) > 0;
@@ -67,9 +74,12 @@ public class AudioObject : MonoBehaviour
     {
         _left -= Time.deltaTime;
         if (isPlaying && _left <= 0)
-        {
-            isPlaying = false;
-            Destroy(gameObject);
-        }
+            End();
+    }
+
+    internal void End()
+    {
+        isPlaying = false;
+        Destroy(gameObject);
     }
 }

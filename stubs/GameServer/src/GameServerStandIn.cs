@@ -206,6 +206,12 @@ namespace GameServer
                 case Packet.Type.JOIN_ROOM:
                     JoinRoom(client, Extensible.GetValue<JoinRoom>(packet, (int)packet.type));
                     break;
+                case Packet.Type.DRAW_DECORATE_TOGLE:
+                    ToggleDecorate(client);
+                    break;
+                case Packet.Type.FIRE_CUSTOM_EVENT:
+                    CustomEvent(Extensible.GetValue<FireCustomEvent>(packet, (int)packet.type));
+                    break;
             }
         }
 

@@ -1,11 +1,13 @@
 // Stands in for NGUI (global namespace): the widgets keep what the scripts set on them (label text, sprite name,
-// progress value, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
+// progress value, alpha, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
 // NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
 // their typed value.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    public float alpha = 1f;
+
     // Without atlases there is no sprite size to take, so the widget keeps its size.
     public virtual void MakePixelPerfect()
     {
@@ -97,6 +99,12 @@ public static class NGUITools
 public class UIPanel : MonoBehaviour
 {
     public int depth;
+    public float alpha = 1f;
+}
+
+// A button drawn with sprites; a click sends OnClick to its object's scripts (the host calls it as a click would).
+public class UIImageButton : MonoBehaviour
+{
 }
 
 // The root of an NGUI layout: the screen heights it fits its content to.

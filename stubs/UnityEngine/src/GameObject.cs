@@ -9,6 +9,8 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool isAsset;
         internal bool keepOnLoad;
+        // Reference fields that its prefab leaves empty: wiring passes them over.
+        internal List<string> unwired;
         private bool _activeSelf = true;
         private Transform _transform;
 

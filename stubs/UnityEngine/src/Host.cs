@@ -1,10 +1,16 @@
-// Stands in for the engine's Time, Debug, Input, KeyCode and Screen. Time is the host's (Engine.Frame sets it); the
-// host presses keys with Input.SetKey and sizes the screen with Screen.SetResolution; Debug writes to the console.
+// Stands in for the engine's Time, Debug, Input, KeyCode, Screen and Random (named only). Time is the host's
+// (Engine.Frame sets it); the host presses keys with Input.SetKey and sizes the screen with Screen.SetResolution;
+// Debug writes to the console.
 using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    // The scripts name UnityEngine.Random only in a using alias, and call nothing of it.
+    public static class Random
+    {
+    }
+
     public static class Time
     {
         public static float deltaTime { get; internal set; }

@@ -1,6 +1,7 @@
 // Part of the engine stand-in: copies of objects (Instantiate) and the placeholder prefabs under Resources/.
 // A placeholder prefab is a JSON file <name>.prefab: {"active": true, "components": ["Animator", ...],
-// "children": [{"name": "...", "active": ..., "components": [...], "children": [...]}]}; every key may be left out.
+// "children": [{"name": "...", "active": ..., "components": [...], "children": [...]}], "fields": {"_role": 1}}; every
+// key may be left out. "fields" sets its components' serialized fields of those names; a null leaves a reference empty.
 // Components are named by class (namespace optional); listing RectTransform gives the object a RectTransform.
 using System;
 using System.Collections;
@@ -117,13 +118,26 @@ namespace UnityEngine
             if (node.TryGetProperty("children", out JsonElement children))
                 foreach (JsonElement child in children.EnumerateArray())
                     Build(child, "GameObject", go.transform);
+            bool hasFields = node.TryGetProperty("fields", out JsonElement fields);
+            if (hasFields)
+            {
+                go.unwired = new List<string>();
+                foreach (JsonProperty field in fields.EnumerateObject())
+                    if (field.Value.ValueKind == JsonValueKind.Null)
+                        go.unwired.Add(field.Name);
+            }
             foreach (string component in components)
             {
                 Type type = TypeFinder.Find(component);
                 if (type == null)
                     Debug.LogError("The prefab " + name + " names a missing script: " + component);
                 else
-                    go.AddComponent(type);
+                {
+                    Component c = go.AddComponent(type);
+                    foreach (FieldInfo f in Wiring.SerializedFields(type, false))
+                        if (hasFields && fields.TryGetProperty(f.Name, out JsonElement value) && value.ValueKind != JsonValueKind.Null)
+                            f.SetValue(c, JsonSerializer.Deserialize(value.GetRawText(), f.FieldType));
+                }
             }
             return go;
         }

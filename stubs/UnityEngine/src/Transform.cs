@@ -55,6 +55,20 @@ namespace UnityEngine
             });
         }
 
+        public Transform GetChild(int index)
+        {
+            return children[index];
+        }
+
+        // Moves this transform to that place among its parent's children.
+        public void SetSiblingIndex(int index)
+        {
+            if (_parent == null)
+                return;
+            _parent.children.Remove(this);
+            _parent.children.Insert(index, this);
+        }
+
         internal Transform Root()
         {
             return _parent == null ? this : _parent.Root();
@@ -89,6 +103,15 @@ namespace UnityEngine
         {
             get { return _sizeDelta; }
             set { _sizeDelta = value; }
+        }
+
+        [SerializeField]
+        private Vector2 _offsetMax;
+
+        public Vector2 offsetMax
+        {
+            get { return _offsetMax; }
+            set { _offsetMax = value; }
         }
     }
 }

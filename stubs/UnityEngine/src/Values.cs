@@ -47,6 +47,11 @@ namespace UnityEngine
             return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         }
 
+        public static Vector3 operator -(Vector3 a, Vector3 b)
+        {
+            return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+        }
+
         public static Vector3 operator *(Vector3 a, float d)
         {
             return new Vector3(a.x * d, a.y * d, a.z * d);
@@ -113,11 +118,21 @@ namespace UnityEngine
 
         public static Color white { get { return new Color(1, 1, 1); } }
 
+        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
+
         public static Color yellow { get { return new Color(1, 0.92156863f, 0.015686275f); } }
 
         public override string ToString()
         {
             return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a);
         }
+    }
+}
+
+// The scripts import UnityEngine.Rendering and use nothing of it; a namespace is seen only through a type in it.
+namespace UnityEngine.Rendering
+{
+    internal static class Imported
+    {
     }
 }

@@ -4,7 +4,7 @@
 // there is one, else a new object; with that component added if it lacks it); a field whose type is a component
 // being wired further up refers to that one; an asset field (Sprite, ...) gets a blank asset named after the field;
 // a null array gets the children named after the field, in order (empty where there are none); a list becomes empty. Fields declared by the engine stand-in itself, and public
-// fields marked [HideInInspector], are left alone.
+// fields marked [HideInInspector] or that the prefab leaves empty, are left alone.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,7 +37,8 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in SerializedFields(component.GetType(), false))
                 {
-                    if (f.GetValue(component) == null && !f.IsDefined(typeof(HideInInspector)))
+                    if (f.GetValue(component) == null && !f.IsDefined(typeof(HideInInspector))
+                        && (component.gameObject.unwired == null || !component.gameObject.unwired.Contains(f.Name)))
                     {
                         object value = Value(component, f);
                         if (value != null)

@@ -1,5 +1,5 @@
 // Stands in for the engine's UI (UnityEngine.UI, UnityEngine.EventSystems.UIBehaviour): the components keep what the
-// scripts set on them (text, color, sprite, sizes, ticks, typed text); Button.onClick is raised by the host's click.
+// scripts set on them (text, color, sprite, fill, sizes, font size, ticks, typed text); Button.onClick is raised by the host's click.
 using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
@@ -21,6 +21,11 @@ namespace UnityEngine.UI
             get { return _color; }
             set { _color = value; }
         }
+
+        public RectTransform rectTransform
+        {
+            get { return (RectTransform)transform; }
+        }
     }
 
     public class Text : Graphic
@@ -33,6 +38,21 @@ namespace UnityEngine.UI
             get { return _text; }
             set { _text = value; }
         }
+
+        [SerializeField]
+        private int _fontSize = 14;
+
+        public int fontSize
+        {
+            get { return _fontSize; }
+            set { _fontSize = value; }
+        }
+
+        // Without fonts, each character is taken as half the font size wide.
+        public float preferredWidth
+        {
+            get { return _text.Length * _fontSize / 2f; }
+        }
     }
 
     public class Image : Graphic
@@ -44,6 +64,15 @@ namespace UnityEngine.UI
         {
             get { return _sprite; }
             set { _sprite = value; }
+        }
+
+        [SerializeField]
+        private float _fillAmount = 1;
+
+        public float fillAmount
+        {
+            get { return _fillAmount; }
+            set { _fillAmount = value < 0 ? 0 : value > 1 ? 1 : value; }
         }
     }
 
@@ -97,6 +126,12 @@ namespace UnityEngine.UI
         {
             get { return _onClick; }
             set { _onClick = value; }
+        }
+
+        // The button's target graphic: the Image on its object.
+        public Image image
+        {
+            get { return GetComponent<Image>(); }
         }
     }
 
