@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -13,27 +12,11 @@ using Xunit;
 namespace Tests.Client
 {
     // The game's result and the game scene's panels as the engine runs them, with the game server stand-in.
-    public class GameResultTests : EngineTest, IDisposable
+    public class GameResultTests : GameServerTest
     {
-        private readonly GameServerStandIn _server = new GameServerStandIn(0, new Accounts());
-
         public GameResultTests()
         {
-            GameManager.Get().myPlayer = new MyPlayer();
             GameManager.Get().myPlayer.tplayer = Player(7, 2);
-            _server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
-            Assert.True(ClientManager.Get().Connect());
-            Assert.True(Until(() => _server.ClientCount == 1));
-        }
-
-        public void Dispose()
-        {
-            Engine.Reset();
-            ClientManager.DisconnectInClient();
-            _server.Stop();
-            Thread.Sleep(50);
-            ClientManager.Get().LateUpdate();
         }
 
         private static TPlayer Player(long id, int rank, int team = 0)

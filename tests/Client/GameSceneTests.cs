@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Threading;
 using GameServer;
 using ProtoBuf.Meta;
 using sylefen;
@@ -11,31 +9,8 @@ using Xunit;
 namespace Tests.Client
 {
     // Scene_Game's core as the engine runs it: rooms that the game server stand-in sends through the socket.
-    public class GameSceneTests : EngineTest, IDisposable
+    public class GameSceneTests : GameServerTest
     {
-        private readonly GameServerStandIn _server = new GameServerStandIn(0, new Accounts());
-
-        public GameSceneTests()
-        {
-            GameManager.Get().myPlayer = new MyPlayer();
-            GameManager.Get().myPlayer.tplayer = new TPlayer { id = 7 };
-            GameManager.Get().room = null;
-            GameManager.Get().savedFollowRoom = null;
-            _server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
-            Assert.True(ClientManager.Get().Connect());
-            Assert.True(Until(() => _server.ClientCount == 1));
-        }
-
-        public void Dispose()
-        {
-            Engine.Reset();
-            ClientManager.DisconnectInClient();
-            _server.Stop();
-            Thread.Sleep(50);
-            ClientManager.Get().LateUpdate();
-        }
-
         private static void Load(string scene)
         {
             SceneManager.LoadScene(scene);
