@@ -125,13 +125,13 @@ public static class Utility
     }
 
     /// <summary>
-    /// The asset at that path under Resources (written with its file's extension), or null; a
-    /// missing one is logged unless silent.
+    /// The asset of a file under Resources, named with its extension ("Data/Sprites/White.png"), or null; a missing
+    /// one is logged unless quiet.
     /// </summary>
-    public static T LoadResource<T>(string path, bool silent = false) where T : UnityEngine.Object
+    public static T LoadResource<T>(string path, bool quiet = false) where T : UnityEngine.Object
     {
         T asset = Resources.Load<T>(System.IO.Path.ChangeExtension(path, null));
-        if (asset == null && !silent)
+        if (asset == null && !quiet)
             Log("No resource " + path);
         return asset;
     }
