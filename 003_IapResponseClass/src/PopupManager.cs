@@ -27,6 +27,9 @@ public class PopupManager : Singleton<PopupManager>
         Popup_Prob,
         Panel_Goblings,
         Popup_InviteLineFriendBulk,
+        Popup_GameResult,
+        Popup_AddFriend,
+        Popup_Report,
     }
 
     public const string ALERT_PREFAB = "Panel_Alert";

@@ -164,6 +164,14 @@ public static class Utility
         return "<color=#" + color.color + ">" + name + "</color>";
     }
 
+    /// <summary>
+    /// A time in seconds as minutes and seconds: 754 gives "12:34".
+    /// </summary>
+    public static string beautyTime(int seconds)
+    {
+        return string.Format("{0:D2}:{1:D2}", seconds / 60, seconds % 60);
+    }
+
     private class CoroutineHost : MonoBehaviour
     {
     }

@@ -218,6 +218,12 @@ namespace GameServer
                 case Packet.Type.CS_RESPONSE_LINE_INVITED:
                     ResponseLineInvite(client, Extensible.GetValue<ResponseLineInvite>(packet, (int)packet.type));
                     break;
+                case Packet.Type.DRAW_DECORATE_TOGLE:
+                    ToggleDecorate(client);
+                    break;
+                case Packet.Type.FIRE_CUSTOM_EVENT:
+                    CustomEvent(Extensible.GetValue<FireCustomEvent>(packet, (int)packet.type));
+                    break;
             }
         }
 

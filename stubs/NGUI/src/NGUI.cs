@@ -1,5 +1,5 @@
 // Stands in for NGUI (global namespace): the widgets keep what the scripts set on them (label text, sprite name,
-// texture, progress value, enabled); a tween moves (scales, fades) its object from `from` to `to` over `duration`
+// texture, progress value, alpha, enabled); a tween moves (scales, fades) its object from `from` to `to` over `duration`
 // while it is enabled, ResetToBeginning puts it back at `from` and PlayForward enables it;
 // NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
 // their typed value.
@@ -7,6 +7,8 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    public float alpha = 1f;
+
     // Without atlases there is no sprite size to take, so the widget keeps its size.
     public virtual void MakePixelPerfect()
     {
@@ -139,6 +141,12 @@ public static class NGUITools
 public class UIPanel : MonoBehaviour
 {
     public int depth;
+    public float alpha = 1f;
+}
+
+// A button drawn with sprites; a click sends OnClick to its object's scripts (the host calls it as a click would).
+public class UIImageButton : MonoBehaviour
+{
 }
 
 // The root of an NGUI layout: the screen heights it fits its content to.

@@ -47,6 +47,11 @@ namespace UnityEngine
             return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         }
 
+        public static Vector3 operator -(Vector3 a, Vector3 b)
+        {
+            return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+        }
+
         public static Vector3 operator *(Vector3 a, float d)
         {
             return new Vector3(a.x * d, a.y * d, a.z * d);
@@ -114,6 +119,7 @@ namespace UnityEngine
         public static Color white { get { return new Color(1, 1, 1); } }
 
         public static Color green { get { return new Color(0, 1, 0); } }
+        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
 
         public static Color yellow { get { return new Color(1, 0.92156863f, 0.015686275f); } }
 
@@ -121,5 +127,13 @@ namespace UnityEngine
         {
             return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a);
         }
+    }
+}
+
+// The scripts import UnityEngine.Rendering and use nothing of it; a namespace is seen only through a type in it.
+namespace UnityEngine.Rendering
+{
+    internal static class Imported
+    {
     }
 }
