@@ -368,5 +368,44 @@ namespace sylefen
 			[ProtoEnum(Name=@"S_DISCOVERED_OVER_THIRTY_SECONDS", Value=2)]
 			S_DISCOVERED_OVER_THIRTY_SECONDS = 2
 		}
+
+		/// <summary>
+		/// FireCustomEvent types that the server sends to the clients of a Defense 2 (mode 22) room: each starts
+		/// a boss scene. EP3_STAGE1_CAMERA_SETTING carries the unit for the camera to follow and its speed.
+		/// </summary>
+		[ProtoContract(Name=@"Defense2Event")]
+		public enum Defense2Event
+		{
+			
+			[ProtoEnum(Name=@"EP1_OUTRO", Value=2201)]
+			EP1_OUTRO = 2201,
+			
+			[ProtoEnum(Name=@"EP2_INTRO", Value=2202)]
+			EP2_INTRO = 2202,
+			
+			[ProtoEnum(Name=@"EP2_STAGE2_END", Value=2203)]
+			EP2_STAGE2_END = 2203,
+			
+			[ProtoEnum(Name=@"EP2_OUTRO", Value=2204)]
+			EP2_OUTRO = 2204,
+			
+			[ProtoEnum(Name=@"EP3_STAGE0_OUTRO", Value=2205)]
+			EP3_STAGE0_OUTRO = 2205,
+			
+			[ProtoEnum(Name=@"EP3_STAGE1_INTRO", Value=2206)]
+			EP3_STAGE1_INTRO = 2206,
+			
+			[ProtoEnum(Name=@"EP3_STAGE1_CAMERA_SETTING", Value=2207)]
+			EP3_STAGE1_CAMERA_SETTING = 2207,
+			
+			[ProtoEnum(Name=@"EP3_STAGE1_OUTRO", Value=2208)]
+			EP3_STAGE1_OUTRO = 2208,
+			
+			[ProtoEnum(Name=@"EP3_STAGE2_INTRO", Value=2209)]
+			EP3_STAGE2_INTRO = 2209,
+			
+			[ProtoEnum(Name=@"EP3_STAGE2_OUTRO", Value=2210)]
+			EP3_STAGE2_OUTRO = 2210
+		}
 	}
 }

@@ -89,4 +89,14 @@ public class ChattingManager : MonoBehaviour
     {
         reportChats.Add(chat);
     }
+
+    /// <summary>
+    /// Whether the chat window shows only its last line.
+    /// </summary>
+    public bool oneLine;
+
+    public void SetOneLineUI()
+    {
+        oneLine = true;
+    }
 }

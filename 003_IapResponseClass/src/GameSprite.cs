@@ -34,4 +34,12 @@ public class GameSprite : MonoBehaviour
         _scale = scale;
         MakePixelPerfect();
     }
+
+    /// <summary>
+    /// Puts the sprite at pos on the map.
+    /// </summary>
+    public void SetOriginPosition(Vector2 pos)
+    {
+        transform.localPosition = new Vector3(pos.x, pos.y);
+    }
 }

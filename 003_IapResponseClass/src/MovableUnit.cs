@@ -16,4 +16,26 @@ public class MovableUnit : MonoBehaviour
     {
         get { return unitInfo != null && unitInfo.playerID == GameManager.Get().myPlayer.id; }
     }
+
+    /// <summary>
+    /// Whether the unit's box collider is on (other units and skills hit it).
+    /// </summary>
+    public bool boxColliderEnabled = true;
+    public bool showName = true;
+    /// <summary>
+    /// The emoticon over the unit, and how many times it plays.
+    /// </summary>
+    public string emoticon;
+    public int emoticonCount;
+
+    public void SetBoxColider(bool enable)
+    {
+        boxColliderEnabled = enable;
+    }
+
+    public void ShowEmoticon(string emoticon, int count)
+    {
+        this.emoticon = emoticon;
+        emoticonCount = count;
+    }
 }

@@ -186,6 +186,19 @@ public class ResourceManager : Singleton<ResourceManager>
     {
         Resources.UnloadUnusedAssets();
     }
+
+    private readonly Dictionary<string, ResourceSprite> _sprites = new Dictionary<string, ResourceSprite>();
+
+    /// <summary>
+    /// The sprite sheet of that name (one for each name).
+    /// </summary>
+    public ResourceSprite GetSprite(string name)
+    {
+        ResourceSprite sprite;
+        if (!_sprites.TryGetValue(name, out sprite))
+            _sprites[name] = sprite = new ResourceSprite { name = name };
+        return sprite;
+    }
 }
 
 public class ResourceBase

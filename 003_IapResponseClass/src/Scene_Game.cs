@@ -65,6 +65,8 @@ public partial class Scene_Game : Scene_Base
     {
         switch (room.mode)
         {
+            case 22:
+                return new Mode22Manager_DEFENSE_2(room);
             case 40:
                 return new Mode40Manager_BATTLE_GROUND(room);
             default:
@@ -91,6 +93,11 @@ public partial class Scene_Game : Scene_Base
             if (packet.type == Packet.Type.ROOM_STATE_CHANGED && room != null)
             {
                 HandleRoomStateChanged(Utility.GetExtensible<RoomStateChanged>(packet).room);
+                return;
+            }
+            if (packet.type == Packet.Type.FIRE_CUSTOM_EVENT && room != null && room.mode == 22)
+            {
+                HandleDefense2Event(Utility.GetExtensible<FireCustomEvent>(packet));
                 return;
             }
         }

@@ -45,4 +45,12 @@ public class Terrain
     {
         return mapData.objects.Find(o => o.name == name);
     }
+
+    /// <summary>
+    /// The camera that shows the map: the game scene's.
+    /// </summary>
+    public FollowCamera followCamera
+    {
+        get { return Scene_Game.Get().followCamera; }
+    }
 }

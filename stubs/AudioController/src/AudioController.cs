@@ -1,5 +1,5 @@
 // Stands in for the audio toolkit's AudioController and AudioObject: Play starts a sound object that plays for
-// AudioController.clipLength seconds of host time and then ends; PlayMusic plays one looping track; what plays can be
+// AudioController.clipLength seconds of host time and then ends (played records each, in order); PlayMusic plays one looping track; what plays can be
 // asked for.
 using System.Collections.Generic;
 using UnityEngine;
@@ -11,8 +11,12 @@ public class AudioController : MonoBehaviour
 
     static readonly List<AudioObject> playing = new List<AudioObject>();
 
+    // The host's record of the sounds that Play started, in order.
+    public static readonly List<string> played = new List<string>();
+
     public static AudioObject Play(string audioID)
     {
+        played.Add(audioID);
         AudioObject audio = new GameObject("AudioObject " + audioID).AddComponent<AudioObject>();
         audio.Begin(audioID, clipLength);
         playing.Add(audio);

@@ -2,10 +2,24 @@
 // progress value, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
 // NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
 // their typed value.
+// Widgets also keep their depth, alpha and size; TweenAlpha fades a widget (ResetToBeginning starts a tween over,
+// PlayForward enables it); NGUITools.AddChild<T> puts a new object carrying T under a parent.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    // Widgets of a higher depth are drawn over the others.
+    public int depth;
+    public float alpha = 1f;
+    public int width = 100;
+    public int height = 100;
+
+    public void SetDimensions(int w, int h)
+    {
+        width = w;
+        height = h;
+    }
+
     // Without atlases there is no sprite size to take, so the widget keeps its size.
     public virtual void MakePixelPerfect()
     {
@@ -22,6 +36,12 @@ public class UILabel : UIWidget
         get { return _text; }
         set { _text = value; }
     }
+}
+
+// A widget that draws a Unity sprite.
+public class UI2DSprite : UIWidget
+{
+    public Sprite sprite2D;
 }
 
 public class UISprite : UIWidget
@@ -65,6 +85,17 @@ public abstract class UITweener : MonoBehaviour
         OnUpdate(_factor);
     }
 
+    public void ResetToBeginning()
+    {
+        _factor = 0f;
+        OnUpdate(0f);
+    }
+
+    public void PlayForward()
+    {
+        enabled = true;
+    }
+
     protected abstract void OnUpdate(float factor);
 }
 
@@ -80,8 +111,38 @@ public class TweenPosition : UITweener
     }
 }
 
+// Fades the widget on its object from the alpha `from` to `to`.
+public class TweenAlpha : UITweener
+{
+    public float from = 1f;
+    public float to = 1f;
+
+    protected override void OnUpdate(float factor)
+    {
+        UIWidget widget = GetComponent<UIWidget>();
+        if (widget != null)
+            widget.alpha = from + (to - from) * factor;
+    }
+}
+
 public static class NGUITools
 {
+    // A new object named after T under the parent, carrying T.
+    public static T AddChild<T>(GameObject parent) where T : Component
+    {
+        GameObject child = new GameObject(typeof(T).Name);
+        child.transform.SetParent(parent.transform);
+        return child.AddComponent<T>();
+    }
+
+    // Takes the object out of its parent at once; it is destroyed at the end of the frame.
+    public static void Destroy(Object obj)
+    {
+        if (obj is GameObject go)
+            go.transform.parent = null;
+        Object.Destroy(obj);
+    }
+
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
         GameObject child = Object.Instantiate(prefab);

@@ -52,6 +52,16 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
     }
 
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    // Stands in for UnityEngine.Camera: an orthographic camera keeps half the height of the world that it shows.
+    public class Camera : Behaviour
+    {
+        public float orthographicSize = 5f;
+    }
+
     public class Texture : Object
     {
     }

@@ -28,6 +28,8 @@ namespace UnityEngine
 
         public Transform transform { get { return _transform; } }
 
+        public GameObject gameObject { get { return this; } }
+
         public bool activeSelf { get { return _activeSelf; } }
 
         public bool activeInHierarchy

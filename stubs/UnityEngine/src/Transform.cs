@@ -29,6 +29,13 @@ namespace UnityEngine
             set { _localPosition = value; }
         }
 
+        // The position in the world: the parents' positions added up (their rotation and scale aside).
+        public Vector3 position
+        {
+            get { return _parent == null ? _localPosition : _parent.position + _localPosition; }
+            set { _localPosition = _parent == null ? value : value - _parent.position; }
+        }
+
         public Quaternion localRotation
         {
             get { return _localRotation; }
