@@ -65,6 +65,8 @@ public partial class Scene_Game : Scene_Base
     {
         switch (room.mode)
         {
+            case 22:
+                return new Mode22Manager_DEFENSE_2(room);
             case 40:
                 return new Mode40Manager_BATTLE_GROUND(room);
             default:
@@ -95,6 +97,11 @@ public partial class Scene_Game : Scene_Base
             }
             if (HandleInGamePacket(packet))
                 return;
+            if (packet.type == Packet.Type.FIRE_CUSTOM_EVENT && room != null && room.mode == 22)
+            {
+                HandleDefense2Event(Utility.GetExtensible<FireCustomEvent>(packet));
+                return;
+            }
         }
         base.handleEvent(e);
     }
