@@ -69,7 +69,7 @@ public partial class Scene_Game
     /// </summary>
     private bool _observerMode
     {
-        get { return room.troom.observers.Exists(p => p.id == GameManager.Get().myPlayer.id); }
+        get { return ObserverMode; }
     }
 
     /// <summary>
@@ -162,7 +162,7 @@ public partial class Scene_Game
     /// </summary>
     public void SetCameraToTarget()
     {
-        MovableUnit unit = _observerMode ? observedUnit : player;
+        MovableUnit unit = ObserverMode ? observedUnit : player;
         followCamera.SetTarget(unit != null ? unit.gameObject : null);
     }
 
