@@ -27,6 +27,13 @@ public class PopupBase : MonoBehaviour
     }
 
     /// <summary>
+    /// A packet that the scene got while the popup is open (PopupManager.HandlePacket).
+    /// </summary>
+    public virtual void HandlePacket(sylefen.Packet p)
+    {
+    }
+
+    /// <summary>
     /// The back key closes the popup; true when it did.
     /// </summary>
     public virtual bool OnBack()

@@ -28,7 +28,10 @@ public class PopupManager : Singleton<PopupManager>
     private readonly List<Panel_Alert> _alerts = new List<Panel_Alert>();
     private Panel_Alert _loadingAlert;
 
-    public T OpenFromPrefab<T>(Type type) where T : PopupBase
+    /// <summary>
+    /// Each call makes a fresh instance, which is what pooling with an automatic reset gives back too.
+    /// </summary>
+    public T OpenFromPrefab<T>(Type type, bool usePooling = false, bool useAutoReset = false) where T : PopupBase
     {
         T popup = Create(POPUP_FOLDER + type).GetComponent<T>();
         popup.Opened(type);
@@ -56,6 +59,18 @@ public class PopupManager : Singleton<PopupManager>
     internal void Closed(Panel_Alert alert)
     {
         _alerts.Remove(alert);
+    }
+
+    /// <summary>
+    /// Hands a packet that the scene got to each open popup.
+    /// </summary>
+    public void HandlePacket(sylefen.Packet p)
+    {
+        ClearNullPopups();
+        foreach (PopupBase popup in _popups.ToArray())
+        {
+            popup.HandlePacket(p);
+        }
     }
 
     public bool Contains(Type type)

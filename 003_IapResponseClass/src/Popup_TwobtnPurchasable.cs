@@ -144,7 +144,7 @@ public class Popup_TwobtnPurchasable : Popup_Purchasable {
 
         Close();
     }
-    public void OnPurchaseComplete(GameEvent e)
+    public override void OnPurchaseComplete(GameEvent e)
     {
         base.OnPurchaseComplete(e);
 

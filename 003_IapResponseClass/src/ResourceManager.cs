@@ -69,6 +69,12 @@ public class ResourceManager : Singleton<ResourceManager>
         return collections.TryGetValue(id, out collection) ? collection : null;
     }
 
+    public ResourceItem getItemByID(int id)
+    {
+        ResourceItem item;
+        return items.TryGetValue(id, out item) ? item : null;
+    }
+
     /// <summary>
     /// The item sold in the store under productID, or null.
     /// </summary>
@@ -120,6 +126,14 @@ public class ResourceItem : ResourceBase
     /// The store's product id; empty for items not sold for money.
     /// </summary>
     public string productID;
+
+    /// <summary>
+    /// The id that the store's purchase is made under (the item's own), or 0 for an item without a product.
+    /// </summary>
+    public int IAPID
+    {
+        get { return Utility.IsNullOrEmpty(productID) ? 0 : id; }
+    }
 }
 
 public class ResourceEmblem : ResourceBase

@@ -390,6 +390,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 			}
 			else
 			{
+				Singleton<PopupManager>.Get().HandlePacket(ll);
 				if(ll.type == Packet.Type.PLAYERUPDATED)
 				{
 					PlayerUpdated pl = Utility.GetExtensible<PlayerUpdated>(ll);

@@ -124,6 +124,15 @@ public static class Utility
         return s.Replace("[", "[[]");
     }
 
+    /// <summary>
+    /// NGUI's markup as UGUI's rich text: [rrggbb] and [-] colour, [b] and [i].
+    /// </summary>
+    public static string ToUguiFormat(string s)
+    {
+        s = System.Text.RegularExpressions.Regex.Replace(s, @"\[([0-9a-fA-F]{6})\]", "<color=#$1>");
+        return s.Replace("[-]", "</color>").Replace("[b]", "<b>").Replace("[/b]", "</b>").Replace("[i]", "<i>").Replace("[/i]", "</i>");
+    }
+
     private class CoroutineHost : MonoBehaviour
     {
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using GameServer;
 using UnityEngine;
 using Xunit;
 
@@ -40,6 +41,25 @@ namespace Tests.Client
                 Frames(1, 0.02f);
             }
             return condition();
+        }
+
+        // Starts the game server stand-in and connects the client to it.
+        protected static void Connect(GameServerStandIn server)
+        {
+            server.Start();
+            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
+            Assert.True(ClientManager.Get().Connect());
+            Assert.True(Until(() => server.ClientCount == 1));
+        }
+
+        // Ends the scene and the connection, then stops the server.
+        protected static void Disconnect(GameServerStandIn server)
+        {
+            Engine.Reset();
+            ClientManager.DisconnectInClient();
+            server.Stop();
+            Thread.Sleep(50);
+            ClientManager.Get().LateUpdate();
         }
 
         // The child that wiring made for the owner's field of that name.

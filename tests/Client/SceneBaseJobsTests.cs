@@ -54,19 +54,12 @@ namespace Tests.Client
             gm.emblemQueue.Clear();
             WhisperBlockManager.get().blockedPlayers.Clear();
             ChangeChannelManager.channelMoveCoolTime = -1f;
-            _server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
-            Assert.True(ClientManager.Get().Connect());
-            Assert.True(Until(() => _server.ClientCount == 1));
+            Connect(_server);
         }
 
         public void Dispose()
         {
-            Engine.Reset();
-            ClientManager.DisconnectInClient();
-            _server.Stop();
-            Thread.Sleep(50);
-            ClientManager.Get().LateUpdate();
+            Disconnect(_server);
             ChangeChannelManager.Get().isChangeChannel = false;
             Constants.DEVELOPMENT_MODE = false;
             Screen.SetResolution(1280, 720, false);

@@ -1,5 +1,6 @@
 // Stand-in for the game server's account store: the accounts that the game server stand-in logs
-// in, read from a data file ("id password nickname", one a line) and grown by CreateAccount.
+// in, read from a data file ("id password nickname", one a line) and grown by CreateAccount; the cash that the
+// store credited each.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +15,7 @@ namespace GameServer
         public string password;
         public string name;
         public string email;
+        public int cash;
     }
 
     public class Accounts
@@ -54,6 +56,14 @@ namespace GameServer
             lock (_accounts)
             {
                 return _accounts.FirstOrDefault(a => a.id == id);
+            }
+        }
+
+        public Account FindPlayer(long playerId)
+        {
+            lock (_accounts)
+            {
+                return _accounts.FirstOrDefault(a => a.playerId == playerId);
             }
         }
 

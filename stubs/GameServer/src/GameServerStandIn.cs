@@ -188,7 +188,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Login, NameCheck and CreateAccount get their results; everything else is only logged.
+        /// Login, NameCheck, CreateAccount, BuyItem and GiftItem get their results; everything else is only logged.
         /// </summary>
         private void Answer(Connection client, Packet packet)
         {
@@ -202,6 +202,12 @@ namespace GameServer
                     break;
                 case Packet.Type.CREATE_ACCOUNT:
                     CreateAccount(client, Extensible.GetValue<CreateAccount>(packet, (int)packet.type));
+                    break;
+                case Packet.Type.BUYITEM:
+                    BuyItem(client, Extensible.GetValue<BuyItem>(packet, (int)packet.type));
+                    break;
+                case Packet.Type.GIFTITEM:
+                    GiftItem(client, Extensible.GetValue<GiftItem>(packet, (int)packet.type));
                     break;
             }
         }
@@ -236,6 +242,7 @@ namespace GameServer
                 return;
             }
             result.status = 0;
+            client.account = account;
             result.player = Player(account);
             AddChannelAndEvents(result);
             Send(client, Packet.Type.LOGIN_RESULT, result);
@@ -279,6 +286,7 @@ namespace GameServer
             player.@public = new TPlayerPublic();
             player.@public.name = account.name;
             player.@private = new TPlayerPrivate();
+            player.@private.cashMoney = account.cash;
             return player;
         }
 
@@ -316,6 +324,7 @@ namespace GameServer
         {
             public readonly TcpClient tcp;
             public readonly NetworkStream stream;
+            public Account account;
 
             public Connection(TcpClient tcp)
             {

@@ -1,5 +1,6 @@
 // Stand-in for Unity IAP's store (UnityEngine.Purchasing): UnityPurchasing, the store controller
-// and the test-only approval hook. Every purchase is declined, unpaid, unless a test approves it.
+// and the test-only approval hook; the store answers on the engine's frame loop. Every purchase is declined,
+// unpaid, unless a test approves it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,18 +11,50 @@ namespace UnityEngine.Purchasing
     public abstract class UnityPurchasing
     {
         /// <summary>
-        /// Answers the listener before it returns: OnInitialized with the registered products, or
-        /// OnInitializeFailed when none was registered.
+        /// Answers the listener later, on the engine's next frame, as the store does once it is reached:
+        /// OnInitialized with the registered products, or OnInitializeFailed when none was registered.
         /// </summary>
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
-            if (builder.definitions.Count == 0)
+            List<ProductDefinition> definitions = new List<ProductDefinition>(builder.definitions);
+            StoreAnswers.Later(() =>
             {
-                listener.OnInitializeFailed(InitializationFailureReason.NoProductsAvailable);
-                return;
+                if (definitions.Count == 0)
+                {
+                    listener.OnInitializeFailed(InitializationFailureReason.NoProductsAvailable);
+                    return;
+                }
+                StoreController controller = new StoreController(listener, definitions);
+                listener.OnInitialized(controller, controller);
+            });
+        }
+    }
+
+    /// <summary>
+    /// Runs the store's answers on the engine's frame loop (Update of a hidden object kept across scene loads).
+    /// </summary>
+    internal class StoreAnswers : MonoBehaviour
+    {
+        private static readonly Queue<Action> _answers = new Queue<Action>();
+        private static StoreAnswers _pump;
+
+        public static void Later(Action answer)
+        {
+            _answers.Enqueue(answer);
+            if (_pump == null)
+            {
+                GameObject go = new GameObject("UnityPurchasing");
+                DontDestroyOnLoad(go);
+                _pump = go.AddComponent<StoreAnswers>();
             }
-            StoreController controller = new StoreController(listener, builder.definitions);
-            listener.OnInitialized(controller, controller);
+        }
+
+        void Update()
+        {
+            while (_answers.Count > 0)
+            {
+                _answers.Dequeue()();
+            }
         }
     }
 

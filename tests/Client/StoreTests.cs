@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using GameServer;
+using ProtoBuf;
+using sylefen;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests.Client
+{
+    // The store as the player uses it: Popup_TwobtnPurchasable, UnityIAPManager and Scene_Base, against the billing
+    // stand-in (every purchase declined unless the test approves it) and the game server stand-in.
+    public class StoreTests : EngineTest, IDisposable
+    {
+        private readonly GameServerStandIn _server;
+
+        public StoreTests()
+        {
+            PurchaseApproval.Reset();
+            GameManager.Get().myPlayer = new MyPlayer();
+            Accounts accounts = new Accounts();
+            accounts.Add("buyer", "pw", "Buyer", string.Empty);
+            _server = new GameServerStandIn(0, accounts);
+            Connect(_server);
+        }
+
+        public void Dispose()
+        {
+            Disconnect(_server);
+            PurchaseApproval.Reset();
+        }
+
+        // A new session: the store starts afresh, as the game's first use of UnityIAPManager starts it.
+        private static void Restart()
+        {
+            typeof(UnityIAPManager).GetField("_singleton", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new UnityIAPManager());
+            Frames(1);
+        }
+
+        private void SignIn()
+        {
+            Login login = new Login();
+            login.userID = "buyer";
+            login.password = "pw";
+            int count = _server.Received.Count(p => p.type == Packet.Type.LOGIN);
+            ClientManager.SendPacket(Packet.Type.LOGIN, login);
+            Assert.True(Until(() => _server.Received.Count(p => p.type == Packet.Type.LOGIN) > count));
+        }
+
+        private List<BuyItem> Bought()
+        {
+            return _server.Received.Where(p => p.type == Packet.Type.BUYITEM).Select(p => Extensible.GetValue<BuyItem>(p, (int)p.type)).ToList();
+        }
+
+        private static List<T> Open<T>() where T : Component
+        {
+            return GameManager.Get().currentScene.transform.Cast<Transform>()
+                .Select(t => t.GetComponent<T>()).Where(c => c != null && c.gameObject.activeSelf).ToList();
+        }
+
+        private static Popup_TwobtnPurchasable Show(int itemId)
+        {
+            return Popup_TwobtnPurchasable.Show("Buy?", itemId);
+        }
+
+        [Fact]
+        public void StoreStart_FailsWithoutProducts_ThenRestoresTheReceiptThatAnEarlierSessionLeftUnconfirmed()
+        {
+            SceneManager.LoadScene("Scene_Shop");
+            Frames(1);
+            Dictionary<int, ResourceItem> items = ResourceManager.Get().items;
+            ResourceItem[] all = items.Values.ToArray();
+            items.Clear();
+            Restart();
+            foreach (ResourceItem item in all)
+                items[item.id] = item;
+            Popup_TwobtnPurchasable popup = Show(3201);
+            popup.OnClickLeftButton();
+            Assert.Equal(new[] { "The store can't be opened now. Try again later.", "The store isn't ready yet. Try again in a moment." },
+                Open<Popup_OneBtn>().Select(p => p.message));
+
+            // Paid, but the server refuses the purchase of a session that isn't signed in: the store keeps it.
+            Restart();
+            PurchaseApproval.Approve("gas_100", "sig");
+            popup.OnClickLeftButton();
+            Assert.True(Until(() => !popup.isOpen));
+            Assert.Equal("Sign in first.", Open<Popup_OneBtn>().Last().message);
+
+            // The next session hands it back, the scene sends it, and the server's credit is confirmed.
+            SignIn();
+            Restart();
+            Assert.True(Until(() => GameManager.Get().myPlayer.tplayer != null));
+            Assert.Equal(100, GameManager.Get().myPlayer.tplayer.@private.cashMoney);
+            Assert.Equal(new[] { 3201, 3201 }, Bought().Select(b => b.dataID));
+            Assert.Equal("sig", Bought()[1].signature);
+            Restart();
+            SignIn();
+            Assert.Equal(2, Bought().Count);
+        }
+
+        [Fact]
+        public void Popup_ShowsItsTexts_OnlyClosesForCancelAndItemsWithoutAProduct_ADeclinedPurchaseClosesIt()
+        {
+            SceneManager.LoadScene("Scene_Shop");
+            Frames(1);
+            Restart();
+            Popup_TwobtnPurchasable popup = Popup_TwobtnPurchasable.Show("[ff0000]Gold[-] box?", 1001);
+            Func<string, string> text = name => Child<Text>(popup, name).text;
+            Assert.Equal(new[] { "<color=#ff0000>Gold</color> box?", "Notice", "OK", "Cancel" },
+                new[] { text("_message"), text("_title"), text("_leftButtonText"), text("_rightButtonText") });
+            popup.OnClickLeftButton();
+            Assert.False(popup.isOpen);
+
+            popup = Popup_TwobtnPurchasable.Show("Nothing?", 0, "Shop", "Buy", "Later");
+            Assert.Equal(new[] { "Shop", "Buy", "Later" }, new[] { text("_title"), text("_leftButtonText"), text("_rightButtonText") });
+            popup.OnClickLeftButton();
+            Assert.False(popup.isOpen);
+            popup = Show(3201);
+            popup.OnClickRightButton();
+            Assert.False(popup.isOpen);
+
+            popup = Show(3201);
+            popup.OnClickLeftButton();
+            Assert.False(popup.isOpen);
+            Frames(1);
+            Assert.Empty(Open<PopupBase>());
+            SignIn();
+            Assert.Empty(Bought());
+        }
+
+        [Fact]
+        public void ApprovedPurchase_IsCreditedAndConfirmed_ARefusedReceiptStaysUnconfirmed()
+        {
+            SceneManager.LoadScene("Scene_Lobby");
+            Frames(1);
+            Restart();
+            SignIn();
+            PurchaseApproval.Approve("gas_100", "sig-1");
+            Popup_TwobtnPurchasable popup = Show(3201);
+            popup.OnClickLeftButton();
+            Assert.Single(Open<Popup_Loading>());
+            Assert.True(Until(() => !popup.isOpen));
+            Assert.Empty(Open<Popup_Loading>());
+            Assert.Equal("The purchase is complete.", Open<Popup_OneBtn>().Single().message);
+            Assert.Equal(100, GameManager.Get().myPlayer.tplayer.@private.cashMoney);
+            Assert.Equal("100", Child<UILabel>(Panel_TopBar.Get(), "_cash").text);
+            BuyItem sent = Bought().Single();
+            Assert.Equal(new object[] { 3201, "sig-1", "gas_100" }, new object[] { sent.dataID, sent.signature, ProductOf(sent.signedData) });
+            Open<Popup_OneBtn>()[0].OnClickButton();
+
+            // The same product again (the first was confirmed), with a receipt that carries no signature.
+            PurchaseApproval.Approve("gas_100");
+            popup = Show(3201);
+            popup.OnClickLeftButton();
+            Assert.True(Until(() => !popup.isOpen));
+            Assert.Equal("The store's receipt was refused.", Open<Popup_OneBtn>().Single().message);
+            Assert.Equal(100, GameManager.Get().myPlayer.tplayer.@private.cashMoney);
+
+            // Unconfirmed, it can't be bought again.
+            PurchaseApproval.Approve("gas_100", "sig-2");
+            popup = Show(3201);
+            popup.OnClickLeftButton();
+            Assert.False(popup.isOpen);
+            SignIn();
+            Assert.Equal(2, Bought().Count);
+        }
+
+        private static string ProductOf(string json)
+        {
+            return System.Text.Json.JsonDocument.Parse(json).RootElement.GetProperty("productId").GetString();
+        }
+
+        [Fact]
+        public void SceneBaseResults_GasPurchasesAndGifts_ByStatus_AndTheLoadingAlertHidesOnFailureAndCancel()
+        {
+            SceneManager.LoadScene("Scene_Lobby");
+            Frames(1);
+            Restart();
+            Scene_Base scene = GameManager.Get().currentScene;
+            foreach (GameEventType failure in new[] { GameEventType.PURCHASE_FAILED, GameEventType.PURCHASE_CANCELLED })
+            {
+                scene.showLoadingAlert();
+                GameManager.Get().dispatchEvent(new GameEvent(failure));
+                Assert.False(scene.isLoading());
+            }
+
+            TPlayer player = new TPlayer();
+            player.id = 7;
+            AndroidManager.bannerAdHidden = true;
+            Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 3204, player = player }, () => GameManager.Get().myPlayer.tplayer != null);
+            Assert.False(AndroidManager.bannerAdHidden);
+            Popup_Loading.Show();
+            Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 3201, status = -79, player = new TPlayer() }, () => Open<Popup_Loading>().Count == 0);
+            Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 1001, status = 5, message = "Not gas." }, () => true);
+            Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 3202, status = 5, message = "Refused." }, () => Open<Panel_Alert>().Count == 1);
+            Assert.Equal(7, GameManager.Get().myPlayer.tplayer.id);
+
+            GameManager.Get().gasEventValues[3201] = 1;
+            Push(Packet.Type.GIFTITEMRESULT, new GiftItemResult { itemID = 3201 }, () => GameManager.Get().gasEventValues.Count == 0);
+            Push(Packet.Type.GIFTITEMRESULT, new GiftItemResult { status = -79, message = "Credited." }, () => Open<Panel_Alert>().Count == 2);
+            Push(Packet.Type.GIFTITEMRESULT, new GiftItemResult { status = 1, message = "No such player." }, () => Open<Panel_Alert>().Count == 3);
+            Assert.Equal(new[] { "Refused.", "Credited.", "No such player." }, Open<Panel_Alert>().Select(a => a.text));
+        }
+
+        private void Push<T>(Packet.Type type, T message, Func<bool> handled) where T : IExtensible
+        {
+            Packet packet = new Packet();
+            packet.type = type;
+            Extensible.AppendValue(packet, (int)type, message);
+            _server.Push(packet);
+            Assert.True(Until(handled));
+        }
+    }
+}
