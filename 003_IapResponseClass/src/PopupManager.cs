@@ -91,6 +91,18 @@ public class PopupManager : Singleton<PopupManager>
         _alerts.Remove(alert);
     }
 
+    /// <summary>
+    /// Hands a packet that the scene got to each open popup.
+    /// </summary>
+    public void HandlePacket(sylefen.Packet p)
+    {
+        ClearNullPopups();
+        foreach (PopupBase popup in _popups.ToArray())
+        {
+            popup.HandlePacket(p);
+        }
+    }
+
     public bool Contains(Type type)
     {
         ClearNullPopups();

@@ -246,6 +246,14 @@ public class ResourceItem : ResourceBase
             return unit == null ? null : unit.sprite;
         }
     }
+
+    /// <summary>
+    /// The id that the store's purchase is made under (the item's own), or 0 for an item without a product.
+    /// </summary>
+    public int IAPID
+    {
+        get { return Utility.IsNullOrEmpty(productID) ? 0 : id; }
+    }
 }
 
 public class ResourceEmblem : ResourceBase

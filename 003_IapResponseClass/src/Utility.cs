@@ -145,12 +145,12 @@ public static class Utility
     }
 
     /// <summary>
-    /// NGUI's colour markup as UGUI rich text: "[ff0000]red[-]" gives "<color=#ff0000>red</color>".
+    /// NGUI's markup as UGUI's rich text: [rrggbb] and [-] colour, [b] and [i].
     /// </summary>
     public static string ToUguiFormat(string s)
     {
         s = System.Text.RegularExpressions.Regex.Replace(s, @"\[([0-9a-fA-F]{6})\]", "<color=#$1>");
-        return s.Replace("[-]", "</color>");
+        return s.Replace("[-]", "</color>").Replace("[b]", "<b>").Replace("[/b]", "</b>").Replace("[i]", "<i>").Replace("[/i]", "</i>");
     }
 
     /// <summary>

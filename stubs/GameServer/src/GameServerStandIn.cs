@@ -224,6 +224,12 @@ namespace GameServer
                 case Packet.Type.FIRE_CUSTOM_EVENT:
                     CustomEvent(Extensible.GetValue<FireCustomEvent>(packet, (int)packet.type));
                     break;
+                case Packet.Type.BUYITEM:
+                    BuyItem(client, Extensible.GetValue<BuyItem>(packet, (int)packet.type));
+                    break;
+                case Packet.Type.GIFTITEM:
+                    GiftItem(client, Extensible.GetValue<GiftItem>(packet, (int)packet.type));
+                    break;
             }
         }
 
@@ -302,6 +308,7 @@ namespace GameServer
             player.@public = new TPlayerPublic();
             player.@public.name = account.name;
             player.@private = new TPlayerPrivate();
+            player.@private.cashMoney = account.cash;
             return player;
         }
 
