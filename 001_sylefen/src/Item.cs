@@ -314,6 +314,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"PutItemTile")]
 	public class PutItemTile : global::ProtoBuf.IExtensible
 	{
+		private TItemTile _itemTile = null;
+		[ProtoMember(1, IsRequired = false, Name=@"itemTile", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TItemTile itemTile
+		{
+			get { return _itemTile; }
+			set { _itemTile = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

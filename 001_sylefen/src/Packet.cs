@@ -155,6 +155,39 @@ namespace sylefen
 			[ProtoEnum(Name=@"ROOM_STATE_CHANGED", Value=52)]
 			ROOM_STATE_CHANGED = 52,
 			
+			[ProtoEnum(Name=@"UNIT_JOINED", Value=53)]
+			UNIT_JOINED = 53,
+			
+			[ProtoEnum(Name=@"UNIT_ATTACKED", Value=54)]
+			UNIT_ATTACKED = 54,
+			
+			[ProtoEnum(Name=@"SHOT_SKILL", Value=55)]
+			SHOT_SKILL = 55,
+			
+			[ProtoEnum(Name=@"SELF_ATTACKED", Value=56)]
+			SELF_ATTACKED = 56,
+			
+			[ProtoEnum(Name=@"SHOW_EFFECT", Value=57)]
+			SHOW_EFFECT = 57,
+			
+			[ProtoEnum(Name=@"PUT_ITEM_TILE", Value=58)]
+			PUT_ITEM_TILE = 58,
+			
+			[ProtoEnum(Name=@"REQUEST_ITEM_TILE_ACTION", Value=59)]
+			REQUEST_ITEM_TILE_ACTION = 59,
+			
+			[ProtoEnum(Name=@"FIELD_UPDATED", Value=60)]
+			FIELD_UPDATED = 60,
+			
+			[ProtoEnum(Name=@"EVENT_TOUCHED", Value=61)]
+			EVENT_TOUCHED = 61,
+			
+			[ProtoEnum(Name=@"SEND_SINGLE_MODE_INFO", Value=62)]
+			SEND_SINGLE_MODE_INFO = 62,
+			
+			[ProtoEnum(Name=@"SEND_BEST_SINGLE_RECORDS", Value=63)]
+			SEND_BEST_SINGLE_RECORDS = 63,
+			
 			[ProtoEnum(Name=@"MAIL_LIST_RESULT_REQ", Value=360)]
 			MAIL_LIST_RESULT_REQ = 360
 		}

@@ -104,6 +104,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"SendSingleModeInfo")]
 	public class SendSingleModeInfo : global::ProtoBuf.IExtensible
 	{
+		private TSingleModeInfo _info = null;
+		[ProtoMember(1, IsRequired = false, Name=@"info", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TSingleModeInfo info
+		{
+			get { return _info; }
+			set { _info = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -156,6 +156,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"EventTouched")]
 	public class EventTouched : global::ProtoBuf.IExtensible
 	{
+		private string _name = "";
+		[ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private int _skillID;
+		[ProtoMember(2, IsRequired = false, Name=@"skillID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int skillID
+		{
+			get { return _skillID; }
+			set { _skillID = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -361,6 +377,12 @@ namespace sylefen
 		[ProtoContract(Name=@"MapEvent")]
 		public enum MapEvent
 		{
+			
+			/// <summary>
+			/// Sent to the client: the story's current variables, params [discovered, crow present] as 1 or 0.
+			/// </summary>
+			[ProtoEnum(Name=@"C_CURRENT_VARIABLE", Value=3)]
+			C_CURRENT_VARIABLE = 3,
 			
 			[ProtoEnum(Name=@"S_REQUEST_CURRENT_VARIABLE", Value=1)]
 			S_REQUEST_CURRENT_VARIABLE = 1,

@@ -88,6 +88,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"FieldUpdated")]
 	public class FieldUpdated : global::ProtoBuf.IExtensible
 	{
+		private int _dataID;
+		[ProtoMember(1, IsRequired = false, Name=@"dataID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int dataID
+		{
+			get { return _dataID; }
+			set { _dataID = value; }
+		}
+		private int _level;
+		[ProtoMember(2, IsRequired = false, Name=@"level", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int level
+		{
+			get { return _level; }
+			set { _level = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

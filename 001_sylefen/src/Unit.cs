@@ -80,6 +80,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"SelfAttacked")]
 	public class SelfAttacked : global::ProtoBuf.IExtensible
 	{
+		private long _attackerID;
+		[ProtoMember(1, IsRequired = false, Name=@"attackerID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long attackerID
+		{
+			get { return _attackerID; }
+			set { _attackerID = value; }
+		}
+		private int _damage;
+		[ProtoMember(2, IsRequired = false, Name=@"damage", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int damage
+		{
+			get { return _damage; }
+			set { _damage = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -104,6 +120,22 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"ShotSkill")]
 	public class ShotSkill : global::ProtoBuf.IExtensible
 	{
+		private TShotSkill _skill = null;
+		[ProtoMember(1, IsRequired = false, Name=@"skill", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TShotSkill skill
+		{
+			get { return _skill; }
+			set { _skill = value; }
+		}
+		private long _targetPlayerID;
+		[ProtoMember(2, IsRequired = false, Name=@"targetPlayerID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long targetPlayerID
+		{
+			get { return _targetPlayerID; }
+			set { _targetPlayerID = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -120,6 +152,30 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"ShowEffect")]
 	public class ShowEffect : global::ProtoBuf.IExtensible
 	{
+		private string _name = "";
+		[ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private bool _skippable;
+		[ProtoMember(2, IsRequired = false, Name=@"skippable", DataFormat = DataFormat.Default)]
+		[DefaultValue(default(bool))]
+		public bool skippable
+		{
+			get { return _skippable; }
+			set { _skippable = value; }
+		}
+		private float _duration;
+		[ProtoMember(3, IsRequired = false, Name=@"duration", DataFormat = DataFormat.FixedSize)]
+		[DefaultValue(default(float))]
+		public float duration
+		{
+			get { return _duration; }
+			set { _duration = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -176,6 +232,38 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"UnitAttacked")]
 	public class UnitAttacked : global::ProtoBuf.IExtensible
 	{
+		private long _attackerID;
+		[ProtoMember(1, IsRequired = false, Name=@"attackerID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long attackerID
+		{
+			get { return _attackerID; }
+			set { _attackerID = value; }
+		}
+		private long _unitID;
+		[ProtoMember(2, IsRequired = false, Name=@"unitID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long unitID
+		{
+			get { return _unitID; }
+			set { _unitID = value; }
+		}
+		private int _skillID;
+		[ProtoMember(3, IsRequired = false, Name=@"skillID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int skillID
+		{
+			get { return _skillID; }
+			set { _skillID = value; }
+		}
+		private int _hp;
+		[ProtoMember(4, IsRequired = false, Name=@"hp", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int hp
+		{
+			get { return _hp; }
+			set { _hp = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -184,6 +272,14 @@ namespace sylefen
 	[Serializable, ProtoContract(Name=@"UnitJoined")]
 	public class UnitJoined : global::ProtoBuf.IExtensible
 	{
+		private TUnit _unit = null;
+		[ProtoMember(1, IsRequired = false, Name=@"unit", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public TUnit unit
+		{
+			get { return _unit; }
+			set { _unit = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -160,6 +160,9 @@ public sealed partial class SyleFenSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.QueryPlayer.Type)value, dest);
                 return;
+            case 173:
+                Write((sylefen.RequestItemTileAction)value, dest);
+                return;
             case 177:
                 Write((sylefen.RequestSelectCubeSkin)value, dest);
                 return;
@@ -184,6 +187,9 @@ public sealed partial class SyleFenSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)(sylefen.SceneChange.Type)value, dest);
                 return;
+            case 197:
+                Write((sylefen.SelfAttacked)value, dest);
+                return;
             case 204:
                 Write((sylefen.SendInviteRoomResult)value, dest);
                 return;
@@ -193,6 +199,9 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return;
             case 213:
                 Write((sylefen.SessionKey)value, dest);
+                return;
+            case 228:
+                Write((sylefen.ShotSkill)value, dest);
                 return;
             case 241:
                 Write((sylefen.TChannel)value, dest);
@@ -374,6 +383,10 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return (sylefen.DrawingModeRequest.Type)source.ReadInt32();
             case 62:
                 return (sylefen.EAccountType)source.ReadInt32();
+            case 67:
+                return Read((sylefen.EventTouched)value, source);
+            case 69:
+                return Read((sylefen.FieldUpdated)value, source);
             case 70:
                 return Read((sylefen.FireCustomEvent)value, source);
             case 74:
@@ -426,6 +439,8 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return (sylefen.PetRequest.Type)source.ReadInt32();
             case 152:
                 return Read((sylefen.PlayerUpdated)value, source);
+            case 153:
+                return Read((sylefen.PutItemTile)value, source);
             case 160:
                 return (sylefen.QueryPlayer.Type)source.ReadInt32();
             case 177:
@@ -444,12 +459,18 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.SceneChange)value, source);
             case 194:
                 return (sylefen.SceneChange.Type)source.ReadInt32();
+            case 200:
+                return Read((sylefen.SendBestSingleRecords)value, source);
             case 204:
                 return Read((sylefen.SendInviteRoomResult)value, source);
+            case 208:
+                return Read((sylefen.SendSingleModeInfo)value, source);
             case 209:
                 return (sylefen.SendSingleModeInfo.UseType)source.ReadInt32();
             case 213:
                 return Read((sylefen.SessionKey)value, source);
+            case 232:
+                return Read((sylefen.ShowEffect)value, source);
             case 241:
                 return Read((sylefen.TChannel)value, source);
             case 243:
@@ -536,6 +557,10 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return Read((sylefen.TUnitPrivate)value, source);
             case 306:
                 return Read((sylefen.TUnitSettings)value, source);
+            case 309:
+                return Read((sylefen.UnitAttacked)value, source);
+            case 310:
+                return Read((sylefen.UnitJoined)value, source);
             case 318:
                 return Read((sylefen.UpdatedGameOptions)value, source);
             case 324:

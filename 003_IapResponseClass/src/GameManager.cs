@@ -56,6 +56,12 @@ public class GameManager : Singleton<GameManager>
     public Room room;
 
     /// <summary>
+    /// The player's settings: the special action button, and the chat during the single story's play.
+    /// </summary>
+    public bool ActionEnabled = true;
+    public bool SingleModeChatOn;
+
+    /// <summary>
     /// Chat kept here while no ChattingManager is in the scene.
     /// </summary>
     public List<ChatObject> chatObjects = new List<ChatObject>();

@@ -71,27 +71,27 @@ public class ModeManagerBase
     }
 
     /// <summary>
-    /// The player asks for the action of itemTile; true when the mode has taken it.
+    /// The player asks for the action of itemTile; true lets the request go on to the server.
     /// </summary>
     public virtual bool HandleRequestItemTileAction(ItemTile itemTile)
     {
-        return false;
+        return true;
     }
 
     /// <summary>
-    /// attacked was hit by attacker's skill; true when the mode has taken the hit.
+    /// attacked was hit by attacker's skill; true lets the scene take the hit (the unit's new hp).
     /// </summary>
     public virtual bool HandleUnitAttacked(MovableUnit attacker, MovableUnit attacked, int skillId)
     {
-        return false;
+        return true;
     }
 
     /// <summary>
-    /// The player shoots a skill; true when the mode has taken the shot.
+    /// The player shoots a skill; true lets the shot go on to the server.
     /// </summary>
     public virtual bool HandleShootSkill(int skillID, long targetPlayerId, Vector3 pos, Vector3 dir, bool shootSpecial)
     {
-        return false;
+        return true;
     }
 
     public virtual void HandleClientGameEvent(Constants.ClientGameEvent eventID, string[] paramList)

@@ -18,7 +18,10 @@ public class ResourceItemTile : ResourceBase
         public string param;
     }
 
-    public List<Action> actions = new List<Action>();
+    /// <summary>
+    /// Null for a tile without actions.
+    /// </summary>
+    public List<Action> actions;
 
     public ResourceItemTile(string[] row)
     {
@@ -27,6 +30,8 @@ public class ResourceItemTile : ResourceBase
         foreach (string text in row[2].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
             string[] parts = text.Split(':');
+            if (actions == null)
+                actions = new List<Action>();
             Action action = new Action();
             action.type = (ActionType)Enum.Parse(typeof(ActionType), parts[0]);
             action.param = parts.Length > 1 ? parts[1] : "";

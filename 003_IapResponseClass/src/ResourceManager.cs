@@ -3,10 +3,11 @@ using UnityEngine;
 
 /// <summary>
 /// The game's tables, read from CSV files under Resources (a header line, then one row per entry):
-/// items.csv (id,name,type,productID,fullName,unitID,countable,labLevel,labPrice; the columns after productID
-/// may be left empty), emblems.csv (id,name), collections.csv (id,name), units.csv (id,name,sprite),
+/// items.csv (id,name,type,productID,fullName,unitID,countable,labLevel,labPrice,saveEpisode,saveItemType; the
+/// columns after productID may be left empty), emblems.csv (id,name), collections.csv (id,name), units.csv (id,name,sprite),
 /// labs.csv (level,skinLevelFrom,skinLevelTo), nickColors.csv (id,color as rrggbb,isGacha),
-/// itemtiles.csv (ResourceItemTile).
+/// itemtiles.csv (ResourceItemTile), skills.csv (id,name), maps.csv (id,name,desc,startMusic,waitingField as 1,
+/// disableSingleMenu as 1,the names of the map's objects separated by ';').
 /// </summary>
 public class ResourceManager : Singleton<ResourceManager>
 {
@@ -25,6 +26,8 @@ public class ResourceManager : Singleton<ResourceManager>
     private readonly Dictionary<int, ResourceUnit> _units = new Dictionary<int, ResourceUnit>();
     private readonly Dictionary<int, ResourceLab> _labs = new Dictionary<int, ResourceLab>();
     public Dictionary<int, ResourceItemTile> itemTiles = new Dictionary<int, ResourceItemTile>();
+    private readonly Dictionary<int, ResourceSkill> _skills = new Dictionary<int, ResourceSkill>();
+    private readonly Dictionary<int, ResourceMap> _maps = new Dictionary<int, ResourceMap>();
 
     public ResourceManager()
     {
@@ -40,6 +43,8 @@ public class ResourceManager : Singleton<ResourceManager>
             item.countable = Column(row, 6, "0") == "1";
             item.labLevel = int.Parse(Column(row, 7, "0"));
             item.labPrice = int.Parse(Column(row, 8, "0"));
+            item.saveEpisode = int.Parse(Column(row, 9, "-1"));
+            item.saveItemType = (ResourceItem.SaveItemType)System.Enum.Parse(typeof(ResourceItem.SaveItemType), Column(row, 10, "None"));
             items[item.id] = item;
         }
         foreach (string[] row in ReadTable("emblems"))
@@ -84,6 +89,30 @@ public class ResourceManager : Singleton<ResourceManager>
         {
             ResourceItemTile tile = new ResourceItemTile(row);
             itemTiles[tile.id] = tile;
+        }
+        foreach (string[] row in ReadTable("skills"))
+        {
+            ResourceSkill skill = new ResourceSkill();
+            skill.id = int.Parse(row[0]);
+            skill.name = row[1];
+            _skills[skill.id] = skill;
+        }
+        foreach (string[] row in ReadTable("maps"))
+        {
+            ResourceMap map = new ResourceMap();
+            map.id = int.Parse(row[0]);
+            map.name = row[1];
+            map.desc = row[2];
+            map.startMusic = row[3];
+            map.waitingField = row[4] == "1";
+            map.disableSingleMenu = row[5] == "1";
+            foreach (string name in row[6].Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                MapData.MapObject mapObject = new MapData.MapObject();
+                mapObject.name = name;
+                map.mapData.objects.Add(mapObject);
+            }
+            _maps[map.id] = map;
         }
     }
 
@@ -130,6 +159,32 @@ public class ResourceManager : Singleton<ResourceManager>
     {
         ResourceLab lab;
         return _labs.TryGetValue(level, out lab) ? lab : null;
+    }
+
+    public ResourceSkill getSkillByID(int id)
+    {
+        ResourceSkill skill;
+        return _skills.TryGetValue(id, out skill) ? skill : null;
+    }
+
+    public ResourceMap getMapByID(int id)
+    {
+        ResourceMap map;
+        return _maps.TryGetValue(id, out map) ? map : null;
+    }
+
+    /// <summary>
+    /// The items of that type that an episode of the single story saves with its game, in table order.
+    /// </summary>
+    public List<ResourceItem> GetSaveDataItemsWithType(int episode, ResourceItem.SaveItemType type)
+    {
+        List<ResourceItem> list = new List<ResourceItem>();
+        foreach (ResourceItem item in items.Values)
+        {
+            if (item.saveEpisode == episode && item.saveItemType == type)
+                list.Add(item);
+        }
+        return list;
     }
 
     public ResourceEmblem GetEmblemByID(int id)
@@ -221,6 +276,39 @@ public class ResourceItem : ResourceBase
     /// </summary>
     public int labLevel;
     public int labPrice;
+
+    /// <summary>
+    /// What an item of the single story is to its saved game.
+    /// </summary>
+    public enum SaveItemType
+    {
+        None,
+        Revive,
+    }
+
+    /// <summary>
+    /// The single story's episode that saves the item (-1: none), and as what.
+    /// </summary>
+    public int saveEpisode;
+    public SaveItemType saveItemType;
+}
+
+/// <summary>
+/// A map of the game: its name, its mission, its music, whether it is a waiting field (where a room waits), whether
+/// the single story's menu is off there, and the objects on it.
+/// </summary>
+public class ResourceMap : ResourceBase
+{
+    public string desc;
+    public string startMusic;
+    public bool waitingField;
+    public bool disableSingleMenu;
+    public MapData mapData = new MapData();
+
+    public bool IsWaitingField()
+    {
+        return waitingField;
+    }
 }
 
 public class ResourceEmblem : ResourceBase

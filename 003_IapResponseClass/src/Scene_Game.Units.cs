@@ -69,9 +69,16 @@ public partial class Scene_Game
     /// </summary>
     private void RefreshMode()
     {
-        ModeManagerBase manager = room.modeManager;
-        manager.RefreshGUI();
+        room.modeManager.RefreshGUI();
+        RefreshPlay();
+    }
 
+    /// <summary>
+    /// The mode manager's music, sight mask and skills for what goes on now.
+    /// </summary>
+    private void RefreshPlay()
+    {
+        ModeManagerBase manager = room.modeManager;
         string music = manager.GetModeMusic(player != null && manager.NearZombie(player));
         if (music != null)
             PlayBGM(music);

@@ -15,6 +15,7 @@ public partial class Scene_Game : Scene_Base
     /// <summary>
     /// The single game menu, once it was loaded.
     /// </summary>
+    [HideInInspector]
     public Panel_SingleGamePanel SingleGamePanelPanel;
 
     /// <summary>
@@ -65,6 +66,8 @@ public partial class Scene_Game : Scene_Base
     {
         switch (room.mode)
         {
+            case 39:
+                return NewSingleStory(room);
             case 40:
                 return new Mode40Manager_BATTLE_GROUND(room);
             default:
@@ -93,6 +96,8 @@ public partial class Scene_Game : Scene_Base
                 HandleRoomStateChanged(Utility.GetExtensible<RoomStateChanged>(packet).room);
                 return;
             }
+            if (room != null && HandleModePacket(packet))
+                return;
         }
         base.handleEvent(e);
     }

@@ -46,6 +46,20 @@ public static class Utility
     }
 
     /// <summary>
+    /// Runs action after seconds (of the host's time).
+    /// </summary>
+    public static void DoAfterSecond(Action action, float seconds)
+    {
+        StartCoroutine(After(action, seconds));
+    }
+
+    private static IEnumerator After(Action action, float seconds)
+    {
+        yield return new WaitForSeconds(seconds);
+        action();
+    }
+
+    /// <summary>
     /// Money and other large counts with thousands separators: 1234567 gives "1,234,567".
     /// </summary>
     public static string ToMoneyNum(this int value)

@@ -74,7 +74,7 @@ namespace Tests.Client
         [Fact]
         public void AModeWithoutAManagerOfItsOwnGetsThePlainOne()
         {
-            GameManager.Get().room = new Room(MakeRoom(43, 39, GameServerStandIn.RoomWaiting));
+            GameManager.Get().room = new Room(MakeRoom(43, 5, GameServerStandIn.RoomWaiting));
             Load("Scene_Game");
             Assert.Equal(typeof(ModeManagerBase), GameManager.Get().room.modeManager.GetType());
         }

@@ -206,6 +206,9 @@ namespace GameServer
                 case Packet.Type.JOIN_ROOM:
                     JoinRoom(client, Extensible.GetValue<JoinRoom>(packet, (int)packet.type));
                     break;
+                case Packet.Type.SCRIPT_CUSTOM_EVENT:
+                    ScriptEvent(client, Extensible.GetValue<FireCustomEvent>(packet, (int)packet.type));
+                    break;
             }
         }
 

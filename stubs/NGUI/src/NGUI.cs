@@ -1,11 +1,13 @@
 // Stands in for NGUI (global namespace): the widgets keep what the scripts set on them (label text, sprite name,
-// progress value, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
+// progress value, width, enabled); a tween moves its object from `from` to `to` over `duration` while it is enabled;
 // NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
 // their typed value.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    public int width = 100;
+
     // Without atlases there is no sprite size to take, so the widget keeps its size.
     public virtual void MakePixelPerfect()
     {
@@ -34,6 +36,12 @@ public class UISprite : UIWidget
         get { return _spriteName; }
         set { _spriteName = value; }
     }
+}
+
+// A button; a disabled one takes no clicks.
+public class UIButton : MonoBehaviour
+{
+    public bool isEnabled = true;
 }
 
 public class UIProgressBar : MonoBehaviour

@@ -55,6 +55,28 @@ namespace UnityEngine
             });
         }
 
+        public Transform GetChild(int index)
+        {
+            return children[index];
+        }
+
+        // The order among the parent's children is the drawing order: the last is drawn on top.
+        public void SetAsFirstSibling()
+        {
+            if (_parent == null)
+                return;
+            _parent.children.Remove(this);
+            _parent.children.Insert(0, this);
+        }
+
+        public void SetAsLastSibling()
+        {
+            if (_parent == null)
+                return;
+            _parent.children.Remove(this);
+            _parent.children.Add(this);
+        }
+
         internal Transform Root()
         {
             return _parent == null ? this : _parent.Root();
@@ -89,6 +111,15 @@ namespace UnityEngine
         {
             get { return _sizeDelta; }
             set { _sizeDelta = value; }
+        }
+
+        [SerializeField]
+        private Vector2 _anchoredPosition;
+
+        public Vector2 anchoredPosition
+        {
+            get { return _anchoredPosition; }
+            set { _anchoredPosition = value; }
         }
     }
 }

@@ -12,6 +12,22 @@ namespace UnityEngine
             this.y = y;
         }
 
+        public static Vector2 zero
+        {
+            get { return new Vector2(0, 0); }
+        }
+
+        // As the engine converts them: z is dropped, or 0.
+        public static implicit operator Vector2(Vector3 v)
+        {
+            return new Vector2(v.x, v.y);
+        }
+
+        public static implicit operator Vector3(Vector2 v)
+        {
+            return new Vector3(v.x, v.y);
+        }
+
         public override string ToString()
         {
             return string.Format("({0}, {1})", x, y);
