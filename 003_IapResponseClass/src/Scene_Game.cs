@@ -15,6 +15,7 @@ public partial class Scene_Game : Scene_Base
     /// <summary>
     /// The single game menu, once it was loaded.
     /// </summary>
+    [HideInInspector]
     public Panel_SingleGamePanel SingleGamePanelPanel;
 
     /// <summary>
@@ -67,6 +68,8 @@ public partial class Scene_Game : Scene_Base
         {
             case 22:
                 return new Mode22Manager_DEFENSE_2(room);
+            case 39:
+                return NewSingleStory(room);
             case 40:
                 return new Mode40Manager_BATTLE_GROUND(room);
             default:
@@ -102,6 +105,8 @@ public partial class Scene_Game : Scene_Base
                 HandleDefense2Event(Utility.GetExtensible<FireCustomEvent>(packet));
                 return;
             }
+            if (room != null && HandleModePacket(packet))
+                return;
         }
         base.handleEvent(e);
     }

@@ -223,6 +223,7 @@ namespace GameServer
                     break;
                 case Packet.Type.FIRE_CUSTOM_EVENT:
                     CustomEvent(Extensible.GetValue<FireCustomEvent>(packet, (int)packet.type));
+                    ScriptEvent(client, Extensible.GetValue<FireCustomEvent>(packet, (int)packet.type));
                     break;
                 case Packet.Type.BUYITEM:
                     BuyItem(client, Extensible.GetValue<BuyItem>(packet, (int)packet.type));

@@ -1,5 +1,5 @@
 // Stands in for NGUI (global namespace): the widgets keep what the scripts set on them (label text, sprite name,
-// texture, progress value, alpha, enabled); a tween moves (scales, fades) its object from `from` to `to` over `duration`
+// texture, progress value, alpha, width, enabled); a tween moves (scales, fades) its object from `from` to `to` over `duration`
 // while it is enabled, ResetToBeginning puts it back at `from` and PlayForward enables it;
 // NGUITools.AddChild puts a copy of a prefab under a parent; panels keep their depth, roots their heights, inputs
 // their typed value.
@@ -60,6 +60,12 @@ public class UISprite : UIWidget
 public class UITexture : UIWidget
 {
     public Texture mainTexture;
+}
+
+// A button; a disabled one takes no clicks.
+public class UIButton : MonoBehaviour
+{
+    public bool isEnabled = true;
 }
 
 public class UIProgressBar : MonoBehaviour

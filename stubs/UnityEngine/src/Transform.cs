@@ -67,13 +67,27 @@ namespace UnityEngine
             return children[index];
         }
 
-        // Moves this transform to that place among its parent's children.
+        // The order among the parent's children is the drawing order: the last is drawn on top. Moves this transform
+        // to that place among its parent's children.
         public void SetSiblingIndex(int index)
         {
             if (_parent == null)
                 return;
             _parent.children.Remove(this);
             _parent.children.Insert(index, this);
+        }
+
+        public void SetAsFirstSibling()
+        {
+            SetSiblingIndex(0);
+        }
+
+        public void SetAsLastSibling()
+        {
+            if (_parent == null)
+                return;
+            _parent.children.Remove(this);
+            _parent.children.Add(this);
         }
 
         internal Transform Root()
@@ -119,6 +133,15 @@ namespace UnityEngine
         {
             get { return _offsetMax; }
             set { _offsetMax = value; }
+        }
+
+        [SerializeField]
+        private Vector2 _anchoredPosition;
+
+        public Vector2 anchoredPosition
+        {
+            get { return _anchoredPosition; }
+            set { _anchoredPosition = value; }
         }
     }
 }
