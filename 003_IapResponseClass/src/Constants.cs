@@ -11,9 +11,10 @@ public static class Constants
     /// </summary>
     public static bool DEVELOPMENT_MODE = false;
     /// <summary>
-    /// ONE store build: purchases go through the ONE store cash stack instead of Unity IAP.
+    /// ONE store build: purchases go through the ONE store cash stack instead of Unity IAP. A build flag that a
+    /// host may set, as DEVELOPMENT_MODE.
     /// </summary>
-    public const bool ONESTORE = false;
+    public static bool ONESTORE = false;
     /// <summary>
     /// Timeline posts are real (not marked as test) once the LINE version is released.
     /// </summary>

@@ -207,6 +207,34 @@ namespace Tests.Client
             Assert.Equal(new[] { "Refused.", "Credited.", "No such player." }, Open<Panel_Alert>().Select(a => a.text));
         }
 
+        [Fact]
+        public void OneStoreBuild_APurchaseForAFriend_IsSentAsAGiftAndCreditedToThem()
+        {
+            Account friend = _server.Accounts.Add("friend", "pw", "Friend", string.Empty);
+            SignIn();
+            SceneManager.LoadScene("Scene_Lobby");
+            Frames(1);
+            Constants.ONESTORE = true;
+            try
+            {
+                GameManager.OnestoreCashItem gift = new GameManager.OnestoreCashItem();
+                gift.onstoreItemID = "gas_100";
+                gift.targetPlayerId = friend.playerId;
+                GameManager.Get().onestoreCashPurchaseStack.Add(gift);
+                // The ONE store's purchase, as its SDK reports it: the test's own call.
+                GameManager.Get().dispatchEvent(new GameEvent(GameEventType.PURCHASE_COMPLETED, "{\"productId\":\"gas_100\",\"orderId\":\"one-1\"}", "signed"));
+                Assert.True(Until(() => GameManager.Get().onestoreCashPurchaseStack.Count == 0));
+                GiftItem sent = _server.Received.Where(p => p.type == Packet.Type.GIFTITEM).Select(p => Extensible.GetValue<GiftItem>(p, (int)p.type)).Single();
+                Assert.Equal(new object[] { 3201, friend.playerId }, new object[] { sent.dataID, sent.targetID });
+                Assert.Equal(100, friend.cash);
+            }
+            finally
+            {
+                Constants.ONESTORE = false;
+                GameManager.Get().onestoreCashPurchaseStack.Clear();
+            }
+        }
+
         private void Push<T>(Packet.Type type, T message, Func<bool> handled) where T : IExtensible
         {
             Packet packet = new Packet();
