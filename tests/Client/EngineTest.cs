@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using GameServer;
+using ProtoBuf;
+using sylefen;
 using UnityEngine;
 using Xunit;
 
@@ -60,6 +64,19 @@ namespace Tests.Client
             server.Stop();
             Thread.Sleep(50);
             ClientManager.Get().LateUpdate();
+        }
+
+        // The scene's open panels and popups of that type.
+        protected static List<T> Open<T>() where T : Component
+        {
+            return GameManager.Get().currentScene.transform.Cast<Transform>()
+                .Select(t => t.GetComponent<T>()).Where(c => c != null && c.gameObject.activeSelf).ToList();
+        }
+
+        // The messages of that type that the server has received, in order.
+        protected static List<T> Got<T>(GameServerStandIn server, Packet.Type type) where T : class, IExtensible
+        {
+            return server.Received.Where(p => p.type == type).Select(p => Extensible.GetValue<T>(p, (int)p.type)).ToList();
         }
 
         // The child that wiring made for the owner's field of that name.

@@ -63,12 +63,6 @@ namespace Tests.Client
             return Child<T>(Popup_GameResult.Show(InGame(room)), "_panel" + typeof(T).Name.Substring(6));
         }
 
-        private static List<T> Open<T>() where T : Component
-        {
-            return Scene_Game.Get().transform.Cast<Transform>().Select(t => t.GetComponent<T>())
-                .Where(c => c != null && c.gameObject.activeSelf).ToList();
-        }
-
         private static List<Transform> Children(Component owner, string name)
         {
             return Child<Transform>(owner, name).Cast<Transform>().ToList();

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using GameServer;
 using sylefen;
 using UnityEngine;
@@ -19,19 +18,12 @@ namespace Tests.Client
             GameManager.Get().myPlayer.tplayer = new TPlayer { id = 7 };
             GameManager.Get().room = null;
             GameManager.Get().savedFollowRoom = null;
-            _server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
-            Assert.True(ClientManager.Get().Connect());
-            Assert.True(Until(() => _server.ClientCount == 1));
+            Connect(_server);
         }
 
         public void Dispose()
         {
-            Engine.Reset();
-            ClientManager.DisconnectInClient();
-            _server.Stop();
-            Thread.Sleep(50);
-            ClientManager.Get().LateUpdate();
+            Disconnect(_server);
         }
     }
 }

@@ -73,17 +73,6 @@ namespace Tests.Client
             Assert.True(Until(() => GameManager.Get().currentScene is Scene_Lobby));
         }
 
-        private List<T> Got<T>(Packet.Type type) where T : class, IExtensible
-        {
-            return _server.Received.Where(p => p.type == type).Select(p => Extensible.GetValue<T>(p, (int)p.type)).ToList();
-        }
-
-        private static List<T> Open<T>() where T : Component
-        {
-            return GameManager.Get().currentScene.transform.Cast<Transform>()
-                .Select(t => t.GetComponent<T>()).Where(c => c != null && c.gameObject.activeSelf).ToList();
-        }
-
         private static T Shown<T>() where T : Component
         {
             Assert.True(Until(() => Open<T>().Count == 1));
@@ -102,7 +91,7 @@ namespace Tests.Client
             Scene_Login scene = LoadLogin();
             LocalLine.account = null;
             scene.OnLoginLine();
-            Assert.Empty(Got<Login>(Packet.Type.LOGIN));
+            Assert.Empty(Got<Login>(_server, Packet.Type.LOGIN));
 
             // The permission's explanation agreed to, the device grants it: the login goes on with the scene's callback.
             LocalLine.account = Profile("U3");
@@ -115,9 +104,9 @@ namespace Tests.Client
             signUp.OnSignup();
 
             Assert.True(Until(() => GameManager.Get().currentScene is Scene_Lobby));
-            CreateAccount created = Got<CreateAccount>(Packet.Type.CREATE_ACCOUNT).Single();
+            CreateAccount created = Got<CreateAccount>(_server, Packet.Type.CREATE_ACCOUNT).Single();
             Assert.Equal(new[] { "U3", "", "Newbie" }, new[] { created.userID, created.email, created.name });
-            Assert.All(Got<Login>(Packet.Type.LOGIN), login => Assert.Equal(("U3", 2), (login.userID, login.accountType)));
+            Assert.All(Got<Login>(_server, Packet.Type.LOGIN), login => Assert.Equal(("U3", 2), (login.userID, login.accountType)));
         }
 
         [Fact]
@@ -217,7 +206,7 @@ namespace Tests.Client
             Assert.Equal(new[] { "U1", "U1" }, new[] { sent.aLinkUriParams["zhid"], sent.iLinkUriParams["lineid"] });
             Assert.True(Until(() => _server.lineInvites.Count == 1));
             Assert.Equal(new KeyValuePair<string, string>("U1", "N2"), _server.lineInvites[0]);
-            Assert.NotEqual("N2", Got<InviteLineFriend>(Packet.Type.REQ_INVITE_LINE_FRIEND).Single().targetLineId);
+            Assert.NotEqual("N2", Got<InviteLineFriend>(_server, Packet.Type.REQ_INVITE_LINE_FRIEND).Single().targetLineId);
 
             // N2 is no longer a LINE friend: the send fails and says so.
             LocalLine.nonGameFriends.RemoveAt(1);
@@ -236,8 +225,8 @@ namespace Tests.Client
             LineManager.Get().PostTimeLineEmblem(2);
             LineManager.Get().PostTimeLineGallery(1);
 
-            Assert.True(Until(() => Got<CustomLobbyEvent>(Packet.Type.CS_LOBBY_EVENT).Count == 3));
-            Assert.All(Got<CustomLobbyEvent>(Packet.Type.CS_LOBBY_EVENT), e => Assert.Equal((int)CustomLobbyEvent.Type.LineShare, e.type));
+            Assert.True(Until(() => Got<CustomLobbyEvent>(_server, Packet.Type.CS_LOBBY_EVENT).Count == 3));
+            Assert.All(Got<CustomLobbyEvent>(_server, Packet.Type.CS_LOBBY_EVENT), e => Assert.Equal((int)CustomLobbyEvent.Type.LineShare, e.type));
             Assert.Equal(Enumerable.Repeat("Posted to your LINE timeline.", 3), Open<Popup_OneBtn>().Select(p => p.message));
             IEnumerable<string> posts = _api.Posts.Select(p => JsonDocument.Parse(p).RootElement.GetProperty("content"))
                 .Select(c => c.GetProperty("feedNo") + ":" + c.GetProperty("template").GetProperty("dynamicObjs").GetProperty("object"));
@@ -259,7 +248,7 @@ namespace Tests.Client
             }
             Frames(1);
             Assert.Equal(3, Open<Popup_OneBtn>().Count);
-            Assert.Equal(3, Got<CustomLobbyEvent>(Packet.Type.CS_LOBBY_EVENT).Count);
+            Assert.Equal(3, Got<CustomLobbyEvent>(_server, Packet.Type.CS_LOBBY_EVENT).Count);
         }
 
         [Fact]
@@ -303,13 +292,13 @@ namespace Tests.Client
             _server.lineInvites.Add(new KeyValuePair<string, string>("U9", "U1"));
             LineManager.Get().OnLineInvited("U9");
             LoginLine();
-            Assert.Empty(Got<ResponseLineInvite>(Packet.Type.CS_RESPONSE_LINE_INVITED));
+            Assert.Empty(Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED));
 
             LineManager.Get().TryResponseLineInvite();
             Assert.True(Until(() => _server.lineInvitesTaken.Count == 1));
             LineManager.Get().OnLineInvited("U8");
-            Assert.True(Until(() => Got<ResponseLineInvite>(Packet.Type.CS_RESPONSE_LINE_INVITED).Count == 2));
-            Assert.NotEqual("U8", Got<ResponseLineInvite>(Packet.Type.CS_RESPONSE_LINE_INVITED)[1].playerLineId);
+            Assert.True(Until(() => Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED).Count == 2));
+            Assert.NotEqual("U8", Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED)[1].playerLineId);
             Assert.Single(_server.lineInvitesTaken);
 
             Assert.True(Until(() => IsPicture(LineManager.Get().profileImage)));

@@ -44,11 +44,6 @@ namespace Tests.Client
             return GameManager.Get().currentScene.transform.Cast<Transform>().Select(t => t.GetComponent<T>()).Where(p => p != null && p.isOpen);
         }
 
-        private List<T> Got<T>(Packet.Type type) where T : class, IExtensible
-        {
-            return _server.Received.Where(p => p.type == type).Select(p => Extensible.GetValue<T>(p, (int)p.type)).ToList();
-        }
-
         private static bool Shown(Component owner, string name)
         {
             return Child<Transform>(owner, name).gameObject.activeSelf;
@@ -115,8 +110,8 @@ namespace Tests.Client
             Popup_TwoBtn confirm = Popups<Popup_TwoBtn>().Single();
             Assert.Equal("Take Red Cap?", confirm.message);
             confirm.OnClickButton1();
-            Assert.True(Until(() => Got<RequestSelectCubeSkin>(Packet.Type.REQUEST_SELECT_CUBE_SKIN).Count == 1));
-            Assert.Equal(3001, Got<RequestSelectCubeSkin>(Packet.Type.REQUEST_SELECT_CUBE_SKIN)[0].itemID);
+            Assert.True(Until(() => Got<RequestSelectCubeSkin>(_server, Packet.Type.REQUEST_SELECT_CUBE_SKIN).Count == 1));
+            Assert.Equal(3001, Got<RequestSelectCubeSkin>(_server, Packet.Type.REQUEST_SELECT_CUBE_SKIN)[0].itemID);
             Assert.True(Singleton<PopupManager>.Get().Contains(PopupManager.Type.Popup_Loading));
 
             cube.ClosePopup();
@@ -187,8 +182,8 @@ namespace Tests.Client
         {
             Popup_Mails asking = Open<Popup_Mails>(PopupManager.Type.Popup_Mails);
             asking.Open(new Popup_Data());
-            Assert.True(Until(() => Got<C2SMailListReq>(Packet.Type.MAIL_LIST_RESULT_REQ).Count == 1));
-            Assert.Equal("Req_MailListResultData", Got<C2SMailListReq>(Packet.Type.MAIL_LIST_RESULT_REQ)[0].reason);
+            Assert.True(Until(() => Got<C2SMailListReq>(_server, Packet.Type.MAIL_LIST_RESULT_REQ).Count == 1));
+            Assert.Equal("Req_MailListResultData", Got<C2SMailListReq>(_server, Packet.Type.MAIL_LIST_RESULT_REQ)[0].reason);
             RecycleScrollRectView view = Child<RecycleScrollRectView>(asking, "_ReceiveMailScrollView");
             Assert.False(view.ScrollView.gameObject.activeSelf);
             Assert.True(Child<Panel_Tab>(asking, "_MailTab").selected);

@@ -98,18 +98,7 @@ namespace Tests.Client
         // The lobby sent JoinRoom for that id and the game scene plays the room that the server answered with.
         private bool InRoom(long roomID)
         {
-            return Application.loadedLevelName == "Scene_Game" && Got<JoinRoom>(Packet.Type.JOIN_ROOM).Any(j => j.roomID == roomID);
-        }
-
-        private List<T> Got<T>(Packet.Type type) where T : class, IExtensible
-        {
-            return _server.Received.Where(p => p.type == type).Select(p => Extensible.GetValue<T>(p, (int)p.type)).ToList();
-        }
-
-        private static List<T> Open<T>() where T : Component
-        {
-            return GameManager.Get().currentScene.transform.Cast<Transform>()
-                .Select(t => t.GetComponent<T>()).Where(c => c != null && c.gameObject.activeSelf).ToList();
+            return Application.loadedLevelName == "Scene_Game" && Got<JoinRoom>(_server, Packet.Type.JOIN_ROOM).Any(j => j.roomID == roomID);
         }
 
         private static Alert MakeAlert(int type, string text, long param1 = 0, long param2 = 0)
@@ -159,8 +148,8 @@ namespace Tests.Client
             Panel_Alert ask = Open<Panel_Alert>()[0];
             Assert.Equal(Panel_Alert.ButtonType.YES_NO, ask.buttonType);
             ask.OnClickTrue();
-            Assert.True(Until(() => Got<AcceptClanInvite>(Packet.Type.ACCEPT_CLAN_INVITE).Count == 1));
-            Assert.Equal(55, Got<AcceptClanInvite>(Packet.Type.ACCEPT_CLAN_INVITE)[0].clanID);
+            Assert.True(Until(() => Got<AcceptClanInvite>(_server, Packet.Type.ACCEPT_CLAN_INVITE).Count == 1));
+            Assert.Equal(55, Got<AcceptClanInvite>(_server, Packet.Type.ACCEPT_CLAN_INVITE)[0].clanID);
 
             Push(Packet.Type.ALERT, MakeAlert(7, "Hello"), () => Open<Panel_Alert>().Count == 1);
             Assert.Equal(Panel_Alert.ButtonType.OKAY, Open<Panel_Alert>()[0].buttonType);
@@ -359,8 +348,8 @@ namespace Tests.Client
             Panel_Alert alert = Open<Panel_Alert>()[0];
             Assert.Equal(new[] { "Ready?", "Go", "Wait" }, new[] { alert.text, Child<UILabel>(alert, "_yesText").text, Child<UILabel>(alert, "_noText").text });
             alert.OnClickFalse();
-            Assert.True(Until(() => Got<AnswerQuestion>(Packet.Type.ANSWER_QUESTION).Count == 1));
-            AnswerQuestion answer = Got<AnswerQuestion>(Packet.Type.ANSWER_QUESTION)[0];
+            Assert.True(Until(() => Got<AnswerQuestion>(_server, Packet.Type.ANSWER_QUESTION).Count == 1));
+            AnswerQuestion answer = Got<AnswerQuestion>(_server, Packet.Type.ANSWER_QUESTION)[0];
             Assert.Equal(new[] { 42, 0 }, new[] { answer.askID, answer.answerButton });
 
             AskQuestion three = new AskQuestion();
@@ -370,8 +359,8 @@ namespace Tests.Client
             alert = Open<Panel_Alert>()[0];
             Assert.Equal(new[] { "Yes", "No" }, new[] { Child<UILabel>(alert, "_yesText").text, Child<UILabel>(alert, "_noText").text });
             alert.OnClickTrue();
-            Assert.True(Until(() => Got<AnswerQuestion>(Packet.Type.ANSWER_QUESTION).Count == 2));
-            answer = Got<AnswerQuestion>(Packet.Type.ANSWER_QUESTION)[1];
+            Assert.True(Until(() => Got<AnswerQuestion>(_server, Packet.Type.ANSWER_QUESTION).Count == 2));
+            answer = Got<AnswerQuestion>(_server, Packet.Type.ANSWER_QUESTION)[1];
             Assert.Equal(new[] { 43, 1 }, new[] { answer.askID, answer.answerButton });
 
             Scene_Base scene = GameManager.Get().currentScene;

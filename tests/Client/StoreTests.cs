@@ -57,12 +57,6 @@ namespace Tests.Client
             return _server.Received.Where(p => p.type == Packet.Type.BUYITEM).Select(p => Extensible.GetValue<BuyItem>(p, (int)p.type)).ToList();
         }
 
-        private static List<T> Open<T>() where T : Component
-        {
-            return GameManager.Get().currentScene.transform.Cast<Transform>()
-                .Select(t => t.GetComponent<T>()).Where(c => c != null && c.gameObject.activeSelf).ToList();
-        }
-
         private static Popup_TwobtnPurchasable Show(int itemId)
         {
             return Popup_TwobtnPurchasable.Show("Buy?", itemId);
