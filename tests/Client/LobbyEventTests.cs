@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using GameServer;
 using ProtoBuf;
 using sylefen;
@@ -21,10 +20,7 @@ namespace Tests.Client
         {
             GameManager.Get().myPlayer = new MyPlayer();
             GameManager.Get().channel = null;
-            _server.Start();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", _server.Port.ToString());
-            Assert.True(ClientManager.Get().Connect());
-            Assert.True(Until(() => _server.ClientCount == 1));
+            Connect(_server);
             SceneManager.LoadScene("Scene_Lobby");
             Frames(1, 0.02f);
             _lobby = (Scene_Lobby)GameManager.Get().currentScene;
@@ -32,11 +28,7 @@ namespace Tests.Client
 
         public void Dispose()
         {
-            Engine.Reset();
-            ClientManager.DisconnectInClient();
-            _server.Stop();
-            Thread.Sleep(50);
-            ClientManager.Get().LateUpdate();
+            Disconnect(_server);
         }
 
         // The signed-in player, named Tester, holding count of the item.
