@@ -68,7 +68,13 @@ public class GameManager : Singleton<GameManager>
     public List<ReportChat> reportChatObjects = new List<ReportChat>();
     public int ChatReportCount;
 
-    public bool hasRemoveADItem;
+    /// <summary>
+    /// Whether the player holds the item that removes the banner ad (3204, a gas item).
+    /// </summary>
+    public bool hasRemoveADItem
+    {
+        get { return myPlayer.getItem(3204) != null; }
+    }
 
     /// <summary>
     /// Emblems that the server says were gained, shown one after another.

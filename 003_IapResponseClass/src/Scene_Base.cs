@@ -595,11 +595,6 @@ public class Scene_Base : MonoBehaviour, EventListener {
 							return;
 						}
 
-						if(pl.itemID == 3204)
-						{
-							AndroidManager.ShowBannerAd(GameManager.Get().hasRemoveADItem);
-						}
-
 						// Status 0 completes the purchase and applies the returned player. -79
 						// completes it with no player update and no alert. Any other status fails
 						// the purchase and shows the server message.
@@ -621,6 +616,12 @@ public class Scene_Base : MonoBehaviour, EventListener {
 						} else {
 							UnityIAPManager.Get().OnPurchaseFailed();
 							GameManager.Get().showAlert(pl.message,Panel_Alert.ButtonType.OKAY,null);
+						}
+
+						// Read once the player of a completed purchase is applied.
+						if(pl.itemID == 3204)
+						{
+							AndroidManager.ShowBannerAd(GameManager.Get().hasRemoveADItem);
 						}
 					}
 				}

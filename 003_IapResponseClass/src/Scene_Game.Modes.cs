@@ -128,7 +128,8 @@ public partial class Scene_Game
     }
 
     /// <summary>
-    /// A unit joins the map; the player's own takes its quick slot skills as its one-shot skills.
+    /// A unit joins the map; the player's own takes its quick slot skills as its one-shot skills, and the camera
+    /// follows it.
     /// </summary>
     private void AddUnit(TUnit info)
     {
@@ -144,6 +145,7 @@ public partial class Scene_Game
             List<int> ids = info.settings != null ? info.settings.quickSkillIDs : new List<int>();
             for (int i = 0; i < oneshotSkill.Length; i++)
                 oneshotSkill[i] = i < ids.Count ? ResourceManager.Get().getSkillByID(ids[i]) : null;
+            SetCameraToTarget();
         }
         unit.nameLabel.text = info.name;
         Utility.SetActive(unit.nameLabel, room.modeManager.ShowUnitName(unit, true));

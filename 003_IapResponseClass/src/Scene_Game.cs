@@ -31,6 +31,9 @@ public partial class Scene_Game : Scene_Base
     public override void Awake()
     {
         _instance = this;
+        // Hidden, as the scene holds them, until a Defense 2 boss scene shows them.
+        Utility.SetActive(defense2_ending, false);
+        threeHeadZombieObject.SetActive(false);
         base.Awake();
     }
 

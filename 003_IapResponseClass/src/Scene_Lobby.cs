@@ -15,6 +15,10 @@ public class Scene_Lobby : Scene_Base
 		base.Start();
 		RefreshTopbar();
 
+		// A LINE invite that came before the login is answered now that the login is done.
+		if (LineManager.Get().GetUserID() != null)
+			LineManager.Get().TryResponseLineInvite();
+
 		// Joined once, so the lobby that a game goes back to does not join it again.
 		FollowRoom follow = GameManager.Get().savedFollowRoom;
 		if (follow != null)
@@ -25,6 +29,16 @@ public class Scene_Lobby : Scene_Base
 			join.mode = follow.mode;
 			ClientManager.SendPacket(Packet.Type.JOIN_ROOM, join);
 		}
+	}
+
+	/// <summary>
+	/// The back key goes to the open popups first, then to the anniversary panel.
+	/// </summary>
+	public override void OnBack()
+	{
+		if (OnBackBase())
+			return;
+		_4rdAnniv.OnBack();
 	}
 
 	/// <summary>

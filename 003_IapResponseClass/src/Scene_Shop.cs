@@ -1,9 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// The shop. Opening it starts the store (UnityIAPManager starts when first used), so that its products, and a
 /// purchase that an earlier session left unconfirmed, are ready.
 /// </summary>
 public class Scene_Shop : Scene_Base
 {
+    [SerializeField] private Panel_TopBar _topBar;
+
     public override void Start()
     {
         base.Start();

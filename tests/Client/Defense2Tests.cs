@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using GameServer;
 using PathologicalGames;
+using ProtoBuf;
 using sylefen;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -45,7 +46,7 @@ namespace Tests.Client
         }
 
         // Fires the event and runs 0.02 s frames until the scene hands the game back ("end"): each dialog with the
-        // seconds since the one before (or the start), and the sounds, in order.
+        // seconds since the one before (or the start), the sounds and the ending screen shown or hidden, in order.
         private List<string> Play(Defense2Event type, Global.Nations nation = Global.Nations.KOREA)
         {
             Global.GlobalManager.Get().nation = nation;
@@ -54,6 +55,7 @@ namespace Tests.Client
             Assert.True(Until(() => _scene.isDuringEffect));
             List<string> log = new List<string>();
             int dialog = _scene.npcDialog.dialogIndex, sounds = 0;
+            bool ending = _scene.defense2_ending.gameObject.activeSelf;
             float since = Time.time;
             for (int i = 0; i < 3000 && _scene.isDuringEffect; i++)
             {
@@ -66,6 +68,8 @@ namespace Tests.Client
                 }
                 for (; sounds < AudioController.played.Count; sounds++)
                     log.Add(AudioController.played[sounds]);
+                if (_scene.defense2_ending.gameObject.activeSelf != ending)
+                    log.Add((ending = !ending) ? "ending shown" : "ending hidden");
             }
             log.Add(_scene.isDuringEffect ? "still playing" : "end");
             return log;
@@ -78,7 +82,7 @@ namespace Tests.Client
 
             Assert.Equal(new[] { "14@2", "15@3.5", "16@3.5", "SE_door_2", "SE_END_ATTACK_1", "SE_SELETION_ZOMBIE",
                 "SE_END_WAIL", "SE_END_ATTACK_2", "SE_END_ATTACK_2", "SE_END_JUMP", "SE_END_LAND", "SE_zombie_dash",
-                "SE_zombie_dash", "end" }, log);
+                "SE_zombie_dash", "ending shown", "ending hidden", "end" }, log);
             Assert.Equal(new[] { "Play" }, WorldChild("EP1_Ending").GetComponent<Animator>().triggers);
             Assert.False(_scene.defense2_ending.gameObject.activeSelf);
             Assert.True(_scene.controllerEnabled);
@@ -106,7 +110,7 @@ namespace Tests.Client
 
             List<string> expected = new List<string> { "Ding", "SE_zombie_dash" };
             expected.AddRange(Enumerable.Repeat("Bad_signal", 16));
-            expected.AddRange(new[] { "SchoolMaster_power", "SE_SAVE", "end" });
+            expected.AddRange(new[] { "SchoolMaster_power", "SE_SAVE", "ending shown", "ending hidden", "end" });
             Assert.Equal(expected, log);
             Assert.False(me.gameObject.activeSelf);
             Assert.False(me.showName);
@@ -140,11 +144,13 @@ namespace Tests.Client
             Assert.Equal(0f, _scene.black.alpha);
         }
 
-        // The player's unit at 1000, 400 with the camera on it, then episode 3's stage-1 intro.
+        // The player's unit joins at 1000, 400 and the camera follows it, then episode 3's stage-1 intro.
         private MovableUnit PlayEp3Stage1Intro()
         {
-            _scene.player = AddUnit(1, 7, new Vector3(1000, 400));
-            _scene.SetCameraToTarget();
+            Packet joined = new Packet { type = Packet.Type.UNIT_JOINED };
+            Extensible.AppendValue(joined, (int)joined.type, new UnitJoined { unit = new TUnit { id = 1, playerID = 7, position = { 1000, 400 } } });
+            _server.Push(joined);
+            Assert.True(Until(() => _scene.player != null && _scene.followCamera.target == _scene.player.gameObject));
             Frames(1, 0.02f);
             Assert.Equal(new[] { "end" }, Play(Defense2Event.EP3_STAGE1_INTRO));
             return _scene.player;
@@ -155,7 +161,8 @@ namespace Tests.Client
         {
             MovableUnit me = PlayEp3Stage1Intro();
 
-            float edge = 1000 + _scene.followCamera.orthoWidth / 2 + 32;
+            // The game's camera shows 150 units each way up and down, so on a 1280 x 720 screen its view ends 150 × 1280 / 720 to the side.
+            float edge = 1000 + 150f * 1280 / 720 + 32;
             Assert.Equal(6301, _scene.terrain.GetItemTile(new Vector2(edge, 400 + 32 * 6)).data.id);
             Assert.Equal(new object[] { "shock_long", true, false },
                 new object[] { me.emoticon, PoolManager.Pools.ContainsKey(POOL), _scene.black.gameObject.activeSelf });

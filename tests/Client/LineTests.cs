@@ -291,10 +291,8 @@ namespace Tests.Client
         {
             _server.lineInvites.Add(new KeyValuePair<string, string>("U9", "U1"));
             LineManager.Get().OnLineInvited("U9");
-            LoginLine();
             Assert.Empty(Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED));
-
-            LineManager.Get().TryResponseLineInvite();
+            LoginLine();
             Assert.True(Until(() => _server.lineInvitesTaken.Count == 1));
             LineManager.Get().OnLineInvited("U8");
             Assert.True(Until(() => Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED).Count == 2));

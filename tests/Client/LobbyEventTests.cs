@@ -69,6 +69,14 @@ namespace Tests.Client
             Child<UILabel>(anniv, "_entryLabel").text = text;
         }
 
+        // The device's back key, pressed for a frame.
+        private static void Back()
+        {
+            Input.SetKey(KeyCode.Escape, true);
+            Frames(1, 0.02f);
+            Input.SetKey(KeyCode.Escape, false);
+        }
+
         private Panel_4rdAnniv OpenAnniv()
         {
             Panel_4rdAnniv anniv = Child<Panel_4rdAnniv>(_lobby, "_4rdAnniv");
@@ -98,9 +106,10 @@ namespace Tests.Client
             Assert.Equal("0", Child<UILabel>(cells[0], "_totalCount").text);
 
             cells[0].OnClick();
-            Assert.True(anniv.OnBack());
+            Back();
+            Assert.False(Child<Transform>(anniv, "_entryPopup").gameObject.activeSelf);
             Assert.True(anniv.isOpen);
-            Assert.True(anniv.OnBack());
+            Back();
             Assert.False(anniv.gameObject.activeSelf);
         }
 
@@ -132,8 +141,7 @@ namespace Tests.Client
         [Fact]
         public void HalloweenEntrance_PlaysTheEntranceWithTickets_ShowsNoTicketWithout_CloseStopsIt()
         {
-            Panel_HalloweenEntrance panel = Root<Panel_HalloweenEntrance>();
-            panel.transform.SetParent(_lobby.transform);
+            Panel_HalloweenEntrance panel = NGUITools.AddChild(_lobby.gameObject, Resources.Load<GameObject>("Panel_HalloweenEntrance")).GetComponent<Panel_HalloweenEntrance>();
             UISpriteController anim = Child<UISpriteController>(panel, "shopSpriteAnim");
             GameObject noTicket = Child<Transform>(panel, "noTicket").gameObject;
             panel.gameObject.SetActive(false);
@@ -141,6 +149,7 @@ namespace Tests.Client
             panel.OnShow();
             Assert.True(panel.isOpen);
             Assert.True(noTicket.activeSelf);
+            Assert.False(panel.hasTicket.activeSelf);
             Assert.Null(anim.playing);
 
             Hold(6010, 4);
@@ -164,7 +173,7 @@ namespace Tests.Client
             Assert.True(Until(() => !Singleton<PopupManager>.Get().Contains(PopupManager.Type.Popup_Loading)));
             Assert.Equal(1, LobbyEvents(5));
 
-            Assert.True(goblings.OnBack());
+            Back();
             Assert.False(Singleton<PopupManager>.Get().Contains(PopupManager.Type.Panel_Goblings));
         }
 
@@ -186,6 +195,8 @@ namespace Tests.Client
             Frames(2, 0.5f);
             Assert.Equal("giftbox_ani_01", box.spriteName);
             Frames(20, 0.1f);
+            UITexture gift = Shown<UITexture>(result, "_gifts")[3];
+            Assert.Equal((0f, 70f, 0f), (gift.transform.localPosition.x, gift.transform.localPosition.y, gift.alpha));
             result.OnClickBox();
             Frames(15, 0.1f);
             Assert.Equal("giftbox_ani_04", box.spriteName);

@@ -130,7 +130,7 @@ namespace Tests.Client
         [Fact]
         public void ApprovedPurchase_IsCreditedAndConfirmed_ARefusedReceiptStaysUnconfirmed()
         {
-            SceneManager.LoadScene("Scene_Lobby");
+            SceneManager.LoadScene("Scene_Shop");
             Frames(1);
             Restart();
             SignIn();
@@ -183,11 +183,11 @@ namespace Tests.Client
                 Assert.False(scene.isLoading());
             }
 
-            TPlayer player = new TPlayer();
-            player.id = 7;
-            AndroidManager.bannerAdHidden = true;
+            // Remove Ads bought: the player now holds it, and the banner is hidden.
+            TPlayer player = new TPlayer { id = 7, @private = new TPlayerPrivate { items = { new TItem { itemID = 3204, count = 1 } } } };
+            AndroidManager.bannerAdHidden = false;
             Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 3204, player = player }, () => GameManager.Get().myPlayer.tplayer != null);
-            Assert.False(AndroidManager.bannerAdHidden);
+            Assert.True(AndroidManager.bannerAdHidden);
             Popup_Loading.Show();
             Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 3201, status = -79, player = new TPlayer() }, () => Open<Popup_Loading>().Count == 0);
             Push(Packet.Type.BUYITEMRESULT, new BuyItemResult { itemID = 1001, status = 5, message = "Not gas." }, () => true);

@@ -1,7 +1,8 @@
 // Part of the engine stand-in: copies of objects (Instantiate) and the placeholder prefabs under Resources/.
 // A placeholder prefab is a JSON file <name>.prefab: {"active": true, "components": ["Animator", ...],
 // "children": [{"name": "...", "active": ..., "components": [...], "children": [...]}], "fields": {"_role": 1}}; every
-// key may be left out. "fields" sets its components' serialized fields of those names; a null leaves a reference empty.
+// key may be left out. "fields" sets its components' serialized fields of those names; a null leaves a reference empty;
+// a name gives an array the children of that name (so one child may stand in several arrays).
 // Components are named by class (namespace optional); listing RectTransform gives the object a RectTransform.
 using System;
 using System.Collections;
@@ -134,9 +135,11 @@ namespace UnityEngine
                 else
                 {
                     Component c = go.AddComponent(type);
-                    foreach (FieldInfo f in Wiring.SerializedFields(type, false))
+                    foreach (FieldInfo f in Wiring.SerializedFields(type, true))
                         if (hasFields && fields.TryGetProperty(f.Name, out JsonElement value) && value.ValueKind != JsonValueKind.Null)
-                            f.SetValue(c, JsonSerializer.Deserialize(value.GetRawText(), f.FieldType));
+                            f.SetValue(c, f.FieldType.IsArray && value.ValueKind == JsonValueKind.String
+                                ? Wiring.Children(c, value.GetString(), f.FieldType.GetElementType())
+                                : JsonSerializer.Deserialize(value.GetRawText(), f.FieldType));
                 }
             }
             return go;

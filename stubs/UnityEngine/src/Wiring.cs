@@ -82,7 +82,7 @@ namespace UnityEngine
             return null;
         }
 
-        static Array Children(Component owner, string name, Type element)
+        internal static Array Children(Component owner, string name, Type element)
         {
             List<object> items = new List<object>();
             if (element == typeof(GameObject) || typeof(Component).IsAssignableFrom(element))
