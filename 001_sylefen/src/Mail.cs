@@ -28,4 +28,37 @@ namespace sylefen
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
+
+	/// <summary>
+	/// The server's answer to C2SMailListReq, under the request's own packet number: the player's mails.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"MailListResult")]
+	public class MailListResult : global::ProtoBuf.IExtensible
+	{
+		private readonly List<TMail> _mails = new List<TMail>();
+		[ProtoMember(1, Name=@"mails", DataFormat = DataFormat.Default)]
+		public List<TMail> mails
+		{
+			get { return _mails; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[Serializable, ProtoContract(Name=@"TMail")]
+	public class TMail : global::ProtoBuf.IExtensible
+	{
+		private bool _isRead;
+		[ProtoMember(1, IsRequired = false, Name=@"isRead", DataFormat = DataFormat.Default)]
+		[DefaultValue(false)]
+		public bool isRead
+		{
+			get { return _isRead; }
+			set { _isRead = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
 }

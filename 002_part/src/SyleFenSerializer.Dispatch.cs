@@ -343,6 +343,12 @@ public sealed partial class SyleFenSerializer : TypeModel
             case 336:
                 Write((sylefen.C2SMailListReq)value, dest);
                 return;
+            case 337:
+                Write((sylefen.MailListResult)value, dest);
+                return;
+            case 338:
+                Write((sylefen.TMail)value, dest);
+                return;
         }
         throw new NotSupportedException("SyleFenSerializer has no Write for " + value.GetType().FullName);
     }
@@ -573,6 +579,10 @@ public sealed partial class SyleFenSerializer : TypeModel
                 return (sylefen.WhisperBlockRequest.BlockType)source.ReadInt32();
             case 335:
                 return (sylefen.WhisperBlockResult.BlockType)source.ReadInt32();
+            case 337:
+                return Read((sylefen.MailListResult)value, source);
+            case 338:
+                return Read((sylefen.TMail)value, source);
         }
         throw new NotSupportedException("SyleFenSerializer has no Read for key " + key);
     }

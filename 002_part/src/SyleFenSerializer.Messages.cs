@@ -411,6 +411,93 @@ public sealed partial class SyleFenSerializer : TypeModel
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 
+	private static void Write(sylefen.MailListResult instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.MailListResult))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.MailListResult), instance.GetType());
+		}
+		foreach (sylefen.TMail value in instance.mails)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.MailListResult Read(sylefen.MailListResult instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.MailListResult();
+				ProtoReader.NoteObject(instance, source);
+			}
+			if (fieldNumber == 1)
+			{
+				int field = source.FieldNumber;
+				do
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					instance.mails.Add(Read(default(sylefen.TMail), source));
+					ProtoReader.EndSubItem(token, source);
+				}
+				while (source.TryReadFieldHeader(field));
+				continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.MailListResult();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(sylefen.TMail instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(sylefen.TMail))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TMail), instance.GetType());
+		}
+		if (instance.isRead)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(instance.isRead, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static sylefen.TMail Read(sylefen.TMail instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			if (instance == null)
+			{
+				instance = new sylefen.TMail();
+				ProtoReader.NoteObject(instance, source);
+			}
+			if (fieldNumber == 1)
+			{
+				instance.isRead = source.ReadBoolean();
+				continue;
+			}
+			source.AppendExtensionData(instance);
+		}
+		if (instance == null)
+		{
+			instance = new sylefen.TMail();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
 	private static void Write(sylefen.ChatReportResult instance, ProtoWriter dest)
 	{
 		if (instance.GetType() != typeof(sylefen.ChatReportResult))

@@ -348,6 +348,8 @@ public sealed partial class SyleFenSerializer : TypeModel
         {typeof(sylefen.WhisperBlockRequest.BlockType), 333},
         {typeof(sylefen.WhisperBlockResult), 334},
         {typeof(sylefen.WhisperBlockResult.BlockType), 335},
-        {typeof(sylefen.C2SMailListReq), 336}
+        {typeof(sylefen.C2SMailListReq), 336},
+        {typeof(sylefen.MailListResult), 337},
+        {typeof(sylefen.TMail), 338}
     };
 }

@@ -1,16 +1,17 @@
 using System.Collections.Generic;
+using sylefen;
 
 /// <summary>
 /// The player's received mails, as the server listed them.
 /// </summary>
 public class MailBox
 {
-    public class Mail
-    {
-        public bool isRead;
-    }
+    public readonly List<TMail> list;
 
-    public List<Mail> list = new List<Mail>();
+    public MailBox(MailListResult result)
+    {
+        list = result.mails;
+    }
 
     public bool HasMail()
     {

@@ -77,6 +77,18 @@ public class Popup_Mails : Panel
 		}
     }
 
+    /// <summary>
+    /// The server's answer to the mail list request: kept as the player's mails, then listed.
+    /// </summary>
+    public override void HandlePacket(Packet p)
+    {
+        if (p.type == Packet.Type.MAIL_LIST_RESULT_REQ)
+        {
+            Singleton<GameManager>.Get().myPlayer.mails = new MailBox(Utility.GetExtensible<MailListResult>(p));
+            OnMailTabClicked();
+        }
+    }
+
     #region Operations
 
     void SetMailList()

@@ -187,9 +187,20 @@ namespace Tests.Client
                 UnityEngine.Android.InstalledApps.Remove("com.example.cross");
             }
 
-            // A followed room on this server and a friend's room are joined through the lobby.
-            GameManager.Get().dispatchEvent(new GameEvent(GameEventType.FOLLOW_ROOM, new FollowRoom(1, 8, -1, false, false, FollowRoomType.ID)));
+            // An accepted invite to a room on this server and a friend's room are joined through the lobby; the invited
+            // room's game ends with the player's result.
+            Packet invite = new Packet { type = Packet.Type.ALERT };
+            Extensible.AppendValue(invite, (int)invite.type, new Alert { type = 3, text = "Follow?", param1 = 1, param2 = 8 });
+            _server.Push(invite);
+            Assert.True(Until(() => Open<Panel_Alert>().Count == 1));
+            Open<Panel_Alert>()[0].OnClickTrue();
             Assert.True(Until(() => Application.loadedLevelName == "Scene_Game"));
+            _server.SetRoomState(8, GameServerStandIn.RoomPlaying);
+            Assert.True(Until(() => Scene_Game.Get().room.isStarted));
+            _server.EndGame(8);
+            Assert.True(Until(() => Open<Popup_GameResult>().Count == 1));
+            Panel_IndividualResult result = Child<Panel_IndividualResult>(Open<Popup_GameResult>()[0], "_panelIndividualResult");
+            Assert.Equal("Rank 0", Child<Text>(result, "_rankText").text);
             FollowFriendResult found = new FollowFriendResult();
             found.roomID = 31;
             Packet push = new Packet();

@@ -178,24 +178,22 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void Mails_AskForTheListWhenThereIsNone_ShowItWithTheUnreadMark_AndTheWriteTabShowsTheWritePage()
+        public void Mails_AskForTheListWhenThereIsNone_ShowTheServersListWithTheUnreadMark_AndTheWriteTabShowsTheWritePage()
         {
-            Popup_Mails asking = Open<Popup_Mails>(PopupManager.Type.Popup_Mails);
-            asking.Open(new Popup_Data());
-            Assert.True(Until(() => Got<C2SMailListReq>(_server, Packet.Type.MAIL_LIST_RESULT_REQ).Count == 1));
-            Assert.Equal("Req_MailListResultData", Got<C2SMailListReq>(_server, Packet.Type.MAIL_LIST_RESULT_REQ)[0].reason);
-            RecycleScrollRectView view = Child<RecycleScrollRectView>(asking, "_ReceiveMailScrollView");
-            Assert.False(view.ScrollView.gameObject.activeSelf);
-            Assert.True(Child<Panel_Tab>(asking, "_MailTab").selected);
-            asking.Close();
-
-            GameManager.Get().myPlayer.mails = new MailBox();
-            GameManager.Get().myPlayer.mails.list.Add(new MailBox.Mail());
+            Account reader = _server.Accounts.Add("reader", "pw", "Reader", string.Empty);
+            reader.mails.Add(new TMail { isRead = true });
+            reader.mails.Add(new TMail());
+            ClientManager.SendPacket(Packet.Type.LOGIN, new Login { userID = "reader", password = "pw" });
             Popup_Mails mails = Open<Popup_Mails>(PopupManager.Type.Popup_Mails);
             mails.Open(new Popup_Data());
-            Frames(1);
-            view = Child<RecycleScrollRectView>(mails, "_ReceiveMailScrollView");
-            Assert.True(view.ScrollView.gameObject.activeSelf);
+            Assert.True(Until(() => Got<C2SMailListReq>(_server, Packet.Type.MAIL_LIST_RESULT_REQ).Count == 1));
+            Assert.Equal("Req_MailListResultData", Got<C2SMailListReq>(_server, Packet.Type.MAIL_LIST_RESULT_REQ)[0].reason);
+            Assert.True(Child<Panel_Tab>(mails, "_MailTab").selected);
+
+            // The list shows when the server's answer arrives.
+            RecycleScrollRectView view = Child<RecycleScrollRectView>(mails, "_ReceiveMailScrollView");
+            Assert.True(Until(() => view.ScrollView.gameObject.activeSelf));
+            Assert.Equal(new[] { true, false }, GameManager.Get().myPlayer.mails.list.Select(m => m.isRead));
             Assert.True(Shown(mails, "_MailTabPointImg"));
             Assert.True(Shown(view, "_point"));
 

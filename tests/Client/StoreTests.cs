@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Loader;
 using GameServer;
 using ProtoBuf;
 using sylefen;
@@ -35,11 +37,35 @@ namespace Tests.Client
             PurchaseApproval.Reset();
         }
 
-        // A new session: the store starts afresh, as the game's first use of UnityIAPManager starts it.
-        private static void Restart()
+        // The store of this test run, started once by the game's first use of UnityIAPManager: Initialize starts it
+        // again where an engine reset came before the store's answer.
+        private static void StartStore()
         {
-            typeof(UnityIAPManager).GetField("_singleton", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new UnityIAPManager());
+            UnityIAPManager.Get().Initialize();
             Frames(1);
+        }
+
+        // The game's next start on this device: a new process, with the client, the engine and the stand-ins loaded
+        // afresh and only the device's files kept. This test assembly is loaded again in a context of its own, and
+        // NextStart runs there.
+        private sealed class NextStartContext : AssemblyLoadContext
+        {
+            protected override Assembly Load(AssemblyName name)
+            {
+                string path = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
+                return File.Exists(path) ? LoadFromAssemblyPath(path) : null;
+            }
+        }
+
+        // In the next start: the buyer signs in and opens the shop, which starts the store; frames run until a
+        // purchase's player arrives (or 5 seconds pass).
+        public static void NextStart()
+        {
+            ClientManager.Get().Connect();
+            ClientManager.SendPacket(Packet.Type.LOGIN, new Login { userID = "buyer", password = "pw" });
+            SceneManager.LoadScene("Scene_Shop");
+            Until(() => GameManager.Get().myPlayer.tplayer != null);
+            ClientManager.DisconnectInClient();
         }
 
         private void SignIn()
@@ -67,34 +93,34 @@ namespace Tests.Client
         {
             SceneManager.LoadScene("Scene_Shop");
             Frames(1);
+            StartStore();
             Dictionary<int, ResourceItem> items = ResourceManager.Get().items;
             ResourceItem[] all = items.Values.ToArray();
             items.Clear();
-            Restart();
+            UnityIAPManager withoutProducts = new UnityIAPManager();
+            Frames(1);
             foreach (ResourceItem item in all)
                 items[item.id] = item;
-            Popup_TwobtnPurchasable popup = Show(3201);
-            popup.OnClickLeftButton();
+            withoutProducts.OnProductPurchase("gas_100");
             Assert.Equal(new[] { "The store can't be opened now. Try again later.", "The store isn't ready yet. Try again in a moment." },
                 Open<Popup_OneBtn>().Select(p => p.message));
 
             // Paid, but the server refuses the purchase of a session that isn't signed in: the store keeps it.
-            Restart();
             PurchaseApproval.Approve("gas_100", "sig");
+            Popup_TwobtnPurchasable popup = Show(3201);
             popup.OnClickLeftButton();
             Assert.True(Until(() => !popup.isOpen));
             Assert.Equal("Sign in first.", Open<Popup_OneBtn>().Last().message);
 
-            // The next session hands it back, the scene sends it, and the server's credit is confirmed.
-            SignIn();
-            Restart();
-            Assert.True(Until(() => GameManager.Get().myPlayer.tplayer != null));
-            Assert.Equal(100, GameManager.Get().myPlayer.tplayer.@private.cashMoney);
+            // The next start hands it back, the shop sends it, and the server's credit is confirmed: it can be bought again.
+            new NextStartContext().LoadFromAssemblyPath(typeof(StoreTests).Assembly.Location)
+                .GetType(typeof(StoreTests).FullName).GetMethod(nameof(NextStart)).Invoke(null, null);
+            Assert.Equal(100, _server.Accounts.Find("buyer").cash);
             Assert.Equal(new[] { 3201, 3201 }, Bought().Select(b => b.dataID));
             Assert.Equal("sig", Bought()[1].signature);
-            Restart();
-            SignIn();
-            Assert.Equal(2, Bought().Count);
+            PurchaseApproval.Approve("gas_100", "sig-2");
+            Show(3201).OnClickLeftButton();
+            Assert.True(Until(() => Bought().Count == 3));
         }
 
         [Fact]
@@ -102,7 +128,7 @@ namespace Tests.Client
         {
             SceneManager.LoadScene("Scene_Shop");
             Frames(1);
-            Restart();
+            StartStore();
             Popup_TwobtnPurchasable popup = Popup_TwobtnPurchasable.Show("[ff0000]Gold[-] box?", 1001);
             Func<string, string> text = name => Child<Text>(popup, name).text;
             Assert.Equal(new[] { "<color=#ff0000>Gold</color> box?", "Notice", "OK", "Cancel" },
@@ -132,7 +158,7 @@ namespace Tests.Client
         {
             SceneManager.LoadScene("Scene_Shop");
             Frames(1);
-            Restart();
+            StartStore();
             SignIn();
             PurchaseApproval.Approve("gas_100", "sig-1");
             Popup_TwobtnPurchasable popup = Show(3201);
@@ -174,7 +200,7 @@ namespace Tests.Client
         {
             SceneManager.LoadScene("Scene_Lobby");
             Frames(1);
-            Restart();
+            StartStore();
             Scene_Base scene = GameManager.Get().currentScene;
             foreach (GameEventType failure in new[] { GameEventType.PURCHASE_FAILED, GameEventType.PURCHASE_CANCELLED })
             {

@@ -48,6 +48,7 @@ namespace Tests.Protocol
             yield return new object[] { false, Packet.Type.BUYITEMRESULT, new BuyItemResult { status = 0, itemID = 3204, player = Player() } };
             yield return new object[] { false, Packet.Type.ASK_QUESTION, new AskQuestion { answerType = 0, askID = 1, message = "?", answers = { "yes", "no" } } };
             yield return new object[] { false, Packet.Type.USE_ITEM_RESULT, new UseItemResult { player = Player() } };
+            yield return new object[] { false, Packet.Type.MAIL_LIST_RESULT_REQ, new MailListResult { mails = { new TMail { isRead = true }, new TMail() } } };
             yield return new object[] { false, Packet.Type.LINE_STAMP_RESULT, new LineAccount { type = 1, isSuccess = true, userName = "line", player = Player() } };
         }
 

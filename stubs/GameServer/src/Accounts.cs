@@ -1,10 +1,11 @@
 // Stand-in for the game server's account store: the accounts that the game server stand-in logs
 // in, read from a data file ("id password nickname", one a line) and grown by CreateAccount; the cash that the
-// store credited each.
+// store credited each, and the mails that a test or host puts in each one's mail box.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using sylefen;
 
 namespace GameServer
 {
@@ -16,6 +17,7 @@ namespace GameServer
         public string name;
         public string email;
         public int cash;
+        public readonly List<TMail> mails = new List<TMail>();
     }
 
     public class Accounts

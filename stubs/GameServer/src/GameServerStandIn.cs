@@ -231,6 +231,9 @@ namespace GameServer
                 case Packet.Type.GIFTITEM:
                     GiftItem(client, Extensible.GetValue<GiftItem>(packet, (int)packet.type));
                     break;
+                case Packet.Type.MAIL_LIST_RESULT_REQ:
+                    MailList(client);
+                    break;
             }
         }
 
@@ -300,6 +303,17 @@ namespace GameServer
                 _accounts.Add(request.userID, request.password, request.name, request.email);
             }
             Send(client, Packet.Type.CREATE_ACCOUNT_RESULT, result);
+        }
+
+        /// <summary>
+        /// The signed-in player's mails, answered under the request's own number; none before a login.
+        /// </summary>
+        private void MailList(Connection client)
+        {
+            MailListResult result = new MailListResult();
+            if (client.account != null)
+                result.mails.AddRange(client.account.mails);
+            Send(client, Packet.Type.MAIL_LIST_RESULT_REQ, result);
         }
 
         private static TPlayer Player(Account account)

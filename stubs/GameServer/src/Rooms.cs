@@ -1,6 +1,6 @@
 // Stand-in for the game server's rooms: the rooms it holds, JoinRoom answered with the room of that
-// id (made, waiting, when it holds none), and the calls by which a test or the example puts the
-// clients in a room, changes its state and ends its game.
+// id (made, waiting, when it holds none) holding the player who joins, and the calls by which a test or the
+// example puts the clients in a room, changes its state and ends its game.
 using System.Collections.Generic;
 using ProtoBuf;
 using sylefen;
@@ -37,21 +37,42 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// The room holds the signed-in player who joins it.
+        /// </summary>
         private void JoinRoom(Connection client, JoinRoom request)
         {
             WelcomeRoom welcome = new WelcomeRoom();
             welcome.room = Room(request.roomID, request.mode);
+            lock (_rooms)
+            {
+                if (client.account != null && !welcome.room.players.Exists(p => p.id == client.account.playerId))
+                    welcome.room.players.Add(Player(client.account));
+                welcome.room.players.ForEach(InGame);
+            }
             Send(client, Packet.Type.WELCOME_ROOM, welcome);
         }
 
         /// <summary>
-        /// Holds the room and puts the connected clients in it (WelcomeRoom).
+        /// A player in a game carries its game and its result, zero at the start.
+        /// </summary>
+        private static void InGame(TPlayer player)
+        {
+            if (player.game == null)
+                player.game = new TPlayerGame();
+            if (player.gameResult == null)
+                player.gameResult = new TPlayerGameResult();
+        }
+
+        /// <summary>
+        /// Holds the room and puts the connected clients in it (WelcomeRoom); its players are in the game.
         /// </summary>
         public void PushRoom(TRoom room)
         {
             lock (_rooms)
             {
                 _rooms[room.id] = room;
+                room.players.ForEach(InGame);
             }
             WelcomeRoom welcome = new WelcomeRoom();
             welcome.room = room;

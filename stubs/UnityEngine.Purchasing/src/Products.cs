@@ -150,9 +150,16 @@ namespace UnityEngine.Purchasing
         }
 
         /// <summary>
-        /// The receipt of a purchase that is not confirmed yet; null otherwise.
+        /// The receipt of a purchase that is not confirmed yet (the store keeps it); null otherwise.
         /// </summary>
-        public string receipt { get; internal set; }
+        public string receipt
+        {
+            get
+            {
+                string receipt;
+                return PurchaseApproval.PendingReceipts().TryGetValue(_definition.id, out receipt) ? receipt : null;
+            }
+        }
 
         public bool hasReceipt
         {

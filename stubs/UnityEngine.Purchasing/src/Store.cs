@@ -1,8 +1,10 @@
 // Stand-in for Unity IAP's store (UnityEngine.Purchasing): UnityPurchasing, the store controller
 // and the test-only approval hook; the store answers on the engine's frame loop. Every purchase is declined,
-// unpaid, unless a test approves it.
+// unpaid, unless a test approves it. The receipts of purchases not confirmed yet are kept in a file beside the
+// build, as the store keeps them for the game's next start.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text.Json;
 
@@ -65,7 +67,29 @@ namespace UnityEngine.Purchasing
     public static class PurchaseApproval
     {
         internal static readonly Dictionary<string, string> approved = new Dictionary<string, string>();
-        internal static readonly Dictionary<string, string> pendingReceipts = new Dictionary<string, string>();
+        private static readonly string _pendingPath = Path.Combine(AppContext.BaseDirectory, "UnityPurchasing.json");
+
+        /// <summary>
+        /// The receipts of the purchases not confirmed yet, by product, as the file keeps them.
+        /// </summary>
+        internal static Dictionary<string, string> PendingReceipts()
+        {
+            return File.Exists(_pendingPath) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(_pendingPath))
+                : new Dictionary<string, string>();
+        }
+
+        /// <summary>
+        /// Keeps the product's receipt until it is confirmed (null: confirmed).
+        /// </summary>
+        internal static void KeepReceipt(string productId, string receipt)
+        {
+            Dictionary<string, string> pending = PendingReceipts();
+            if (receipt == null)
+                pending.Remove(productId);
+            else
+                pending[productId] = receipt;
+            File.WriteAllText(_pendingPath, JsonSerializer.Serialize(pending));
+        }
 
         /// <summary>
         /// The next purchase of productId is paid; its receipt carries signature.
@@ -78,7 +102,7 @@ namespace UnityEngine.Purchasing
         public static void Reset()
         {
             approved.Clear();
-            pendingReceipts.Clear();
+            File.Delete(_pendingPath);
         }
     }
 
@@ -91,14 +115,6 @@ namespace UnityEngine.Purchasing
         {
             _listener = listener;
             _products = new ProductCollection(definitions.Select(d => new Product(d)).ToArray());
-            foreach (Product product in _products.all)
-            {
-                string receipt;
-                if (PurchaseApproval.pendingReceipts.TryGetValue(product.definition.id, out receipt))
-                {
-                    product.receipt = receipt;
-                }
-            }
         }
 
         public ProductCollection products
@@ -132,8 +148,7 @@ namespace UnityEngine.Purchasing
             }
             PurchaseApproval.approved.Remove(productId);
 
-            product.receipt = Receipt(product.definition, signature);
-            PurchaseApproval.pendingReceipts[productId] = product.receipt;
+            PurchaseApproval.KeepReceipt(productId, Receipt(product.definition, signature));
             if (_listener.ProcessPurchase(new PurchaseEventArgs(product)) == PurchaseProcessingResult.Complete)
             {
                 ConfirmPendingPurchase(product);
@@ -142,8 +157,7 @@ namespace UnityEngine.Purchasing
 
         public void ConfirmPendingPurchase(Product product)
         {
-            product.receipt = null;
-            PurchaseApproval.pendingReceipts.Remove(product.definition.id);
+            PurchaseApproval.KeepReceipt(product.definition.id, null);
         }
 
         /// <summary>
