@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using GameServer;
 using PathologicalGames;
-using ProtoBuf;
 using sylefen;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -147,9 +146,7 @@ namespace Tests.Client
         // The player's unit joins at 1000, 400 and the camera follows it, then episode 3's stage-1 intro.
         private MovableUnit PlayEp3Stage1Intro()
         {
-            Packet joined = new Packet { type = Packet.Type.UNIT_JOINED };
-            Extensible.AppendValue(joined, (int)joined.type, new UnitJoined { unit = new TUnit { id = 1, playerID = 7, position = { 1000, 400 } } });
-            _server.Push(joined);
+            _server.PushMessage(Packet.Type.UNIT_JOINED, new UnitJoined { unit = new TUnit { id = 1, playerID = 7, position = { 1000, 400 } } });
             Assert.True(Until(() => _scene.player != null && _scene.followCamera.target == _scene.player.gameObject));
             Frames(1, 0.02f);
             Assert.Equal(new[] { "end" }, Play(Defense2Event.EP3_STAGE1_INTRO));

@@ -47,6 +47,14 @@ namespace Tests.Client
             return condition();
         }
 
+        // The device's back key, pressed for a frame.
+        protected static void Back()
+        {
+            Input.SetKey(KeyCode.Escape, true);
+            Frames(1);
+            Input.SetKey(KeyCode.Escape, false);
+        }
+
         // Starts the game server stand-in and connects the client to it.
         protected static void Connect(GameServerStandIn server)
         {

@@ -36,9 +36,7 @@ namespace Tests.Client
         // has taken best records pushed after it.
         private void Push<T>(Packet.Type type, T message, Func<bool> taken = null) where T : IExtensible
         {
-            Packet packet = new Packet { type = type };
-            Extensible.AppendValue(packet, (int)type, message);
-            _server.Push(packet);
+            _server.PushMessage(type, message);
             if (taken == null)
             {
                 Mode39Manager_SINGLE_STORY story = (Mode39Manager_SINGLE_STORY)Scene_Game.Get().room.modeManager;

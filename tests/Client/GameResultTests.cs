@@ -244,9 +244,7 @@ namespace Tests.Client
             Assert.True(Until(() => _server.Received.Any(p => p.type == Packet.Type.VOTE_CUSTOM_MAP
                 && Extensible.GetValue<VoteCustomMap>(p, (int)p.type).value)));
 
-            Input.SetKey(KeyCode.Escape, true);
-            Frames(1);
-            Input.SetKey(KeyCode.Escape, false);
+            Back();
             Assert.False(Utility.IsActive(scene.gameResultPanel));
             Assert.True(Utility.IsActive(scene.chattingManager));
 

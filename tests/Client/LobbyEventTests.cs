@@ -69,14 +69,6 @@ namespace Tests.Client
             Child<UILabel>(anniv, "_entryLabel").text = text;
         }
 
-        // The device's back key, pressed for a frame.
-        private static void Back()
-        {
-            Input.SetKey(KeyCode.Escape, true);
-            Frames(1, 0.02f);
-            Input.SetKey(KeyCode.Escape, false);
-        }
-
         private Panel_4rdAnniv OpenAnniv()
         {
             Panel_4rdAnniv anniv = Child<Panel_4rdAnniv>(_lobby, "_4rdAnniv");

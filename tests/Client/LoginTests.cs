@@ -189,9 +189,7 @@ namespace Tests.Client
 
             // An accepted invite to a room on this server and a friend's room are joined through the lobby; the invited
             // room's game ends with the player's result.
-            Packet invite = new Packet { type = Packet.Type.ALERT };
-            Extensible.AppendValue(invite, (int)invite.type, new Alert { type = 3, text = "Follow?", param1 = 1, param2 = 8 });
-            _server.Push(invite);
+            _server.PushMessage(Packet.Type.ALERT, new Alert { type = 3, text = "Follow?", param1 = 1, param2 = 8 });
             Assert.True(Until(() => Open<Panel_Alert>().Count == 1));
             Open<Panel_Alert>()[0].OnClickTrue();
             Assert.True(Until(() => Application.loadedLevelName == "Scene_Game"));
@@ -203,10 +201,7 @@ namespace Tests.Client
             Assert.Equal("Rank 0", Child<Text>(result, "_rankText").text);
             FollowFriendResult found = new FollowFriendResult();
             found.roomID = 31;
-            Packet push = new Packet();
-            push.type = Packet.Type.FOLLOWFRIENDRESULT;
-            Extensible.AppendValue(push, (int)push.type, found);
-            _server.Push(push);
+            _server.PushMessage(Packet.Type.FOLLOWFRIENDRESULT, found);
             Assert.True(Until(() => _server.Received.Count(p => p.type == Packet.Type.JOIN_ROOM) == 2));
             Assert.Equal(new[] { 8L, 31L }, _server.Received.Where(p => p.type == Packet.Type.JOIN_ROOM)
                 .Select(p => Extensible.GetValue<JoinRoom>(p, (int)p.type).roomID));

@@ -100,9 +100,7 @@ namespace Tests.Client
             Assert.Equal(new[] { "500 Mineral", "Potion 5 pcs", "Red Cap (Permanent)" }, Texts(cube, "_name"));
             Assert.Equal(new[] { "mineral", "potion", "cap" }, sprites.Select(s => s.resourceSprite.name));
 
-            Input.SetKey(KeyCode.Escape, true);
-            Frames(1);
-            Input.SetKey(KeyCode.Escape, false);
+            Back();
             Assert.True(((Scene_JobsTest)GameManager.Get().currentScene).backs.Single());
             Assert.True(cube.isOpen);
 

@@ -71,18 +71,10 @@ namespace Tests.Client
             Frames(1, 0.02f);
         }
 
-        private static Packet Make<T>(Packet.Type type, T message) where T : IExtensible
-        {
-            Packet packet = new Packet();
-            packet.type = type;
-            Extensible.AppendValue(packet, (int)type, message);
-            return packet;
-        }
-
         // Pushes the packet, then runs frames until the client has handled it.
         private void Push<T>(Packet.Type type, T message, Func<bool> handled) where T : IExtensible
         {
-            _server.Push(Make(type, message));
+            _server.PushMessage(type, message);
             Assert.True(Until(handled));
         }
 
@@ -173,7 +165,7 @@ namespace Tests.Client
             GameManager.Get().channel = new TChannel();
             GameManager.Get().channel.serverID = 4;
             Load("Scene_Game");
-            _server.Push(Make(Packet.Type.ALERT, MakeAlert(3, "Follow?", 4, 900)));
+            _server.PushMessage(Packet.Type.ALERT, MakeAlert(3, "Follow?", 4, 900));
             Flush();
             Assert.Empty(Open<Panel_Alert>());
 
@@ -189,7 +181,7 @@ namespace Tests.Client
         public void Alerts_WaitOnTheNoticeAndDuringCredits_ThenShowInOrder()
         {
             Load("Scene_Notice");
-            _server.Push(Make(Packet.Type.ALERT, MakeAlert(0, "held")));
+            _server.PushMessage(Packet.Type.ALERT, MakeAlert(0, "held"));
             Flush();
             Frames(3);
             Assert.Empty(Open<Panel_Alert>());
@@ -197,8 +189,8 @@ namespace Tests.Client
             Load("Scene_Game");
             Scene_Game game = Scene_Game.Get();
             game.duringCredits = true;
-            _server.Push(Make(Packet.Type.ALERT, MakeAlert(0, "first")));
-            _server.Push(Make(Packet.Type.ALERT, MakeAlert(0, "second")));
+            _server.PushMessage(Packet.Type.ALERT, MakeAlert(0, "first"));
+            _server.PushMessage(Packet.Type.ALERT, MakeAlert(0, "second"));
             Flush();
             Frames(3);
             Assert.Empty(Open<Panel_Alert>());
@@ -273,7 +265,7 @@ namespace Tests.Client
             whisper.unitName = "Bo";
             whisper.text = "psst";
             foreach (Say say in new[] { normal, blocked, system, escaped, whisper })
-                _server.Push(Make(Packet.Type.SAY, say));
+                _server.PushMessage(Packet.Type.SAY, say);
             List<ChatObject> chats = GameManager.Get().chatObjects;
             Assert.True(Until(() => chats.Count == 4));
 
@@ -285,8 +277,8 @@ namespace Tests.Client
 
             // A scene with a chat window keeps the lines there, system lines among those that can be reported.
             ChattingManager window = GameManager.Get().currentScene.gameObject.AddComponent<ChattingManager>();
-            _server.Push(Make(Packet.Type.SAY, system));
-            _server.Push(Make(Packet.Type.SAY, whisper));
+            _server.PushMessage(Packet.Type.SAY, system);
+            _server.PushMessage(Packet.Type.SAY, whisper);
             Assert.True(Until(() => window.chats.Count == 2));
             Assert.Equal(new[] { "Maintenance" }, window.reportChats.Select(r => r.text));
             Assert.Equal(4, chats.Count);
@@ -309,7 +301,7 @@ namespace Tests.Client
 
             GetFriendsResult noFriends = new GetFriendsResult();
             noFriends.status = 1;
-            _server.Push(Make(Packet.Type.GETFRIENDSRESULT, noFriends));
+            _server.PushMessage(Packet.Type.GETFRIENDSRESULT, noFriends);
             Flush();
             Assert.Null(GameManager.Get().myPlayer.friends);
             GetFriendsResult friends = new GetFriendsResult();
@@ -399,18 +391,17 @@ namespace Tests.Client
         {
             Load("Scene_JobsTest");
             Scene_JobsTest scene = (Scene_JobsTest)GameManager.Get().currentScene;
-            Action back = () => { Input.SetKey(KeyCode.Escape, true); Frames(1); Input.SetKey(KeyCode.Escape, false); };
-            back();
+            Back();
             scene.showLoadingAlert();
-            back();
+            Back();
             scene.hideLoadingAlert();
             Popup_Loading.Show();
-            back();
+            Back();
             Singleton<PopupManager>.Get().CloseLoading();
             Popup_OneBtn.Show("x");
-            back();
+            Back();
             Assert.Empty(Open<Popup_OneBtn>());
-            back();
+            Back();
             Assert.Equal(new[] { false, true, true, true, false }, scene.backs);
 
             AwesomeSceneManager.Get().LoadLobby();

@@ -70,15 +70,12 @@ namespace Tests.Client
             }
         }
 
-        private static Packet PlayerUpdated(long playerID)
+        private static PlayerUpdated PlayerUpdated(long playerID)
         {
-            Packet packet = new Packet();
-            packet.type = Packet.Type.PLAYERUPDATED;
             PlayerUpdated updated = new PlayerUpdated();
             updated.player = new TPlayer();
             updated.player.id = playerID;
-            Extensible.AppendValue(packet, (int)packet.type, updated);
-            return packet;
+            return updated;
         }
 
         private static long? PlayerID()
@@ -103,7 +100,7 @@ namespace Tests.Client
         public void PushedPacket_ReachesTheSceneOnTheFrameLoop()
         {
             Load("Scene_Lobby");
-            _server.Push(PlayerUpdated(101));
+            _server.PushMessage(Packet.Type.PLAYERUPDATED, PlayerUpdated(101));
             Thread.Sleep(300);
             Assert.NotEqual(101, PlayerID());
 
@@ -125,7 +122,7 @@ namespace Tests.Client
             // The lobby still shows the popup: what arrives now is held for the next scene.
             _server = StartServer();
             Connect();
-            _server.Push(PlayerUpdated(202));
+            _server.PushMessage(Packet.Type.PLAYERUPDATED, PlayerUpdated(202));
             RunFor(500);
             Assert.NotEqual(202, PlayerID());
 
@@ -163,12 +160,9 @@ namespace Tests.Client
 
             byte[] key = new byte[32];
             key[0] = 7;
-            Packet packet = new Packet();
-            packet.type = Packet.Type.SESSION_KEY;
             SessionKey sessionKey = new SessionKey();
             sessionKey.key = Convert.ToBase64String(key);
-            Extensible.AppendValue(packet, (int)packet.type, sessionKey);
-            _server.Push(packet);
+            _server.PushMessage(Packet.Type.SESSION_KEY, sessionKey);
 
             Assert.True(Until(() => ClientManager.Get().TryEncryptWithSessionKey(Packet.Type.CS_LINE_ACCOUNT, "U1", out encrypted)));
             byte[] all = Convert.FromBase64String(encrypted);

@@ -257,10 +257,7 @@ namespace Tests.Client
 
         private void Push<T>(Packet.Type type, T message, Func<bool> handled) where T : IExtensible
         {
-            Packet packet = new Packet();
-            packet.type = type;
-            Extensible.AppendValue(packet, (int)type, message);
-            _server.Push(packet);
+            _server.PushMessage(type, message);
             Assert.True(Until(handled));
         }
     }

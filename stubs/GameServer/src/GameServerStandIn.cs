@@ -121,6 +121,14 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// Sends the message, in a Packet of that type, to every connected client.
+        /// </summary>
+        public void PushMessage<T>(Packet.Type type, T message) where T : IExtensible
+        {
+            Push(Packed(type, message));
+        }
+
         private void AcceptLoop()
         {
             while (true)
@@ -329,10 +337,18 @@ namespace GameServer
 
         private void Send<T>(Connection client, Packet.Type type, T message) where T : IExtensible
         {
+            Send(client, Packed(type, message));
+        }
+
+        /// <summary>
+        /// A Packet of that type carrying the message as its extension field numbered (int)type.
+        /// </summary>
+        private static Packet Packed<T>(Packet.Type type, T message) where T : IExtensible
+        {
             Packet packet = new Packet();
             packet.type = type;
             Extensible.AppendValue<T>(packet, (int)type, message);
-            Send(client, packet);
+            return packet;
         }
 
         private void Send(Connection client, Packet packet)

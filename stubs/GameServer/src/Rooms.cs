@@ -97,13 +97,5 @@ namespace GameServer
         {
             SetRoomState(id, RoomWaiting);
         }
-
-        private void PushMessage<T>(Packet.Type type, T message) where T : IExtensible
-        {
-            Packet packet = new Packet();
-            packet.type = type;
-            Extensible.AppendValue<T>(packet, (int)type, message);
-            Push(packet);
-        }
     }
 }
