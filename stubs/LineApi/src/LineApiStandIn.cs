@@ -78,12 +78,20 @@ namespace LineApi
                 HttpListenerRequest request = context.Request;
                 HttpListenerResponse response = context.Response;
                 string path = request.Url.AbsolutePath;
-                byte[] body = request.HttpMethod == "POST" && path == "/v1/events" ? Post(request, response)
-                    : request.HttpMethod == "GET" && path.Length > 1 ? Picture(path, response)
-                    : Error(response, 404, "no such resource");
-                Console.WriteLine("[LineApi] " + request.HttpMethod + " " + path + ": " + response.StatusCode);
-                // Close, as Dispose would abort the connection that the client keeps for its next request.
-                response.Close(body, true);
+                try
+                {
+                    byte[] body = request.HttpMethod == "POST" && path == "/v1/events" ? Post(request, response)
+                        : request.HttpMethod == "GET" && path.Length > 1 ? Picture(path, response)
+                        : Error(response, 404, "no such resource");
+                    Console.WriteLine("[LineApi] " + request.HttpMethod + " " + path + ": " + response.StatusCode);
+                    // Close, as Dispose would abort the connection that the client keeps for its next request.
+                    response.Close(body, true);
+                }
+                catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is IOException)
+                {
+                    // Stop() closed the listener, or the client went away, while this request was answered.
+                    Console.WriteLine("[LineApi] " + request.HttpMethod + " " + path + ": not answered: " + e.Message);
+                }
             }
         }
 
