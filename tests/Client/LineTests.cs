@@ -73,6 +73,18 @@ namespace Tests.Client
             Assert.True(Until(() => GameManager.Get().currentScene is Scene_Lobby));
         }
 
+        // The new LINE id signs up as Newbie once the sign-up panel opens, and the lobby loads.
+        private static void SignUp(Scene_Login scene)
+        {
+            Panel_SNSSignUp signUp = Child<Panel_SNSSignUp>(scene, "_snsSignUpPanel");
+            Assert.True(Until(() => signUp.isOpen));
+            Child<InputField>(signUp, "_nicknameField").text = "Newbie";
+            signUp.OnCheckNickname();
+            Assert.True(Until(() => scene.nameChecked));
+            signUp.OnSignup();
+            Assert.True(Until(() => GameManager.Get().currentScene is Scene_Lobby));
+        }
+
         private static T Shown<T>() where T : Component
         {
             Assert.True(Until(() => Open<T>().Count == 1));
@@ -96,14 +108,7 @@ namespace Tests.Client
             // The permission's explanation agreed to, the device grants it: the login goes on with the scene's callback.
             LocalLine.account = Profile("U3");
             LineManager.Get().PermissionExplanationCallback();
-            Panel_SNSSignUp signUp = Child<Panel_SNSSignUp>(scene, "_snsSignUpPanel");
-            Assert.True(Until(() => signUp.isOpen));
-            Child<InputField>(signUp, "_nicknameField").text = "Newbie";
-            signUp.OnCheckNickname();
-            Assert.True(Until(() => scene.nameChecked));
-            signUp.OnSignup();
-
-            Assert.True(Until(() => GameManager.Get().currentScene is Scene_Lobby));
+            SignUp(scene);
             CreateAccount created = Got<CreateAccount>(_server, Packet.Type.CREATE_ACCOUNT).Single();
             Assert.Equal(new[] { "U3", "", "Newbie" }, new[] { created.userID, created.email, created.name });
             Assert.All(Got<Login>(_server, Packet.Type.LOGIN), login => Assert.Equal(("U3", 2), (login.userID, login.accountType)));
@@ -287,12 +292,15 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void LineInvite_WaitsForTheLogin_ThenAnswersWithBothIdsEncrypted_AndTheOwnPictureLoads()
+        public void LineInvite_WaitsForALineSignUp_ThenAnswersWithBothIdsEncrypted_AndTheOwnPictureLoads()
         {
-            _server.lineInvites.Add(new KeyValuePair<string, string>("U9", "U1"));
+            _server.lineInvites.Add(new KeyValuePair<string, string>("U9", "U3"));
+            LocalLine.account = Profile("U3");
             LineManager.Get().OnLineInvited("U9");
             Assert.Empty(Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED));
-            LoginLine();
+            Scene_Login scene = LoadLogin();
+            scene.OnLoginLine();
+            SignUp(scene);
             Assert.True(Until(() => _server.lineInvitesTaken.Count == 1));
             LineManager.Get().OnLineInvited("U8");
             Assert.True(Until(() => Got<ResponseLineInvite>(_server, Packet.Type.CS_RESPONSE_LINE_INVITED).Count == 2));

@@ -252,8 +252,8 @@ namespace GameServer
         public const int StatusNoAccount = 2;
 
         /// <summary>
-        /// A login whose id and password match an account gets status 0 with its player, then the
-        /// session key; an SNS id without an account gets StatusNoAccount; any other gets status 1
+        /// A login whose id and password match an account gets the session key, then status 0 with its
+        /// player, so a client that holds the result holds the key; an SNS id without an account gets StatusNoAccount; any other gets status 1
         /// and a message.
         /// </summary>
         private void Login(Connection client, Login request)
@@ -274,17 +274,17 @@ namespace GameServer
                 Send(client, Packet.Type.LOGIN_RESULT, result);
                 return;
             }
-            result.status = 0;
-            result.player = Player(account);
-            AddChannelAndEvents(result);
-            Send(client, Packet.Type.LOGIN_RESULT, result);
-
             // The key is 32 random bytes (an AES-256 key), base64; each login gets a new one.
             SessionKey key = new SessionKey();
             key.key = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32));
             client.sessionKey = Convert.FromBase64String(key.key);
             client.account = account;
             Send(client, Packet.Type.SESSION_KEY, key);
+
+            result.status = 0;
+            result.player = Player(account);
+            AddChannelAndEvents(result);
+            Send(client, Packet.Type.LOGIN_RESULT, result);
         }
 
         private void NameCheck(Connection client, NameCheck request)
