@@ -253,8 +253,8 @@ namespace GameServer
 
         /// <summary>
         /// A login whose id and password match an account gets the session key, then status 0 with its
-        /// player, so a client that holds the result holds the key; an SNS id without an account gets StatusNoAccount; any other gets status 1
-        /// and a message.
+        /// player, so a client that holds the result holds the key; an SNS id without an account gets
+        /// StatusNoAccount; any other gets status 1 and a message.
         /// </summary>
         private void Login(Connection client, Login request)
         {
