@@ -256,12 +256,14 @@ public class LineManager
     }
 
     /// <summary>
-    /// On denial the pending callback is dropped without being called.
+    /// On denial the pending callback is dropped without being called, and a guest-to-chat switch
+    /// is given up.
     /// </summary>
     public void OnRequestPermissionFailed()
     {
         Singleton<PopupManager>.Get().CloseLoading();
         _loginCallback = null;
+        _waitforServer = false;
     }
 
 
@@ -410,9 +412,10 @@ public class LineManager
                         // Dictionary.Add throws if the same id arrives twice.
                         _dictGameFriends.Add(profile.id, profile);
                     }
-                    // Another page follows only when total equals the chunk size. Offsets run 1,
-                    // 31 … 4981, 5011; at 5011 the check against MAX_LINE_FRIEND ends paging.
-                    if (total == LINE_FRIEND_CHUNK_SIZE)
+                    // Another page follows while the next offset is within total, the number of
+                    // game friends. Offsets run 1, 31 … 4981, 5011; at 5011 the check against
+                    // MAX_LINE_FRIEND ends paging.
+                    if (_lineGameFriendOffset + LINE_FRIEND_CHUNK_SIZE <= total)
                     {
                         // Request again
                         if (_lineGameFriendOffset > MAX_LINE_FRIEND)
@@ -849,7 +852,9 @@ public class LineManager
         }
         else
         {
-            // On a failed login the caller gets false once, and the callback is cleared.
+            // On a failed login the switch is given up: the caller gets false once, and the
+            // callback is cleared.
+            _waitforServer = false;
             if (_guestToLineCallback != null)
             {
                 _guestToLineCallback(false);
@@ -879,6 +884,9 @@ public class LineManager
         string id = null;
         if (!ClientManager.Get().TryEncryptWithSessionKey(Packet.Type.CS_LINE_ACCOUNT, myLineProfile.id, out id))
         {
+            // Given up as on a failed login: the loading alert goes and the caller gets false.
+            Singleton<PopupManager>.Get().HideLoadingAlert();
+            CheckLineAccount(false);
             return;
         }
         packet.id = id;

@@ -24,6 +24,7 @@ public class Panel_HalloweenEntrance : PopupPanel
         // it.
         ticketCount.text = "0";
         noTicket.SetActive(true);
+        hasTicket.SetActive(false);
         
         MyPlayer myPlayer = GameManager.Get().myPlayer;
         if (myPlayer != null) {
@@ -31,8 +32,6 @@ public class Panel_HalloweenEntrance : PopupPanel
             if (ticket != null) {
                 ticketCount.text = ticket.count.ToString();
                 if (ticket.count > 0 ) {
-                    // hasTicket is only turned on here, never off, so it stays active from an
-                    // earlier Refresh.
                     hasTicket.SetActive(true);
                     shopSpriteAnim.Play(HALLOWEEN_ENTRANCE_ANIM);
                     noTicket.SetActive(false);

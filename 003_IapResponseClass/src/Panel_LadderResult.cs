@@ -80,13 +80,14 @@ public class Panel_LadderResult : Panel_ResultBase
     private void ActiveResultImage()
     {
         TPlayer me = _room.myTPlayer;
-        // On a draw winnerTeam never equals a team, so isWin is false and the lose image for the
-        // player's team also shows, next to the draw image.
+        // On a draw (winnerTeam below 0) neither the win nor the lose image of the player's team
+        // shows.
         bool isWin = _room.troom.winnerTeam == me.game.team;
+        bool isLose = !isWin && _room.troom.winnerTeam >= 0;
         Utility.SetActive(_resultWinMyRed, me.game.team == 0 && isWin);
         Utility.SetActive(_resultWinMyBlue, me.game.team == 1 && isWin);
-        Utility.SetActive(_resultLoseMyRed, me.game.team == 0 && !isWin);
-        Utility.SetActive(_resultLoseMyBlue, me.game.team == 1 && !isWin);
+        Utility.SetActive(_resultLoseMyRed, me.game.team == 0 && isLose);
+        Utility.SetActive(_resultLoseMyBlue, me.game.team == 1 && isLose);
         Utility.SetActive(_resultDrawMyTeam, _room.troom.winnerTeam < 0);
 
         Utility.SetActive(_resultWinRed, _room.troom.winnerTeam == 0);

@@ -39,14 +39,14 @@ public class Popup_GameResult : PopupBase
 
 	public static Popup_GameResult Show(Scene_Game scene)
 	{
-		// The popup is dereferenced here before the null check below, so a failed open throws at
-		// this line rather than returning null.
 		var popup = Singleton<PopupManager>.Get().OpenFromPrefab<Popup_GameResult>(PopupManager.Type.Popup_GameResult);
-		// Sibling index 0 places the result popup first among its siblings, so popups opened
-		// afterwards are drawn above it.
-		popup.transform.SetSiblingIndex(0);
 		if (popup != null)
+		{
+			// Sibling index 0 places the result popup first among its siblings, so popups opened
+			// afterwards are drawn above it.
+			popup.transform.SetSiblingIndex(0);
 			popup.Initialize(scene);
+		}
 		return popup;
 	}
 

@@ -28,9 +28,8 @@ public class Popup_Input_OneBtn : Popup_OneBtn
 	// On Actions
 	public void OnInputField()
 	{
-		// Submitting the input field calls the base button handler, which does not trigger
-		// _callBack with the text.
-		base.OnClickButton();
+		// Submitting the input field hands the text to _callBack, as the button does.
+		OnClickButton();
 	}
 
 	/// <summary>

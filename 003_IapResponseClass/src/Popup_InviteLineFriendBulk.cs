@@ -144,9 +144,11 @@ public class Popup_InviteLineFriendBulk : PopupBase
 					{
 						string msg = targetHiddenIds[j];
 						// If any id fails to encrypt, the whole report is dropped and nothing is
-						// sent to the server.
+						// sent to the server; the loading popup closes and the failure is shown.
 						if (!ClientManager.Get().TryEncryptWithSessionKey(Packet.Type.REQ_INVITE_LINE_FRIEND, msg, out hiddenId))
 						{
+							Singleton<PopupManager>.Get().CloseLoading();
+							Popup_OneBtn.Show(LocalizerUtility.Localized("InviteLineFriendFailed"));
 							return;
 						}
 						inviteLineFriend.targetLineIds.Add(hiddenId);

@@ -461,11 +461,12 @@ public class Scene_Base : MonoBehaviour, EventListener {
 						sayText = say.text;
 					else
 						sayText = Utility.IsNullOrEmpty(say.unitName) ? say.text : string.Format ("{0}[/b][/i][/u][/s][/sup]: {1}", say.unitName, say.text);
-					// For unitID -1, NGUI markup is escaped in the whole composed line, including
-					// the name prefix and the closing tags.
+					// For unitID -1, NGUI markup is escaped in the name and the text, not in the
+					// closing tags composed after the name.
 					if (say.unitID == -1)
 					{
-						sayText = Utility.escapeNGUISymbols(sayText);
+						sayText = sayText == say.text ? Utility.escapeNGUISymbols(sayText)
+							: string.Format ("{0}[/b][/i][/u][/s][/sup]: {1}", Utility.escapeNGUISymbols(say.unitName), Utility.escapeNGUISymbols(say.text));
 					}
 					// Colour is packed as 0xRRGGBB, so 0xFF8000 gives (1, 0.502, 0). The top byte
 					// is ignored and alpha is always 1.

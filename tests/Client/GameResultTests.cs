@@ -202,8 +202,8 @@ namespace Tests.Client
             panel = Panel<Panel_LadderResult>(room);
             Assert.Equal(3, Children(panel, "_podium").Count);
             Assert.Equal(-130f, Child<Transform>(panel, "_podium").localPosition.x);
-            Assert.True(Shown(panel, "_resultDraw", "_resultDrawMyTeam", "_resultLoseMyRed"));
-            Assert.False(Shown(panel, "_podiumTop4"));
+            Assert.True(Shown(panel, "_resultDraw", "_resultDrawMyTeam"));
+            Assert.False(Shown(panel, "_podiumTop4") || Shown(panel, "_resultLoseMyRed"));
         }
 
         [Theory]

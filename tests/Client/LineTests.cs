@@ -157,7 +157,7 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void Friends_GameFriendsComeThirtyAFrameUntilAShortPage_NonGameFriendsAtOnce()
+        public void Friends_GameFriendsComeThirtyAFrameUpToTheirTotal_NonGameFriendsAtOnce()
         {
             for (int i = 1; i <= 65; i++)
                 LocalLine.gameFriends.Add(Profile("F" + i));
@@ -213,13 +213,21 @@ namespace Tests.Client
             Assert.Equal(new KeyValuePair<string, string>("U1", "N2"), _server.lineInvites[0]);
             Assert.NotEqual("N2", Got<InviteLineFriend>(_server, Packet.Type.REQ_INVITE_LINE_FRIEND).Single().targetLineId);
 
+            // Connected again without a session key: the ids can't be encrypted for the report, and the send says so.
+            ClientManager.Get().Connect();
+            popup.OnClickInviteAll();
+            Open<Popup_TwoBtn>().Single().OnClickButton1();
+            Assert.Equal(2, LocalLine.sentMessages.Count);
+            Assert.Empty(Open<Popup_Loading>());
+            Open<Popup_OneBtn>().Single().OnClickButton();
+
             // N2 is no longer a LINE friend: the send fails and says so.
             LocalLine.nonGameFriends.RemoveAt(1);
             popup.OnClickInviteAll();
             Open<Popup_TwoBtn>().Single().OnClickButton1();
             Assert.Equal("The invitations could not be sent on LINE.", Open<Popup_OneBtn>().Single().message);
             Assert.Empty(Open<Popup_Loading>());
-            Assert.Single(LocalLine.sentMessages);
+            Assert.Equal(2, LocalLine.sentMessages.Count);
         }
 
         [Fact]
@@ -289,6 +297,12 @@ namespace Tests.Client
             Assert.Equal("Linked", GameManager.Get().myPlayer.tplayer.@public.name);
             Assert.Equal((2, 2, ""), (GameManager.Get().accountType, PlayerPrefs.GetInt("LAST_ACCOUNT_TYPE"), PlayerPrefs.GetString("GUEST_USER_ID")));
             Assert.Equal("Linked", _server.Accounts.Find("U3").name);
+
+            // Connected again without a session key: the id can't be encrypted, and the switch fails at once.
+            ClientManager.Get().Connect();
+            LineManager.Get().ChangeGuestToLine(results.Add);
+            Assert.Equal(new[] { false, true, false }, results);
+            Assert.DoesNotContain(Open<Panel_Alert>(), a => a.text == "Loading...");
         }
 
         [Fact]

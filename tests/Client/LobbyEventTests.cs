@@ -131,7 +131,7 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void HalloweenEntrance_PlaysTheEntranceWithTickets_ShowsNoTicketWithout_CloseStopsIt()
+        public void HalloweenEntrance_PlaysTheEntranceWithTickets_ShowsNoTicketWithout_CloseStopsIt_ReopenedWithoutShowsNoTicketAlone()
         {
             Panel_HalloweenEntrance panel = NGUITools.AddChild(_lobby.gameObject, Resources.Load<GameObject>("Panel_HalloweenEntrance")).GetComponent<Panel_HalloweenEntrance>();
             UISpriteController anim = Child<UISpriteController>(panel, "shopSpriteAnim");
@@ -154,6 +154,11 @@ namespace Tests.Client
             panel.OnClose();
             Assert.Null(anim.playing);
             Assert.False(panel.isOpen);
+
+            // The tickets are spent: reopened, it shows the no-ticket view alone.
+            Hold(6010, 0);
+            panel.OnShow();
+            Assert.Equal((false, true), (panel.hasTicket.activeSelf, noTicket.activeSelf));
         }
 
         [Fact]

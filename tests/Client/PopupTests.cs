@@ -164,7 +164,7 @@ namespace Tests.Client
         }
 
         [Fact]
-        public void InputOneBtn_HandsTheTrimmedTextToTheCallbackAndCloses()
+        public void InputOneBtn_HandsTheTrimmedTextToTheCallbackAndCloses_FromTheButtonOrTheKeyboard()
         {
             string typed = null;
             Popup_Input_OneBtn popup = Popup_Input_OneBtn.Show("Your name?", text => typed = text);
@@ -172,6 +172,13 @@ namespace Tests.Client
             Child<InputField>(popup, "_inputField").text = "  tester ";
             popup.OnClickButton();
             Assert.Equal("tester", typed);
+            Assert.False(popup.isOpen);
+
+            // Submitted with the keyboard, the text reaches the callback too.
+            popup = Popup_Input_OneBtn.Show("Your name?", text => typed = text);
+            Child<InputField>(popup, "_inputField").text = "guest";
+            popup.OnInputField();
+            Assert.Equal("guest", typed);
             Assert.False(popup.isOpen);
         }
 

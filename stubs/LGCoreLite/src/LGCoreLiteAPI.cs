@@ -111,7 +111,7 @@ namespace LGCoreLite
         }
 
         /// <summary>
-        /// offset counts from 1; total is the number of profiles in this page.
+        /// offset counts from 1; total is the number of game friends, in every page.
         /// </summary>
         public void getGameFriends(int offset, int limit, FriendsDelegate callback)
         {
@@ -122,7 +122,7 @@ namespace LGCoreLite
                 return;
             }
             List<UserProfile> page = LocalLine.gameFriends.Skip(Math.Max(offset - 1, 0)).Take(limit).ToList();
-            callback(true, offset, limit, page.Count, page, null);
+            callback(true, offset, limit, LocalLine.gameFriends.Count, page, null);
         }
 
         /// <summary>
