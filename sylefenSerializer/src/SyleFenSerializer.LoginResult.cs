@@ -27,8 +27,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                     // passed in. NoteObject registers it with the reader so the reader can track
                     // the new object. Every case repeats this step, because any field may be the
                     // first one seen.
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -38,32 +37,27 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 2:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
                     // A null string does not overwrite the member, so the value already on a
                     // passed-in instance is kept.
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.message = text;
+                        instance.message = text;
                     }
                     break;
                 }
                 case 3:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     // The existing player object is handed to the nested read, so a player sent in
                     // several pieces is merged rather than replaced. StartSubItem and EndSubItem
                     // bound the nested read to its length prefix. EndSubItem fails if the nested
@@ -74,17 +68,15 @@ public sealed partial class SyleFenSerializer : TypeModel
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                     // The result is assigned only when non-null, so a previously set player is not
                     // cleared.
-                    bool hasValue = result != null;
-                    if (hasValue)
+                    if (result != null)
                     {
-                        loginResult.player = result;
+                        instance.player = result;
                     }
                     break;
                 }
                 case 4:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -94,121 +86,102 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 5:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.customButtonName = text;
+                        instance.customButtonName = text;
                     }
                     break;
                 }
                 case 6:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.customButtonURL = text;
+                        instance.customButtonURL = text;
                     }
                     break;
                 }
                 case 7:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.noticeText = text;
+                        instance.noticeText = text;
                     }
                     break;
                 }
                 case 8:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     // The clan is merged the same way as the player: the existing object is read
                     // into, and it is replaced only by a non-null result.
                     global::sylefen.TClan clan = instance.clan;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     global::sylefen.TClan result = Read(clan, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    bool hasValue = result != null;
-                    if (hasValue)
+                    if (result != null)
                     {
-                        loginResult.clan = result;
+                        instance.clan = result;
                     }
                     break;
                 }
                 case 9:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     global::sylefen.TChannel channel = instance.channel;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     global::sylefen.TChannel result = Read(channel, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    bool hasValue = result != null;
-                    if (hasValue)
+                    if (result != null)
                     {
-                        loginResult.channel = result;
+                        instance.channel = result;
                     }
                     break;
                 }
                 case 10:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     global::sylefen.TNoticeEvent noticeEvent = instance.noticeEvent;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     global::sylefen.TNoticeEvent result = Read(noticeEvent, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    bool hasValue = result != null;
-                    if (hasValue)
+                    if (result != null)
                     {
-                        loginResult.noticeEvent = result;
+                        instance.noticeEvent = result;
                     }
                     break;
                 }
                 case 11:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -218,117 +191,97 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 12:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.noticeImage = text;
+                        instance.noticeImage = text;
                     }
                     break;
                 }
                 case 13:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.ssoToken = text;
+                        instance.ssoToken = text;
                     }
                     break;
                 }
                 case 14:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.oldSeasonName = text;
+                        instance.oldSeasonName = text;
                     }
                     break;
                 }
                 case 15:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.currentSeasonName = text;
+                        instance.currentSeasonName = text;
                     }
                     break;
                 }
                 case 16:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.noticeImageLink = text;
+                        instance.noticeImageLink = text;
                     }
                     break;
                 }
                 case 17:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.exitADLink = text;
+                        instance.exitADLink = text;
                     }
                     break;
                 }
                 case 18:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<string> list = instance.crossRewardAppIDs;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<string>();
                     }
@@ -346,8 +299,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 19:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -357,8 +309,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 20:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -368,8 +319,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 21:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -379,8 +329,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 22:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -390,8 +339,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 23:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -401,158 +349,139 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 24:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TNoticeAD> list = instance.otherNoticeADs;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TNoticeAD>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TNoticeAD> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         // Each list element starts from default, so it is built fresh for every
                         // entry and never merged with an element already in the list. Every
                         // occurrence of the field therefore appends one element.
                         global::sylefen.TNoticeAD item = Read(default(global::sylefen.TNoticeAD), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 25:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TItem> list = instance.discountItems;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TItem>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TItem> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         global::sylefen.TItem item = Read(default(global::sylefen.TItem), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 26:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TMode> list = instance.modes;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TMode>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TMode> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         global::sylefen.TMode item = Read(default(global::sylefen.TMode), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 27:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TRotation> list = instance.rotationItems;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TRotation>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TRotation> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         global::sylefen.TRotation item = Read(default(global::sylefen.TRotation), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 28:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TSetItem> list = instance.setItems;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TSetItem>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TSetItem> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         global::sylefen.TSetItem item = Read(default(global::sylefen.TSetItem), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 29:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.xigncodeSeed = text;
+                        instance.xigncodeSeed = text;
                     }
                     break;
                 }
                 case 30:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -562,8 +491,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 31:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -573,15 +501,13 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 32:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<string> list = instance.joinedEvents;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<string>();
                     }
@@ -595,8 +521,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 33:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -606,25 +531,21 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 34:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.loginIp = text;
+                        instance.loginIp = text;
                     }
                     break;
                 }
                 case 35:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -634,77 +555,67 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 36:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.loginAuthenToken = text;
+                        instance.loginAuthenToken = text;
                     }
                     break;
                 }
                 case 37:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TKeyValue> list = instance.keyValues;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TKeyValue>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TKeyValue> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         global::sylefen.TKeyValue item = Read(default(global::sylefen.TKeyValue), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 38:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<global::sylefen.TNotice> list = instance.notices;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<global::sylefen.TNotice>();
                     }
                     int field = source.FieldNumber;
                     do
                     {
-                        List<global::sylefen.TNotice> items = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         global::sylefen.TNotice item = Read(default(global::sylefen.TNotice), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        items.Add(item);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(field));
                     break;
                 }
                 case 39:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -714,8 +625,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 40:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -725,8 +635,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 41:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -737,8 +646,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 42:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -748,25 +656,21 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 43:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     string text = source.ReadString();
-                    bool hasValue = text != null;
-                    if (hasValue)
+                    if (text != null)
                     {
-                        loginResult.hottimeComment = text;
+                        instance.hottimeComment = text;
                     }
                     break;
                 }
                 case 44:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -778,8 +682,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 45:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -789,15 +692,13 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 46:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<int> list = instance.availableStoryModes;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<int>();
                     }
@@ -805,8 +706,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                     // unpacked form, each value has its own header with a varint wire type. In the
                     // packed form, a single length-delimited (String wire type) block holds
                     // back-to-back varints. Anything not String is treated as one unpacked value.
-                    bool isUnpacked = source.WireType != global::ProtoBuf.WireType.String;
-                    if (isUnpacked)
+                    if (source.WireType != global::ProtoBuf.WireType.String)
                     {
                         int field = source.FieldNumber;
                         do
@@ -828,8 +728,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 47:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -839,8 +738,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 48:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -850,28 +748,24 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 49:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::sylefen.LoginResult loginResult = instance;
                     global::sylefen.TCubeSave cubeSave = instance.cubeSave;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     global::sylefen.TCubeSave result = Read(cubeSave, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, source);
-                    bool hasValue = result != null;
-                    if (hasValue)
+                    if (result != null)
                     {
-                        loginResult.cubeSave = result;
+                        instance.cubeSave = result;
                     }
                     break;
                 }
                 case 50:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -881,20 +775,17 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 case 51:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     List<int> list = instance.availableSingleStoryModes;
-                    bool needsList = list == null;
-                    if (needsList)
+                    if (list == null)
                     {
                         list = new List<int>();
                     }
-                    bool isUnpacked = source.WireType != global::ProtoBuf.WireType.String;
-                    if (isUnpacked)
+                    if (source.WireType != global::ProtoBuf.WireType.String)
                     {
                         int field = source.FieldNumber;
                         do
@@ -916,8 +807,7 @@ public sealed partial class SyleFenSerializer : TypeModel
                 }
                 default:
                 {
-                    bool needsInstance = instance == null;
-                    if (needsInstance)
+                    if (instance == null)
                     {
                         instance = new global::sylefen.LoginResult();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -933,8 +823,7 @@ public sealed partial class SyleFenSerializer : TypeModel
         }
         // An empty message, or one made only of unknown fields, still yields a non-null instance.
         // Callers therefore never receive null from a read.
-        bool isMissing = instance == null;
-        if (isMissing)
+        if (instance == null)
         {
             instance = new global::sylefen.LoginResult();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
@@ -1040,7 +929,6 @@ public sealed partial class SyleFenSerializer : TypeModel
 						instance = new sylefen.MakePublicResult();
 						ProtoReader.NoteObject(instance, source);
 					}
-					sylefen.MakePublicResult makePublicResult = instance;
 					string text = source.ReadString();
 					// When the string read is null, the current message is kept, and the loop
 					// moves on to the next header.
@@ -1048,7 +936,7 @@ public sealed partial class SyleFenSerializer : TypeModel
 					{
 						continue;
 					}
-					makePublicResult.message = text;
+					instance.message = text;
 				}
 			}
 			else

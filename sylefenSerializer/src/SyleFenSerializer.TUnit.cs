@@ -11,8 +11,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(sylefen.TUnit instance, ProtoBuf.ProtoWriter writer) {
 		// Only the exact type is accepted; a subclass would lose its extra members, so it is
 		// rejected instead of being written as its base type.
-		if (((object)instance).GetType() != typeof(sylefen.TUnit))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnit), ((object)instance).GetType());
+		if (instance.GetType() != typeof(sylefen.TUnit))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnit), instance.GetType());
 		long id = instance.id;
 		if (id != 0L)
 		{
@@ -37,10 +37,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		List<float> position = instance.position;
 		if (position != null)
 		{
-			List<float>.Enumerator enumerator = position.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (float current in position)
 			{
-				float current = enumerator.Current;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
 				ProtoBuf.ProtoWriter.WriteSingle(current, writer);
 			}
@@ -48,10 +46,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		List<float> direction = instance.direction;
 		if (direction != null)
 		{
-			List<float>.Enumerator enumerator = direction.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (float current in direction)
 			{
-				float current = enumerator.Current;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
 				ProtoBuf.ProtoWriter.WriteSingle(current, writer);
 			}
@@ -106,7 +102,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		if (base_ != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)base_, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(base_, writer);
 			SyleFenSerializer.Write(base_, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -114,7 +110,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		if (assets != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)assets, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(assets, writer);
 			SyleFenSerializer.Write(assets, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -122,7 +118,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		if (private_ != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)private_, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(private_, writer);
 			SyleFenSerializer.Write(private_, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -130,7 +126,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		if (settings != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)settings, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(settings, writer);
 			SyleFenSerializer.Write(settings, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -178,7 +174,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		if (pet != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)pet, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(pet, writer);
 			SyleFenSerializer.Write(pet, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -198,7 +194,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		if (ride != null)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.String, writer);
-			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)ride, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(ride, writer);
 			SyleFenSerializer.Write(ride, writer);
 			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 		}
@@ -231,11 +227,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		List<int> buffs = instance.buffs;
 		if (buffs != null)
 		{
-			List<int>.Enumerator enumerator;
-			enumerator = buffs.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (int current in buffs)
 			{
-				int current = enumerator.Current;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
 			}
@@ -243,11 +236,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		List<int> buffParams = instance.buffParams;
 		if (buffParams != null)
 		{
-			List<int>.Enumerator enumerator;
-			enumerator = buffParams.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (int current in buffParams)
 			{
-				int current = enumerator.Current;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(current, writer);
 			}
@@ -255,19 +245,17 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 		List<sylefen.TUnitMovePoint> movePoints = instance.movePoints;
 		if (movePoints != null)
 		{
-			List<sylefen.TUnitMovePoint>.Enumerator enumerator = movePoints.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (sylefen.TUnitMovePoint current in movePoints)
 			{
-				sylefen.TUnitMovePoint current = enumerator.Current;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.String, writer);
-				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)current, writer);
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
 				SyleFenSerializer.Write(current, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 		}
 		// Unknown fields kept from an earlier Read are written back after the known ones, so data
 		// from a newer schema survives a read-then-write pass.
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	/// <summary>
@@ -286,45 +274,38 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					long value = reader.ReadInt64();
-					instance.id = value;
+					instance.id = reader.ReadInt64();
 					continue;
 				}
 				case 2:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.type = value;
+					instance.type = reader.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.state = value;
+					instance.state = reader.ReadInt32();
 					continue;
 				}
 				case 4:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
 					// Appends to the existing list rather than replacing it, so reading into a
 					// populated instance adds to its contents. When the list was null a new one is
@@ -340,8 +321,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						int fieldNumber = reader.FieldNumber;
 						do
 						{
-							float value = reader.ReadSingle();
-							position.Add(value);
+							position.Add(reader.ReadSingle());
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 					}
@@ -350,8 +330,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
 						{
-							float value = reader.ReadSingle();
-							position.Add(value);
+							position.Add(reader.ReadSingle());
 						}
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					}
@@ -361,9 +340,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
 					List<float> direction = instance.direction;
 					if (direction == null)
@@ -373,8 +351,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						int fieldNumber = reader.FieldNumber;
 						do
 						{
-							float value = reader.ReadSingle();
-							direction.Add(value);
+							direction.Add(reader.ReadSingle());
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 					}
@@ -383,8 +360,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
 						{
-							float value = reader.ReadSingle();
-							direction.Add(value);
+							direction.Add(reader.ReadSingle());
 						}
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					}
@@ -394,98 +370,82 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
 					// A null string keeps the previous name.
-					sylefen.TUnit target = instance;
 					string value = reader.ReadString();
 					if (value != null)
-						target.name = value;
+						instance.name = value;
 					continue;
 				}
 				case 7:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.hp = value;
+					instance.hp = reader.ReadInt32();
 					continue;
 				}
 				case 8:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.maxHP = value;
+					instance.maxHP = reader.ReadInt32();
 					continue;
 				}
 				case 11:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.level = value;
+					instance.level = reader.ReadInt32();
 					continue;
 				}
 				case 12:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.exp = value;
+					instance.exp = reader.ReadInt32();
 					continue;
 				}
 				case 13:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.maxEXP = value;
+					instance.maxEXP = reader.ReadInt32();
 					continue;
 				}
 				case 17:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.enemyTag = value;
+					instance.enemyTag = reader.ReadInt32();
 					continue;
 				}
 				case 18:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					sylefen.TUnit target = instance;
 					// The existing nested object is passed in, so a nested message merges into it
 					// instead of replacing it. The result is stored only when non-null.
 					sylefen.TUnitBase existing = instance.@base;
@@ -493,245 +453,210 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 					sylefen.TUnitBase value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
-						target.@base = value;
+						instance.@base = value;
 					continue;
 				}
 				case 19:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					sylefen.TUnit target = instance;
 					sylefen.TUnitAssets existing = instance.assets;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					sylefen.TUnitAssets value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
-						target.assets = value;
+						instance.assets = value;
 					continue;
 				}
 				case 20:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					sylefen.TUnit target = instance;
 					sylefen.TUnitPrivate existing = instance.@private;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					sylefen.TUnitPrivate value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
-						target.@private = value;
+						instance.@private = value;
 					continue;
 				}
 				case 21:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					sylefen.TUnit target = instance;
 					sylefen.TUnitSettings existing = instance.settings;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					sylefen.TUnitSettings value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
-						target.settings = value;
+						instance.settings = value;
 					continue;
 				}
 				case 22:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.moveSpeed = value;
+					instance.moveSpeed = reader.ReadInt32();
 					continue;
 				}
 				case 23:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					long value = reader.ReadInt64();
-					instance.playerID = value;
+					instance.playerID = reader.ReadInt64();
 					continue;
 				}
 				case 24:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.tag = value;
+					instance.tag = reader.ReadInt32();
 					continue;
 				}
 				case 25:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.visibleEnemyTag = value;
+					instance.visibleEnemyTag = reader.ReadInt32();
 					continue;
 				}
 				case 26:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.flag = value;
+					instance.flag = reader.ReadInt32();
 					continue;
 				}
 				case 27:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.fieldID = value;
+					instance.fieldID = reader.ReadInt32();
 					continue;
 				}
 				case 28:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					sylefen.TUnit target = instance;
 					sylefen.TPet existing = instance.pet;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					sylefen.TPet value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
-						target.pet = value;
+						instance.pet = value;
 					continue;
 				}
 				case 29:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.maxSpeed = value;
+					instance.maxSpeed = reader.ReadInt32();
 					continue;
 				}
 				case 30:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.specialActionID = value;
+					instance.specialActionID = reader.ReadInt32();
 					continue;
 				}
 				case 31:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					sylefen.TUnit target = instance;
 					sylefen.TRide existing = instance.ride;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					sylefen.TRide value = SyleFenSerializer.Read(existing, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (value != null)
-						target.ride = value;
+						instance.ride = value;
 					continue;
 				}
 				case 32:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.duringCloset = value;
+					instance.duringCloset = reader.ReadInt32();
 					continue;
 				}
 				case 33:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					bool value = reader.ReadBoolean();
-					instance.useFixedDirection = value;
+					instance.useFixedDirection = reader.ReadBoolean();
 					continue;
 				}
 				case 34:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					float value = reader.ReadSingle();
-					instance.fixedDirectionX = value;
+					instance.fixedDirectionX = reader.ReadSingle();
 					continue;
 				}
 				case 35:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					float value = reader.ReadSingle();
-					instance.fixedDirectionY = value;
+					instance.fixedDirectionY = reader.ReadSingle();
 					continue;
 				}
 				case 36:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
 					List<int> buffs = instance.buffs;
 					if (buffs == null)
@@ -741,8 +666,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						int fieldNumber = reader.FieldNumber;
 						do
 						{
-							int value = reader.ReadInt32();
-							buffs.Add(value);
+							buffs.Add(reader.ReadInt32());
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 					}
@@ -753,8 +677,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						// the block ends.
 						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 						{
-							int value = reader.ReadInt32();
-							buffs.Add(value);
+							buffs.Add(reader.ReadInt32());
 						}
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					}
@@ -764,9 +687,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
 					List<int> buffParams = instance.buffParams;
 					if (buffParams == null)
@@ -776,8 +698,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						int fieldNumber = reader.FieldNumber;
 						do
 						{
-							int value = reader.ReadInt32();
-							buffParams.Add(value);
+							buffParams.Add(reader.ReadInt32());
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 					}
@@ -786,8 +707,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 						{
-							int value = reader.ReadInt32();
-							buffParams.Add(value);
+							buffParams.Add(reader.ReadInt32());
 						}
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					}
@@ -797,9 +717,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 				{
 					if (instance == null)
 					{
-						sylefen.TUnit created = new sylefen.TUnit();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnit();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
 					List<sylefen.TUnitMovePoint> list = instance.movePoints;
 					if (list == null)
@@ -810,11 +729,10 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 					int fieldNumber = reader.FieldNumber;
 					do
 					{
-						List<sylefen.TUnitMovePoint> target = list;
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						sylefen.TUnitMovePoint value = SyleFenSerializer.Read((sylefen.TUnitMovePoint)null, reader);
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
-						target.Add(value);
+						list.Add(value);
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
 					continue;
@@ -824,17 +742,15 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 			// send them on unchanged.
 			if (instance == null)
 			{
-				sylefen.TUnit created = new sylefen.TUnit();
-				ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-				instance = created;
+				instance = new sylefen.TUnit();
+				ProtoBuf.ProtoReader.NoteObject(instance, reader);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			reader.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
-			sylefen.TUnit created = new sylefen.TUnit();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-			instance = created;
+			instance = new sylefen.TUnit();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
 		}
 		return instance;
 	}
@@ -844,8 +760,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 	/// empty sub-message that still marks the record as present.
 	/// </summary>
 	private static void Write(sylefen.TUnitAssets instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TUnitAssets))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitAssets), ((object)instance).GetType());
+		if (instance.GetType() != typeof(sylefen.TUnitAssets))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitAssets), instance.GetType());
 		int gameMoney = instance.gameMoney;
 		if (gameMoney != 0)
 		{
@@ -858,7 +774,7 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(cashMoney, writer);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 	}
 
 	/// <summary>
@@ -875,40 +791,34 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 				{
 					if (instance == null)
 					{
-						sylefen.TUnitAssets created = new sylefen.TUnitAssets();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnitAssets();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.gameMoney = value;
+					instance.gameMoney = reader.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
 					if (instance == null)
 					{
-						sylefen.TUnitAssets created = new sylefen.TUnitAssets();
-						ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-						instance = created;
+						instance = new sylefen.TUnitAssets();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
 					}
-					int value = reader.ReadInt32();
-					instance.cashMoney = value;
+					instance.cashMoney = reader.ReadInt32();
 					continue;
 				}
 			}
 			if (instance == null)
 			{
-				sylefen.TUnitAssets created = new sylefen.TUnitAssets();
-				ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-				instance = created;
+				instance = new sylefen.TUnitAssets();
+				ProtoBuf.ProtoReader.NoteObject(instance, reader);
 			}
-			reader.AppendExtensionData((ProtoBuf.IExtensible)instance);
+			reader.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
-			sylefen.TUnitAssets created = new sylefen.TUnitAssets();
-			ProtoBuf.ProtoReader.NoteObject((object)created, reader);
-			instance = created;
+			instance = new sylefen.TUnitAssets();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
 		}
 		return instance;
 	}
@@ -918,8 +828,8 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 	/// type only, as with TUnit.
 	/// </summary>
 	private static void Write(sylefen.TUnitBase instance, ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(sylefen.TUnitBase))
-			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitBase), ((object)instance).GetType());
+		if (instance.GetType() != typeof(sylefen.TUnitBase))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(sylefen.TUnitBase), instance.GetType());
 		int dataID = instance.dataID;
 		if (dataID != 0)
 		{
@@ -986,6 +896,6 @@ public sealed partial class SyleFenSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(ring, writer);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
 	}
 }

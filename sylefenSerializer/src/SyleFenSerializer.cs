@@ -7,10 +7,10 @@ using ProtoBuf.Serializers;
 public sealed partial class SyleFenSerializer : TypeModel
 {
     /// <summary>
-    /// Maps each protocol type to a fixed index, from 0 to 335 with no gaps, so a type can be
+    /// Maps each protocol type to a fixed index, from 0 to 338 with no gaps, so a type can be
     /// turned into a number without reflection.
     /// </summary>
-    static readonly Dictionary<Type, int> knownTypes = new Dictionary<Type, int>(336)
+    static readonly Dictionary<Type, int> knownTypes = new Dictionary<Type, int>(339)
     {
         {typeof(sylefen.AcceptClanInvite), 0},
         {typeof(sylefen.AcceptClanInviteResult), 1},
