@@ -13,7 +13,7 @@ namespace sylefen {
     
     private int _type;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int type {
       get {return _type; }
       set {_type = value; }
@@ -29,7 +29,7 @@ namespace sylefen {
 
     private int _serverID;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"serverID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int serverID {
       get {return _serverID; }
       set {_serverID = value; }

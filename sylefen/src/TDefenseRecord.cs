@@ -21,7 +21,7 @@ namespace sylefen {
 
     private int _round;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"round", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int round {
       get {return _round; }
       set {_round = value; }
@@ -41,7 +41,7 @@ namespace sylefen {
 
     private int _rank;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int rank {
       get {return _rank; }
       set {_rank = value; }
@@ -60,7 +60,7 @@ namespace sylefen {
 
     private int _score;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int score {
       get {return _score; }
       set {_score = value; }

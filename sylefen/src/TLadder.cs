@@ -17,7 +17,7 @@ namespace sylefen {
     /// exchanged with the server, while renaming the property does not.
     /// </summary>
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"currentLadderScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int currentLadderScore {
       get { return _currentLadderScore; }
       set { _currentLadderScore = value; }
@@ -25,7 +25,7 @@ namespace sylefen {
 
     private int _currentLadderMark;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"currentLadderMark", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int currentLadderMark {
       get { return _currentLadderMark; }
       set { _currentLadderMark = value; }
@@ -33,7 +33,7 @@ namespace sylefen {
 
     private int _currentLadderRank;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"currentLadderRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int currentLadderRank {
       get { return _currentLadderRank; }
       set { _currentLadderRank = value; }
@@ -44,7 +44,7 @@ namespace sylefen {
     /// </summary>
     private int _oldLadderScore;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"oldLadderScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int oldLadderScore {
       get { return _oldLadderScore; }
       set { _oldLadderScore = value; }
@@ -52,7 +52,7 @@ namespace sylefen {
 
     private int _oldLadderRank;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"oldLadderRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int oldLadderRank {
       get { return _oldLadderRank; }
       set { _oldLadderRank = value; }

@@ -17,7 +17,7 @@ namespace sylefen {
     /// </summary>
     private long _id;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((long)0L)]
+    [DefaultValue(0L)]
     public long id {
       get {return _id; }
       set {_id = value; }

@@ -13,7 +13,7 @@ namespace sylefen {
     
     private int _mode;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int mode {
       get {return _mode; }
       set {_mode = value; }
@@ -21,7 +21,7 @@ namespace sylefen {
 
     private int _map;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"map", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int map {
       get {return _map; }
       set {_map = value; }
@@ -29,7 +29,7 @@ namespace sylefen {
 
     private int _roomCount;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"roomCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int roomCount {
       get {return _roomCount; }
       set {_roomCount = value; }
@@ -48,7 +48,7 @@ namespace sylefen {
 
     private int _fastJoinID;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"fastJoinID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int fastJoinID {
       get {return _fastJoinID; }
       set {_fastJoinID = value; }

@@ -15,7 +15,7 @@ namespace sylefen {
     
     private long _id;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((long)0L)]
+    [DefaultValue(0L)]
     public long id {
       get {return _id; }
       set {_id = value; }
@@ -42,7 +42,7 @@ namespace sylefen {
 
     private int _state;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int state {
       get {return _state; }
       set {_state = value; }
@@ -50,7 +50,7 @@ namespace sylefen {
 
     private int _maxPlayers;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"maxPlayers", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int maxPlayers {
       get {return _maxPlayers; }
       set {_maxPlayers = value; }
@@ -58,7 +58,7 @@ namespace sylefen {
 
     private int _mode;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"mode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int mode {
       get {return _mode; }
       set {_mode = value; }
@@ -76,7 +76,7 @@ namespace sylefen {
 
     private long _masterPlayerID;
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"masterPlayerID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((long)0L)]
+    [DefaultValue(0L)]
     public long masterPlayerID {
       get {return _masterPlayerID; }
       set {_masterPlayerID = value; }
@@ -84,7 +84,7 @@ namespace sylefen {
 
     private int _round;
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"round", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int round {
       get {return _round; }
       set {_round = value; }
@@ -92,7 +92,7 @@ namespace sylefen {
 
     private int _maxRound;
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"maxRound", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int maxRound {
       get {return _maxRound; }
       set {_maxRound = value; }
@@ -100,7 +100,7 @@ namespace sylefen {
 
     private int _timer;
     [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"timer", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int timer {
       get {return _timer; }
       set {_timer = value; }
@@ -108,7 +108,7 @@ namespace sylefen {
 
     private int _winnerTeam;
     [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"winnerTeam", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int winnerTeam {
       get {return _winnerTeam; }
       set {_winnerTeam = value; }
@@ -142,7 +142,7 @@ namespace sylefen {
 
     private long _creatorID;
     [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"creatorID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((long)0L)]
+    [DefaultValue(0L)]
     public long creatorID {
       get {return _creatorID; }
       set {_creatorID = value; }
@@ -150,7 +150,7 @@ namespace sylefen {
 
     private int _voteCount;
     [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"voteCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int voteCount {
       get {return _voteCount; }
       set {_voteCount = value; }
@@ -166,7 +166,7 @@ namespace sylefen {
 
     private int _selectedMap;
     [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"selectedMap", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int selectedMap {
       get {return _selectedMap; }
       set {_selectedMap = value; }
@@ -228,7 +228,7 @@ namespace sylefen {
     /// </summary>
     private int _curPlayersCount;
     [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name=@"curPlayersCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int curPlayersCount {
       get {return _curPlayersCount; }
       set {_curPlayersCount = value; }

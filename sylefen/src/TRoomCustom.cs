@@ -24,7 +24,7 @@ namespace sylefen {
     /// </summary>
     private int _maxPlayers;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"maxPlayers", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int maxPlayers {
       get {return _maxPlayers; }
       set {_maxPlayers = value; }
@@ -32,7 +32,7 @@ namespace sylefen {
 
     private int _humanSight;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"humanSight", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int humanSight {
       get {return _humanSight; }
       set {_humanSight = value; }
@@ -48,7 +48,7 @@ namespace sylefen {
 
     private int _gameMode;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"gameMode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int gameMode {
       get {return _gameMode; }
       set {_gameMode = value; }
@@ -60,7 +60,7 @@ namespace sylefen {
     /// </summary>
     private int _gameTime;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"gameTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int gameTime {
       get {return _gameTime; }
       set {_gameTime = value; }

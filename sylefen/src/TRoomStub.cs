@@ -13,7 +13,7 @@ namespace sylefen {
     
     private long _id;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((long)0L)]
+    [DefaultValue(0L)]
     public long id {
       get {return _id; }
       set {_id = value; }
@@ -43,7 +43,7 @@ namespace sylefen {
     /// </summary>
     private int _players;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"players", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int players {
       get {return _players; }
       set {_players = value; }
@@ -51,7 +51,7 @@ namespace sylefen {
 
     private int _maxPlayers;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"maxPlayers", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int maxPlayers {
       get {return _maxPlayers; }
       set {_maxPlayers = value; }
@@ -59,7 +59,7 @@ namespace sylefen {
 
     private int _mode;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"mode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int mode {
       get {return _mode; }
       set {_mode = value; }
@@ -75,7 +75,7 @@ namespace sylefen {
 
     private int _voteCount;
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"voteCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int voteCount {
       get {return _voteCount; }
       set {_voteCount = value; }
@@ -120,7 +120,7 @@ namespace sylefen {
     /// </summary>
     private int _roomCount;
     [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"roomCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [DefaultValue((int)0)]
+    [DefaultValue(0)]
     public int roomCount {
       get {return _roomCount; }
       set {_roomCount = value; }
