@@ -93,7 +93,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 			GameManager.Get().addListener(this);
 		}
 
-		if (!!GoogleAnalytics.instance)
+		if (GoogleAnalytics.instance != null)
 		{
 			GoogleAnalytics.instance.LogScreen(Application.loadedLevelName);
 		}
@@ -165,8 +165,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 		// the replayed packets instead of queuing them again.
 		for(int i = 0; i < WAITING_PACKETS.Count; i++)
 		{
-			Packet ll = WAITING_PACKETS[i];
-			handleEvent(new GameEvent(GameEventType.SOCKET_GOT_PACKET,ll));
+			handleEvent(new GameEvent(GameEventType.SOCKET_GOT_PACKET, WAITING_PACKETS[i]));
 		}
 		// Cleared after the replay so no packet is handled twice.
 		WAITING_PACKETS.Clear();
@@ -218,10 +217,9 @@ public class Scene_Base : MonoBehaviour, EventListener {
             }
 		}
 
-		bool _development = Constants.DEVELOPMENT_MODE;
 		// Development shortcuts only. Shift+K/T/E set the nation on every frame the keys are held.
 		// Shift+F-keys switch the window resolution once per press.
-		if(_development && Input.GetKey( KeyCode.LeftShift ))
+		if(Constants.DEVELOPMENT_MODE && Input.GetKey( KeyCode.LeftShift ))
 		{
 			if(Input.GetKey( KeyCode.K ))
 			{
@@ -280,8 +278,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 		{
 			while(this.alertQueue.Count > 0)
 			{
-				Alert ll = this.alertQueue.Dequeue();
-				this.HandleAlert(ll);
+				this.HandleAlert(this.alertQueue.Dequeue());
 			}
 		}
 		// The cooldown counts down in seconds and stops at -1. A value of 3 reaches 0 after three
@@ -365,7 +362,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 		{
 			// Follow requests are ignored inside Scene_Game. On the same server the saved room is
 			// used through the lobby. Otherwise a channel change is checked.
-			if(Application.loadedLevelName == ("Scene_Game")){
+			if(Application.loadedLevelName == "Scene_Game"){
 				return;
 			}
 			FollowRoom f = e.args[0] as FollowRoom;
@@ -411,14 +408,14 @@ public class Scene_Base : MonoBehaviour, EventListener {
 				}
 				else if(ll.type == Packet.Type.ALERT)
 				{
-					Alert lll = Utility.GetExtensible<Alert>(ll);
+					Alert alert = Utility.GetExtensible<Alert>(ll);
 					if(this.CanShowAlert())
 					{
-	          			this.HandleAlert(lll);
+	          			this.HandleAlert(alert);
 					}
 					else
 					{
-						this.alertQueue.Enqueue(lll);
+						this.alertQueue.Enqueue(alert);
 					}
 				}
 				else if(ll.type == Packet.Type.GETFRIENDSRESULT)
@@ -438,11 +435,11 @@ public class Scene_Base : MonoBehaviour, EventListener {
 				}
 				else if(ll.type == Packet.Type.GETEMBLEMALERT)
 				{
-					GetEmblemAlert g = Utility.GetExtensible<GetEmblemAlert>(ll);
+					GetEmblemAlert emblemAlert = Utility.GetExtensible<GetEmblemAlert>(ll);
 					
-					for(int i = 0; i < g.emblemIDs.Count; i ++)
+					for(int i = 0; i < emblemAlert.emblemIDs.Count; i ++)
 					{
-						GameManager.Get().AddEmblemQueue(g.emblemIDs[i]);
+						GameManager.Get().AddEmblemQueue(emblemAlert.emblemIDs[i]);
 					}
 				}
 				else if (ll.type == Packet.Type.SAY)
@@ -457,7 +454,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 					string sayText;
 					
 					// 시스템 말풍선일때 닉네임이 붙으면 안됨
-					if(say.type == 5)
+					if(say.type == (int)ChattingManager.Type.System)
 						sayText = say.text;
 					else
 						sayText = Utility.IsNullOrEmpty(say.unitName) ? say.text : string.Format ("{0}[/b][/i][/u][/s][/sup]: {1}", say.unitName, say.text);
@@ -480,7 +477,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 					);
 					// Whispers never go to the report list. System messages are left out only when
 					// they are stored on GameManager because no ChattingManager exists.
-					if (say.type != 4) // Type.Whisper
+					if (say.type != (int)ChattingManager.Type.Whisper)
 					{
 						ReportChat reportChat = new ReportChat(say.unitName, say.text, say.playerID, (ChattingManager.Type)say.type, Utility.GetNowTimeInServer());
 						if (ChattingManager.Get() != null)
@@ -643,14 +640,14 @@ public class Scene_Base : MonoBehaviour, EventListener {
                         // Both buttons share this callback. The pressed button's result goes back
                         // to the server with the question's askID.
                         Panel_Alert.Callback alert_callback = delegate (Panel_Alert alert, int result) {
-                            Packet leap = new Packet();
-                            leap.type = Packet.Type.ANSWER_QUESTION;
-                            AnswerQuestion aaq = new AnswerQuestion();
-                            aaq.answerButton = result;
-                            aaq.askID = pl.askID;
+                            Packet packet = new Packet();
+                            packet.type = Packet.Type.ANSWER_QUESTION;
+                            AnswerQuestion answer = new AnswerQuestion();
+                            answer.answerButton = result;
+                            answer.askID = pl.askID;
 
-                            Utility.AppendValue(leap, aaq);
-                            ClientManager.SendPacket(leap, true);
+                            Utility.AppendValue(packet, answer);
+                            ClientManager.SendPacket(packet, true);
 
                             // 싱글게임용 QUEST_AQUIRED일 때
                             // 버튼에서 OFF 해야하는 이유:
@@ -658,7 +655,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
                             //   SINGLE_START가 즉시 호출됨 (버튼 누르기 실패)
                             // 2. 게임 중의 싱글게임 버튼 활성 조건 확인 부분이 없음 (버튼 활성 가능하기 때문에 OFF 해줌)
                             if (result == 1) {
-                                if (aaq.askID == 1 || aaq.askID == 0) { // QUEST_AQUIRED
+                                if (answer.askID == 1 || answer.askID == 0) { // QUEST_AQUIRED
                                     Scene_Game sceneGame = Scene_Game.Get();
                                     if (sceneGame != null) {
                                         sceneGame.SingleGamePanelPanel.OnClose();
@@ -682,8 +679,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 				}
 				else if(ll.type == Packet.Type.USE_ITEM_RESULT)
                 {
-                    UseItemResult pl = Utility.GetExtensible<UseItemResult>(ll);
-                    this.HandleUseItemResult(pl);
+                    this.HandleUseItemResult(Utility.GetExtensible<UseItemResult>(ll));
                 }
 			}
 		}
@@ -747,28 +743,28 @@ public class Scene_Base : MonoBehaviour, EventListener {
 	/// Types 1 to 4 get special popups and any other type gets a single OK button. In the
 	/// two-button alerts a result of 1 means the accept button.
 	/// </summary>
-	private void HandleAlert(Alert ll)
+	private void HandleAlert(Alert serverAlert)
 	{
-		if(ll.type == 1)
+		if(serverAlert.type == 1)
 		{
-			Singleton<PopupManager>.Get().ShowTwoBtnAlert(ll.text
+			Singleton<PopupManager>.Get().ShowTwoBtnAlert(serverAlert.text
 								, delegate(Panel_Alert alert, int result) {
 									if(result == 1)
 									{
-										Packet pppp = new Packet();
-										pppp.type = Packet.Type.ACCEPT_CLAN_INVITE;
-										AcceptClanInvite acl = new AcceptClanInvite();
-										acl.clanID = ll.param1;	
+										Packet packet = new Packet();
+										packet.type = Packet.Type.ACCEPT_CLAN_INVITE;
+										AcceptClanInvite accept = new AcceptClanInvite();
+										accept.clanID = serverAlert.param1;	
 									
-										Utility.AppendValue(pppp,acl);
-										ClientManager.SendPacket(pppp, true);
+										Utility.AppendValue(packet,accept);
+										ClientManager.SendPacket(packet, true);
 									}
 									});
 			
 		}
-		else if(ll.type == 2)
+		else if(serverAlert.type == 2)
 		{
-			Singleton<PopupManager>.Get().ShowTwoBtnAlert(ll.text
+			Singleton<PopupManager>.Get().ShowTwoBtnAlert(serverAlert.text
 								, delegate(Panel_Alert alert, int result) {
 									if(result == 1)
 									{
@@ -778,7 +774,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 									});
 			
 		}
-		else if(ll.type == 3)
+		else if(serverAlert.type == 3)
 		{			
 			// Follow invites are dropped while in a game.
 			if(this is Scene_Game)
@@ -786,13 +782,13 @@ public class Scene_Base : MonoBehaviour, EventListener {
 				return;
 			}
 
-			Panel_Alert alertPanel = Singleton<PopupManager>.Get().ShowTwoBtnAlert(ll.text
+			Panel_Alert alertPanel = Singleton<PopupManager>.Get().ShowTwoBtnAlert(serverAlert.text
 							, delegate(Panel_Alert alert, int result) {
 								if(result == 1)
 								{
 									// param1 is the server and param2 the room. The event goes
 									// back through handleEvent's FOLLOW_ROOM branch.
-									FollowRoom f = new FollowRoom((int)ll.param1, ll.param2, -1, true, false, FollowRoomType.ID);
+									FollowRoom f = new FollowRoom((int)serverAlert.param1, serverAlert.param2, -1, true, false, FollowRoomType.ID);
 									GameManager.Get().dispatchEvent(
 													       new GameEvent(GameEventType.FOLLOW_ROOM, f));
 								}
@@ -802,9 +798,9 @@ public class Scene_Base : MonoBehaviour, EventListener {
 				alertPanel.SetFrontLayer();
 			}
 		}
-		else if(ll.type == 4)
+		else if(serverAlert.type == 4)
 		{			
-			Popup_TwoBtn_Line.Show(ll.text
+			Popup_TwoBtn_Line.Show(serverAlert.text
 				, delegate () {
 					//게스트에서는 라인 로그인을 유도
 					if(GameManager.Get().accountType == (int)GameManager.AccountType.GUEST) {
@@ -830,7 +826,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
 		}
 		else
 		{
-			Singleton<PopupManager>.Get().ShowOneBtnAlert(ll.text);
+			Singleton<PopupManager>.Get().ShowOneBtnAlert(serverAlert.text);
 		}
 	}
 
@@ -903,7 +899,7 @@ public class Scene_Base : MonoBehaviour, EventListener {
         GameObject res = Resources.Load<GameObject>(GameData.Get().particleEffectName);
         if (res == null)
             return null;
-        GameObject goRes = GameObject.Instantiate(res, pos, rotation) as GameObject;
+        GameObject goRes = GameObject.Instantiate(res, pos, rotation);
 		goRes.transform.localScale = scale;
         goRes.SetActive(true);
         
@@ -1045,13 +1041,13 @@ public class Scene_Base : MonoBehaviour, EventListener {
 
 		// The join request is sent only when the promoted app is installed on the device.
 		if(AndroidManager.isAppInstalled (appID)) {
-			Packet ppp = new Packet();
-			ppp.type = Packet.Type.JOIN_EVENT;
-			JoinEvent aa = new JoinEvent();
-			aa.name = eventID;
-			aa.deviceID = AndroidManager.GenerateDeviceUniqueIdentifier();
-			Utility.AppendValue(ppp, aa);
-			ClientManager.SendPacket(ppp, true);
+			Packet packet = new Packet();
+			packet.type = Packet.Type.JOIN_EVENT;
+			JoinEvent joinEvent = new JoinEvent();
+			joinEvent.name = eventID;
+			joinEvent.deviceID = AndroidManager.GenerateDeviceUniqueIdentifier();
+			Utility.AppendValue(packet, joinEvent);
+			ClientManager.SendPacket(packet, true);
 		}
 	}
 
@@ -1076,44 +1072,44 @@ public class Scene_Base : MonoBehaviour, EventListener {
 
 	public void SendSceneChangePacket()
 	{
-		Packet ll = new Packet();
-		ll.type = Packet.Type.SCENE_CHANGE;
-		sylefen.SceneChange rpl = new sylefen.SceneChange();
+		Packet packet = new Packet();
+		packet.type = Packet.Type.SCENE_CHANGE;
+		sylefen.SceneChange sceneChange = new sylefen.SceneChange();
 
 		// The first matching type wins, so a scene derived from another listed type reports the
 		// earlier code. Scene_Notice and unlisted scenes send nothing.
 		if(this is Scene_Clan) {
-			rpl.scene = 1;
+			sceneChange.scene = 1;
 		}else if(this is Scene_Collection) {
-			rpl.scene = 2;
+			sceneChange.scene = 2;
 		}else if(this is Scene_Friend) {
-			rpl.scene = 3;
+			sceneChange.scene = 3;
 		}else if(this is Scene_Game) {
-			rpl.scene = 4;
+			sceneChange.scene = 4;
 		}
 		else if(this is Scene_Lab) {
-			rpl.scene = 6;
+			sceneChange.scene = 6;
 		}
 		else if(this is Scene_Lobby) {
-			rpl.scene = 8;
+			sceneChange.scene = 8;
 		}
 		else if(this is Scene_Login) {
-			rpl.scene = 9;
+			sceneChange.scene = 9;
 		}else if(this is Scene_Notice) {
 			return;
 		}else if(this is Scene_Ranking) {
-			rpl.scene = 12;
+			sceneChange.scene = 12;
 		}else if(this is Scene_Setting) {
-			rpl.scene = 13;
+			sceneChange.scene = 13;
 		}
 		else if(this is Scene_Shop) {
-			rpl.scene = 14;
+			sceneChange.scene = 14;
 		}
 		else {
 			return;
 		}
-		Utility.AppendValue(ll,rpl);	
-		ClientManager.SendPacket(ll, true);
+		Utility.AppendValue(packet,sceneChange);	
+		ClientManager.SendPacket(packet, true);
 	}
 		
 	public void SendBuyItemRequest(int dataID
