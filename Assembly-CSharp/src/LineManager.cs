@@ -9,8 +9,8 @@ using UnityEngine.SceneManagement;
 using sylefen;
 
 /// <summary>
-/// Single shared instance that handles chat login, friend lists, invites, timeline posts and moving
-/// a guest account to a chat-linked one.
+/// Single shared instance that handles LINE login, friend lists, invites, timeline posts and moving
+/// a guest account to a LINE-linked one.
 /// </summary>
 public class LineManager
 {
@@ -96,7 +96,7 @@ public class LineManager
     private int _timeoutInterval = 15;
 
     /// <summary>
-    /// True while a guest-to-chat switch is pending. AfterLogin then skips the friend load, and
+    /// True while a guest-to-LINE switch is pending. AfterLogin then skips the friend load, and
     /// HandlePacket runs it once the server accepts the switch.
     /// </summary>
     private bool _waitforServer = false;
@@ -256,7 +256,7 @@ public class LineManager
     }
 
     /// <summary>
-    /// On denial the pending callback is dropped without being called, and a guest-to-chat switch
+    /// On denial the pending callback is dropped without being called, and a guest-to-LINE switch
     /// is given up.
     /// </summary>
     public void OnRequestPermissionFailed()
@@ -268,7 +268,7 @@ public class LineManager
 
 
     /// <summary>
-    /// The result arrives through OnLoginResult, as for a chat login.
+    /// The result arrives through OnLoginResult, as for a LINE login.
     /// </summary>
     public void DoGuestLogin(string id)
     {
@@ -296,8 +296,9 @@ public class LineManager
     /// </summary>
     private void AfterLogin(UserAuth authInfo)
     {
-        LGCoreLiteAPI apiInstance = LGCoreLiteAPIFactory.getInstance();
-        try
+        // The instance is disposed once isAuthValid returns; the result comes later through the
+        // callback.
+        using (LGCoreLiteAPI apiInstance = LGCoreLiteAPIFactory.getInstance())
         {
             apiInstance.isAuthValid((isValid, error) =>
             {
@@ -331,15 +332,6 @@ public class LineManager
                     _loginCallback(false);
                 }
             });
-        }
-        finally
-        {
-            // The instance is disposed once isAuthValid returns; the result comes later through
-            // the callback.
-            if (apiInstance != null)
-            {
-                ((IDisposable)apiInstance).Dispose();
-            }
         }
     }
 
@@ -388,8 +380,7 @@ public class LineManager
                 {
                     for (int i = 0; i < userProfileList.Count; i++)
                     {
-                        UserProfile p = userProfileList[i];
-                        LineProfile profile = new LineProfile(p);
+                        LineProfile profile = new LineProfile(userProfileList[i]);
                         _lstNonGameFriends.Add(profile);
                     }
                 }
@@ -407,8 +398,7 @@ public class LineManager
                 {
                     for (int i = 0; i < userProfileList.Count; i++)
                     {
-                        UserProfile p = userProfileList[i];
-                        LineProfile profile = new LineProfile(p);
+                        LineProfile profile = new LineProfile(userProfileList[i]);
                         // Dictionary.Add throws if the same id arrives twice.
                         _dictGameFriends.Add(profile.id, profile);
                     }
@@ -557,56 +547,56 @@ public class LineManager
     }
 
     /// <summary>
-    /// Type 0 answers a guest-to-chat switch. Type 1 with success carries the name tied to the chat
+    /// Type 0 answers a guest-to-LINE switch. Type 1 with success carries the name tied to the LINE
     /// id, possibly empty. Any non-empty server message is shown afterwards in both cases.
     /// </summary>
     public void HandlePacket(Packet p)
     {
-        LineAccount ll = Utility.GetExtensible<LineAccount>(p);
+        LineAccount account = Utility.GetExtensible<LineAccount>(p);
 
         Singleton<PopupManager>.Get().HideLoadingAlert();
-        if ((int)ll.type == 0)
+        if (account.type == (int)LineAccount.Type.CHANGE_GUEST_TO_LINE_WITH_NAME)
         {
-            if (ll.isSuccess)
+            if (account.isSuccess)
             {
-                // On success the stored account type becomes the chat type and the player data is
+                // On success the stored account type becomes the LINE type and the player data is
                 // replaced by the server's. The friend load that AfterLogin skipped runs here.
                 DeleteGuestID((int)LGCoreLite.LGCLAccountType.LINE);
                 _waitforServer = false;
-                GameManager.Get().myPlayer.tplayer = ll.player;
+                GameManager.Get().myPlayer.tplayer = account.player;
                 StartGetNonGameFriends();
                 StartGetGameFriends();
             }
             if (_guestToLineCallback != null)
             {
                 // Called once, then cleared.
-                _guestToLineCallback(ll.isSuccess);
+                _guestToLineCallback(account.isSuccess);
                 _guestToLineCallback = null;
             }
         }
-        else if ((int)ll.type == 1)
+        else if (account.type == (int)LineAccount.Type.DELETE_GUEST_AND_CONNECT_LINE)
         {
-            Utility.Log("UserID : " + ll.userName);
+            Utility.Log("UserID : " + account.userName);
 
-            if (ll.isSuccess)
+            if (account.isSuccess)
             {
                 // An empty name goes straight to a new-nickname prompt, and that nickname is sent
                 // without a further confirmation.
-                if (string.IsNullOrEmpty(ll.userName))
+                if (string.IsNullOrEmpty(account.userName))
                 {
-                    ChangeGuestToLineWithNewName(ll.userName);
+                    ChangeGuestToLineWithNewName(account.userName);
                 }
                 else
                 {
                     // Yes asks for a new nickname and then confirms it. The second button asks to
                     // confirm moving to the existing name.
-                    Popup_ThreeBtn.Show(string.Format(LocalizerUtility.Localized(LINE_USERID_LINKING), ll.userName), () =>
+                    Popup_ThreeBtn.Show(string.Format(LocalizerUtility.Localized(LINE_USERID_LINKING), account.userName), () =>
                     {
-                        ChangeGuestToLineWithNewName(ll.userName);
+                        ChangeGuestToLineWithNewName(account.userName);
                     },
                     () =>
                     {
-                        CheckDeleteGuestAgain(GameManager.Get().myPlayer.tplayer.@public.name, ll.userName, false);
+                        CheckDeleteGuestAgain(GameManager.Get().myPlayer.tplayer.@public.name, account.userName, false);
                     }, null, null, LocalizerUtility.Localized(YES),
                     LocalizerUtility.Localized(CONNECT_CURRENTID), null
                     );
@@ -614,9 +604,9 @@ public class LineManager
             }
         }
 
-        if (!string.IsNullOrEmpty(ll.message))
+        if (!string.IsNullOrEmpty(account.message))
         {
-            Singleton<PopupManager>.Get().ShowOneBtnAlert(ll.message);
+            Singleton<PopupManager>.Get().ShowOneBtnAlert(account.message);
         }
 
     }
@@ -706,7 +696,7 @@ public class LineManager
     }
 
     /// <summary>
-    /// Only chat accounts are checked. When the socket is down or the network is unreachable, the
+    /// Only LINE accounts are checked. When the socket is down or the network is unreachable, the
     /// result is reported as valid and nothing is invalidated.
     /// </summary>
     public void CheckValidateAtResume(Action<bool> callback = null)
@@ -715,8 +705,7 @@ public class LineManager
         if (GameManager.Get().accountType == (int)LGCoreLite.LGCLAccountType.LINE)
         {
             //Ban Check
-            LGCoreLiteAPI apiInstance = LGCoreLiteAPIFactory.getInstance();
-            try
+            using (LGCoreLiteAPI apiInstance = LGCoreLiteAPIFactory.getInstance())
             {
                 apiInstance.isAuthValid((valid, error) =>
                 {
@@ -743,13 +732,6 @@ public class LineManager
                         }
                     }
                 });
-            }
-            finally
-            {
-                if (apiInstance != null)
-                {
-                    ((IDisposable)apiInstance).Dispose();
-                }
             }
         }
         else
@@ -800,7 +782,7 @@ public class LineManager
     #region Line to Guest
     /// <summary>
     /// _waitforServer is set before Login so that AfterLogin skips the friend load.
-    /// CheckLineAccount then asks the server to delete the guest and connect the chat account.
+    /// CheckLineAccount then asks the server to delete the guest and connect the LINE account.
     /// </summary>
     public void ChangeGuestToLine(Action<bool> callback = null)
     {
@@ -864,7 +846,7 @@ public class LineManager
     }
 
     /// <summary>
-    /// Requires myLineProfile to be set. The chat id is encrypted with the session key for this
+    /// Requires myLineProfile to be set. The LINE id is encrypted with the session key for this
     /// packet type before sending. newNickname is empty unless a name was chosen.
     /// </summary>
     void SendGuestToLinePacket(LineAccount.Type type, string newNickname = "")

@@ -21,7 +21,7 @@ public class LineProfile
 
 	public string fullId
 	{
-		// The chat-service id with a "line_" prefix, e.g. id "U1" gives "line_U1".
+		// The LINE id with a "line_" prefix, e.g. id "U1" gives "line_U1".
 		get { return "line_" + id; }
 	}
 
