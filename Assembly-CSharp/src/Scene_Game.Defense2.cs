@@ -644,13 +644,13 @@ public partial class Scene_Game : Scene_Base {
             terrain.SetItemTile(pos, invisibleWall);
         }
 
-        GameObject obj = Resources.Load("Animations/Defense2/Ep3_Stage1_Intro", typeof(GameObject)) as GameObject;
-        IntroAnim = NGUITools.AddChild(worldCanvas.gameObject, obj.gameObject).GetComponent<Animator>();
+        GameObject introPrefab = Resources.Load("Animations/Defense2/Ep3_Stage1_Intro", typeof(GameObject)) as GameObject;
+        IntroAnim = NGUITools.AddChild(worldCanvas.gameObject, introPrefab.gameObject).GetComponent<Animator>();
         IntroAnim.transform.localPosition = new Vector3(432, 720); // 432, 720
         IntroAnim.gameObject.SetActive(true);
 
-        GameObject obj2 = Resources.Load("Animations/Defense2/Ep3_Stage1_Intro_Zombie", typeof(GameObject)) as GameObject;
-        IntroAnim2 = NGUITools.AddChild(worldCanvas.gameObject, obj2.gameObject).GetComponent<Animator>();
+        GameObject introZombiePrefab = Resources.Load("Animations/Defense2/Ep3_Stage1_Intro_Zombie", typeof(GameObject)) as GameObject;
+        IntroAnim2 = NGUITools.AddChild(worldCanvas.gameObject, introZombiePrefab.gameObject).GetComponent<Animator>();
 
         IntroAnim2.transform.localPosition = new Vector3(9400, 432);
         IntroAnim2.gameObject.SetActive(true);
@@ -658,10 +658,10 @@ public partial class Scene_Game : Scene_Base {
         // The pool is created only once per name. The Pool_Ep3BossSkill prefab must register as
         // "Ep3BossSkillEffect", or this check and ClearEP3Stage1Directing will not find it.
         if (!PathologicalGames.PoolManager.Pools.ContainsKey("Ep3BossSkillEffect")) {
-            GameObject o = Resources.Load("Animations/Defense2/Pool_Ep3BossSkill", typeof(GameObject)) as GameObject;
+            GameObject poolPrefab = Resources.Load("Animations/Defense2/Pool_Ep3BossSkill", typeof(GameObject)) as GameObject;
             // Adding the prefab to the scene is what registers the pool. The returned component is
             // not kept.
-            NGUITools.AddChild(worldCanvas.gameObject, o).GetComponent<PathologicalGames.SpawnPool>();
+            NGUITools.AddChild(worldCanvas.gameObject, poolPrefab).GetComponent<PathologicalGames.SpawnPool>();
         }
 
         _stageInited = true;
@@ -673,16 +673,16 @@ public partial class Scene_Game : Scene_Base {
         }
     }
 
-    void OnDefense2Ep3Stage1CameraSetting(int param1, int param2) {
-        // This works as a toggle. The first call locks the camera onto unit param1 and starts the
-        // flow at speed param2. The next call, while flowing, ends it. If the unit is not found,
+    void OnDefense2Ep3Stage1CameraSetting(int unitID, int speed) {
+        // This works as a toggle. The first call locks the camera onto unit unitID and starts the
+        // flow at that speed. The next call, while flowing, ends it. If the unit is not found,
         // nothing changes and the following call takes this branch again.
         if (!followCamera.IsFlow) {
-            var unit = GetUnitByID(param1);
+            var unit = GetUnitByID(unitID);
             if (unit != null) {
                 unit.SetBoxColider(false);
                 followCamera.SetTarget(unit.gameObject);
-                followCamera.SetSpeed(param2);
+                followCamera.SetSpeed(speed);
                 // Calling LateUpdate directly moves the camera onto the unit this frame, before
                 // the flow offset is applied.
                 followCamera.LateUpdate();
@@ -704,7 +704,7 @@ public partial class Scene_Game : Scene_Base {
             _duringCameraMoveEffect = false;
 
             // Observers have no own player to follow, so they go back to their chosen target.
-            if (!_observerMode) {
+            if (!ObserverMode) {
                 followCamera.SetTarget(player.gameObject);
             }
             else {
@@ -785,8 +785,8 @@ public partial class Scene_Game : Scene_Base {
         // Clearing first means a repeated init never leaves a second DJBossSkill in the scene.
         ClearEP3Stage2Directing();
 
-        GameObject obj = Resources.Load("Animations/Defense2/Ep3_Stage2_Boss", typeof(GameObject)) as GameObject;
-        DJBossSkill = NGUITools.AddChild(worldCanvas.gameObject, obj).GetComponent<Animator>();
+        GameObject bossPrefab = Resources.Load("Animations/Defense2/Ep3_Stage2_Boss", typeof(GameObject)) as GameObject;
+        DJBossSkill = NGUITools.AddChild(worldCanvas.gameObject, bossPrefab).GetComponent<Animator>();
         DJBossSkill.transform.localPosition = new Vector3(1296, 1647, -225.7f);
         _stageInited = true;
     }

@@ -65,14 +65,6 @@ public partial class Scene_Game
     private bool _stageInited;
 
     /// <summary>
-    /// Whether the player watches the room rather than plays in it.
-    /// </summary>
-    private bool _observerMode
-    {
-        get { return ObserverMode; }
-    }
-
-    /// <summary>
     /// The server's event in a mode-22 room: the boss scene that it names starts.
     /// </summary>
     private void HandleDefense2Event(FireCustomEvent fired)
