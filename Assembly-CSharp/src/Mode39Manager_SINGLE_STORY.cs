@@ -359,7 +359,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
         if (scene.singleStoryStartPanel == null)
         {
             GameObject startPanelPrefab = Resources.Load<GameObject>("Panel_SingleStoryStart");
-            RectTransform startPanel = UnityEngine.Object.Instantiate<GameObject>(startPanelPrefab).GetComponent<RectTransform>();
+            RectTransform startPanel = UnityEngine.Object.Instantiate(startPanelPrefab).GetComponent<RectTransform>();
             startPanel.SetParent(scene.canvas.transform);
             startPanel.anchoredPosition = new Vector2(0f, -52f);
             startPanel.localScale = Vector3.one;
@@ -375,7 +375,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
         if (scene.singleStoryModeSelectPanel == null)
         {
             GameObject modeSelectPanelPrefab = Resources.Load<GameObject>("Panel_SingleStoryModeSelect");
-            RectTransform modeSelectPanel = UnityEngine.Object.Instantiate<GameObject>(modeSelectPanelPrefab).GetComponent<RectTransform>();
+            RectTransform modeSelectPanel = UnityEngine.Object.Instantiate(modeSelectPanelPrefab).GetComponent<RectTransform>();
             modeSelectPanel.SetParent(scene.canvas.transform);
             modeSelectPanel.anchoredPosition = Vector2.zero;
             modeSelectPanel.localScale = Vector3.one;
@@ -399,16 +399,16 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
         RequestCrowVariable();
     }
 
-    public override void HandleRoomStateChanged(TRoom p)
+    public override void HandleRoomStateChanged(TRoom troom)
     {
-        base.HandleRoomStateChanged(p);
+        base.HandleRoomStateChanged(troom);
 
         if (scene != null && scene.player != null)
         {
 			CopiedGameSprite sprite = scene.player.sprite.GetComponent<CopiedGameSprite>();
 			// The copied sprite is added only for episode index 1 during play. It is created on
 			// first need and afterwards only toggled.
-			if (room.isStarted && _modeinfo.episode == 1)
+			if (room.isStarted && _modeinfo.episode == (int)SingleStoryConstants.Episode.EP2)
 			{
 				if (sprite == null)
 				{
@@ -423,7 +423,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
 			}
 		}
 
-		HandleStateChanged(p.state);
+		HandleStateChanged(troom.state);
     }
 
     void HandleStateChanged(int state)
@@ -449,7 +449,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
     /// </summary>
     public override bool NearZombie(MovableUnit unit)
     {
-        if(_modeinfo.episode == 1)
+        if(_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2)
             if(isDiscovered == true)
                 return true;
         return false;
@@ -457,7 +457,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
 
     public override string GetModeMusic(bool nearZombie)
     {
-        if (_modeinfo.episode == 1)
+        if (_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2)
         {
             if (nearZombie == true && SingleStoryConstants.IsEp2BossMap(scene.terrain.dataID) == false)
             {
@@ -485,11 +485,11 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
     {
         if(room.isStarted)
         {
-            if(_modeinfo.episode == 0)
+            if(_modeinfo.episode == (int)SingleStoryConstants.Episode.EP1)
             {
                 return new ResourceSkill[] { ResourceManager.Get().getSkillByID(3000), null};
             }
-            else if(_modeinfo.episode == 1)
+            else if(_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2)
             {
                 if(_mealBattle != null && _mealBattle.IsPlaying)
                 {
@@ -575,7 +575,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
 
         if(scene.terrain.GetMapObjectByName(string.Format("{0}{1}", CHECKPOINT_PREF, level)) == null)
         {
-            if (_modeinfo.episode == 1 && scene.terrain.dataID == EP2_START_MAP)
+            if (_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2 && scene.terrain.dataID == EP2_START_MAP)
             {
                 if (_mealBattle == null)
                 {
@@ -596,7 +596,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
         // A range of -1 overrides whatever the base class set, for every episode.
         range = -1f;
 
-        if (_modeinfo.episode == 1) 
+        if (_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2) 
             showQuad = false;
     }
 
@@ -717,7 +717,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
 
     /// <summary>
     /// Syncs the non-revive item icons with the inventory: it destroys icons for items no longer
-    /// held, then adds icons for new IDs that have a resource entry. isRemoved marks any change, so
+    /// held, then adds icons for new IDs that have a resource entry. isChanged marks any change, so
     /// the row is realigned only when something changed.
     /// </summary>
     public void HandleInventoryItemUI()
@@ -726,14 +726,14 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
             return;
 
         List<InventoryItemPrefab> removeList = new List<InventoryItemPrefab>();
-        bool isRemoved = false;
+        bool isChanged = false;
         for(var i =0; i <otherInventoryItemUI.Count; i++)
         {
             InventoryItemPrefab ui = otherInventoryItemUI[i];
             if (!_modeinfo.inventoryItems.ContainsKey(ui.itemID))
             {
                 removeList.Add(ui);
-                isRemoved = true;
+                isChanged = true;
             }
         }
 
@@ -743,7 +743,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
             otherInventoryItemUI.Remove(removeList[i]);
         }
 
-        List<int> keyList = _modeinfo.inventoryItems.Keys.ToList<int>();
+        List<int> keyList = _modeinfo.inventoryItems.Keys.ToList();
 
         for(var i = 0; i < keyList.Count; i++)
         {
@@ -758,14 +758,14 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
                         continue;
                     InventoryItemPrefab ui = scene.InitInventoryItemUI(itemInfo);
                     otherInventoryItemUI.Add(ui);
-                    isRemoved = true;
+                    isChanged = true;
                     
                 }
 
             }
         }
 
-        if(isRemoved == true)
+        if(isChanged == true)
         {
             MakeInventryUIAlign();
         }
@@ -818,7 +818,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
         if (scene.player.Contains(UnitState.DEAD, true) == true)
             return true;
 
-        if (_modeinfo.episode == 1)      //Ep2
+        if (_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2)
         {
             if (isDiscovered == true)
                 return false;
@@ -844,7 +844,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
                     // On the episode-2 start map, the end of an animation starts the meal battle
                     // if it has no result yet. A win removes it, and a loss deals 200 damage to
                     // the player.
-                    if (_modeinfo.episode == 1 && scene.terrain.dataID == EP2_START_MAP && _mealBattle != null)
+                    if (_modeinfo.episode == (int)SingleStoryConstants.Episode.EP2 && scene.terrain.dataID == EP2_START_MAP && _mealBattle != null)
                     {
                         if (_mealBattle.IsWin == null)
                             _mealBattle.StartGame();
@@ -866,7 +866,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
     {
         if (room.isStarted == false)
             return;
-        if (_modeinfo.episode != 1)
+        if (_modeinfo.episode != (int)SingleStoryConstants.Episode.EP2)
             return;
         if (scene.playingAnimation != null)
             return;
@@ -880,7 +880,7 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
     /// </summary>
     void CheckDiscoveredTimer(float dt)
     {
-        if (_modeinfo.episode != 1)
+        if (_modeinfo.episode != (int)SingleStoryConstants.Episode.EP2)
             return;
         if (!isDiscovered)
             return;
@@ -916,16 +916,16 @@ public class Mode39Manager_SINGLE_STORY : ModeManagerBase
             GameObject animObject = _labItemUnit.animPrefabGameObject;
             if(animObject != null)
             {
-                Transform t1 = animObject.transform.GetChild(0);
-                if(t1 != null)
+                Transform undiscoveredView = animObject.transform.GetChild(0);
+                if(undiscoveredView != null)
                 {
-                    t1.gameObject.SetActive(!isDiscovered);
+                    undiscoveredView.gameObject.SetActive(!isDiscovered);
                 }
 
-                Transform t2 = animObject.transform.GetChild(1);
-                if(t2 != null)
+                Transform discoveredView = animObject.transform.GetChild(1);
+                if(discoveredView != null)
                 {
-                    t2.gameObject.SetActive(isDiscovered);
+                    discoveredView.gameObject.SetActive(isDiscovered);
                 }
             }
         }

@@ -48,7 +48,7 @@ public class ModeManagerBase
     /// <summary>
     /// The server's new room, after the scene took it.
     /// </summary>
-    public virtual void HandleRoomStateChanged(TRoom p)
+    public virtual void HandleRoomStateChanged(TRoom troom)
     {
     }
 

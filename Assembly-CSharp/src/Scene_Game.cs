@@ -118,17 +118,17 @@ public partial class Scene_Game : Scene_Base
     /// The server's new room state: the room takes it, and the game starts when its state turns to
     /// play and ends when it leaves play. The mode manager hears of it, and of a state that begins.
     /// </summary>
-    public void HandleRoomStateChanged(TRoom p)
+    public void HandleRoomStateChanged(TRoom troom)
     {
         int oldState = room.state;
-        room.troom = p;
-        if (IsPlaying(p.state) && !room.isStarted)
+        room.troom = troom;
+        if (IsPlaying(troom.state) && !room.isStarted)
             StartGame();
-        else if (!IsPlaying(p.state) && room.isStarted)
+        else if (!IsPlaying(troom.state) && room.isStarted)
             EndGame();
-        room.modeManager.HandleRoomStateChanged(p);
-        if (p.state != oldState)
-            room.modeManager.HandleBeginState(p.state);
+        room.modeManager.HandleRoomStateChanged(troom);
+        if (troom.state != oldState)
+            room.modeManager.HandleBeginState(troom.state);
         RefreshMode();
     }
 
