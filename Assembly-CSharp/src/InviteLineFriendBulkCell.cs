@@ -16,10 +16,6 @@ public class InviteLineFriendBulkCell : UnityEngine.MonoBehaviour
 
 	private LineProfileToInvite _lineProfileToInvite;
 
-	public InviteLineFriendBulkCell()
-	{
-	}
-
 	public LineProfileToInvite profile
 	{
 		get

@@ -128,14 +128,14 @@ public class Panel_4rdAnniv : PopupPanel
         sylefen.Packet pktEvent = new sylefen.Packet();
         pktEvent.type = sylefen.Packet.Type.CUSTOM_LOBBY_EVENT;
 
-        sylefen.CustomLobbyEvent res = new sylefen.CustomLobbyEvent();
+        sylefen.CustomLobbyEvent req = new sylefen.CustomLobbyEvent();
         // Event type 4 carries the set type then the count; the same type with no params asks for
         // the current counts.
-        res.type = 4;
-        res.@params.Add(setType);
-        res.@params.Add(count);
+        req.type = 4;
+        req.@params.Add(setType);
+        req.@params.Add(count);
 
-        Utility.AppendValue(pktEvent, res);
+        Utility.AppendValue(pktEvent, req);
 
         ClientManager.SendPacket(pktEvent, true);
     }
@@ -145,10 +145,10 @@ public class Panel_4rdAnniv : PopupPanel
         sylefen.Packet pktEvent = new sylefen.Packet();
         pktEvent.type = sylefen.Packet.Type.CUSTOM_LOBBY_EVENT;
 
-        sylefen.CustomLobbyEvent res = new sylefen.CustomLobbyEvent();
-        res.type = 4;
+        sylefen.CustomLobbyEvent req = new sylefen.CustomLobbyEvent();
+        req.type = 4;
 
-        Utility.AppendValue(pktEvent, res);
+        Utility.AppendValue(pktEvent, req);
 
         ClientManager.SendPacket(pktEvent, true);
     }

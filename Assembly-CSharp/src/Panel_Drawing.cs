@@ -35,9 +35,9 @@ public class Panel_Drawing : MonoBehaviour
         Utility.SetActive(submitDrawingPanel, true);
     }
 
-    public void SetDecoratable(bool @set)
+    public void SetDecoratable(bool decoratable)
     {
-        decorable = @set;
-        _onSprite.SetActive(@set);
+        decorable = decoratable;
+        _onSprite.SetActive(decoratable);
     }
 }

@@ -64,10 +64,10 @@ public class Panel_EP4RoleSelect : MonoBehaviour
 
         ClientManager.SendPacket(Packet.Type.FIRE_CUSTOM_EVENT, new FireCustomEvent
         {
-            type = 89,
+            type = Scene_Game.ROLE_SELECT_EVENT,
             @params =
             {
-                3,_selectedRole
+                Scene_Game.ROLE_READY,_selectedRole
             }
         });
     }
@@ -89,10 +89,10 @@ public class Panel_EP4RoleSelect : MonoBehaviour
 
         ClientManager.SendPacket(Packet.Type.FIRE_CUSTOM_EVENT, new FireCustomEvent
         {
-            type = 89,
+            type = Scene_Game.ROLE_SELECT_EVENT,
             @params =
             {
-                1, role, (int)GameManager.Get().myPlayer.id
+                Scene_Game.ROLE_SELECT, role, (int)GameManager.Get().myPlayer.id
             }
         });
     }

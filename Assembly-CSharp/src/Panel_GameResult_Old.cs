@@ -15,10 +15,6 @@ public class Panel_GameResult_Old : PopupPanel
     public UIImageButton gameResultContinueButton;
     public UIImageButton gameResultLeaveButton;
 
-    public Panel_GameResult_Old()
-    {
-    }
-
     public void Awake()
     {
         
@@ -100,7 +96,7 @@ public class Panel_GameResult_Old : PopupPanel
                     VoteCustomMap voteCustomMap = new VoteCustomMap();
 
                     // Alert result 0 counts as a "no" vote; any other value counts as "yes".
-                    voteCustomMap.value = result == 0 ? false : true;
+                    voteCustomMap.value = result != 0;
 
                     Utility.AppendValue(packet, voteCustomMap);
                     ClientManager.SendPacket(packet, true);

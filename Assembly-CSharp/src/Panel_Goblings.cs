@@ -12,10 +12,10 @@ public class Panel_Goblings : PopupBase
         sylefen.Packet pktEvent = new sylefen.Packet();
         pktEvent.type = sylefen.Packet.Type.CUSTOM_LOBBY_EVENT;
 
-        sylefen.CustomLobbyEvent res = new sylefen.CustomLobbyEvent();
-        res.type = 5;
+        sylefen.CustomLobbyEvent req = new sylefen.CustomLobbyEvent();
+        req.type = 5;
 
-        Utility.AppendValue(pktEvent, res);
+        Utility.AppendValue(pktEvent, req);
 
         ClientManager.SendPacket(pktEvent, true);
     }

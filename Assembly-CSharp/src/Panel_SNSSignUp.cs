@@ -10,8 +10,8 @@ public class Panel_SNSSignUp : PopupPanel
 	private string _email;
 
 	/// <summary>
-	/// Account types 1 and 3 take their service's email; a LINE account (2) has none, as a guest (5);
-	/// any other value leaves _email unchanged.
+	/// Google Play and Game Center accounts take their service's email; a LINE account has none, as a
+	/// guest; any other value leaves _email unchanged.
 	/// </summary>
 	public void Initialize(Scene_Login scene, int accountType)
 	{
@@ -19,11 +19,11 @@ public class Panel_SNSSignUp : PopupPanel
 
 		// Reset so each sign-up needs a fresh duplicate check.
 		_scene.nameChecked = false;
-		if (accountType == 1)
+		if (accountType == (int)GameManager.AccountType.GOOGLE_PLAY)
 			_email = GooglePlayManager.Get().email;
-		else if (accountType == 3)
+		else if (accountType == (int)GameManager.AccountType.GAME_CENTER)
 			_email = GameCenterManager.Get().GetUserEmail();
-		else if (accountType == 2 || accountType == 5)
+		else if (accountType == (int)GameManager.AccountType.LINE || accountType == (int)GameManager.AccountType.GUEST)
 			_email = string.Empty;
 	}
 

@@ -56,8 +56,7 @@ public class Popup_Cube : PopupBase
 			_animator.SetTrigger(NEXT);
 		}
 
-        GainedItems result = _results[0];
-		Refresh(result);
+		Refresh(_results[0]);
 
 		return true;
 	}

@@ -216,7 +216,7 @@ public class Popup_GameResult : PopupBase
 			if (storyMode.isNolimit)
 			{
 				// A mode-22 game with no limit uses the mode-29 image.
-				roomMode = 29;
+				roomMode = Mode22Manager_DEFENSE_2.NOLIMIT_MODE;
 			}
 		}
 

@@ -57,8 +57,8 @@ public class Popup_InviteLineFriendBulk : PopupBase
 		for (int i = 0; i < _friends.Count; i++)
 		{
 			LineProfileToInvite profile = _friends[i];
-			InviteLineFriendBulkCell inviteLineFriendBulkCell = _layout.AddFromPrefab<InviteLineFriendBulkCell>(_friendPrefab.rectTransform);
-			inviteLineFriendBulkCell.Initialize(profile, this);
+			InviteLineFriendBulkCell cell = _layout.AddFromPrefab<InviteLineFriendBulkCell>(_friendPrefab.rectTransform);
+			cell.Initialize(profile, this);
 		}
 		// Nothing is selected yet on first build, so this shows the reward for zero invites.
 		RefreshReward();
@@ -68,7 +68,7 @@ public class Popup_InviteLineFriendBulk : PopupBase
 	{
 		// Reward scales with the selection, e.g. a rewardPerInvite of 50 with 3 selected shows
 		// "+150".
-		_reward.text = string.Format("+{0}", GameData.Get().rewardPerInvite * _selected.Count);
+		_reward.text = string.Format(REWARD_FORMAT, GameData.Get().rewardPerInvite * _selected.Count);
 	}
 
 	public void OnClickSelectAll(bool selectAll)
@@ -78,7 +78,7 @@ public class Popup_InviteLineFriendBulk : PopupBase
 		{
 			// Taken as a copy before any cell changes, because SetSelected may call back into
 			// OnSelectFriend and change _selected during the Map.
-			List<LineProfileToInvite> notSelected = _friends.Where((LineProfileToInvite a) => !_selected.Contains(a)).ToList();
+			List<LineProfileToInvite> notSelected = _friends.Where(profile => !_selected.Contains(profile)).ToList();
 			Utility.Log("Not Selected : " + notSelected.Count);
 			if (notSelected.Count == 0)
 			{
@@ -89,10 +89,10 @@ public class Popup_InviteLineFriendBulk : PopupBase
 			// profile it already holds.
 			_layout.Map(delegate(RectTransform cell)
 			{
-				InviteLineFriendBulkCell component = cell.GetComponent<InviteLineFriendBulkCell>();
-				if (notSelected.Contains(component.profile))
+				InviteLineFriendBulkCell friendCell = cell.GetComponent<InviteLineFriendBulkCell>();
+				if (notSelected.Contains(friendCell.profile))
 				{
-					component.SetSelected(true);
+					friendCell.SetSelected(true);
 				}
 			});
 		}
@@ -100,10 +100,10 @@ public class Popup_InviteLineFriendBulk : PopupBase
 		{
 			_layout.Map(delegate(RectTransform cell)
 			{
-				InviteLineFriendBulkCell component = cell.GetComponent<InviteLineFriendBulkCell>();
-				if (_selected.Contains(component.profile))
+				InviteLineFriendBulkCell friendCell = cell.GetComponent<InviteLineFriendBulkCell>();
+				if (_selected.Contains(friendCell.profile))
 				{
-					component.SetSelected(false);
+					friendCell.SetSelected(false);
 				}
 			});
 		}
@@ -124,13 +124,12 @@ public class Popup_InviteLineFriendBulk : PopupBase
 			Popup_Loading.Show();
 			// Ids are taken when the player confirms, so later changes to the selection do not
 			// alter this send.
-			List<string> targetHiddenIds = _selected.Select((LineProfileToInvite a) => a.lineProfile.id).ToList();
+			List<string> targetHiddenIds = _selected.Select(profile => profile.lineProfile.id).ToList();
 			if (Constants.DEVELOPMENT_MODE)
 			{
 				for (int i = 0; i < _selected.Count; i++)
 				{
-					LineProfileToInvite lineProfileToInvite = _selected[i];
-					Utility.Log("Try to invite friend : " + lineProfileToInvite.lineProfile.displayName);
+					Utility.Log("Try to invite friend : " + _selected[i].lineProfile.displayName);
 				}
 			}
 			LineManager.Get().SendInviteMessage(targetHiddenIds, delegate(bool result)
@@ -142,13 +141,12 @@ public class Popup_InviteLineFriendBulk : PopupBase
 					string hiddenId = null;
 					for (int j = 0; j < targetHiddenIds.Count; j++)
 					{
-						string msg = targetHiddenIds[j];
 						// If any id fails to encrypt, the whole report is dropped and nothing is
 						// sent to the server; the loading popup closes and the failure is shown.
-						if (!ClientManager.Get().TryEncryptWithSessionKey(Packet.Type.REQ_INVITE_LINE_FRIEND, msg, out hiddenId))
+						if (!ClientManager.Get().TryEncryptWithSessionKey(Packet.Type.REQ_INVITE_LINE_FRIEND, targetHiddenIds[j], out hiddenId))
 						{
 							Singleton<PopupManager>.Get().CloseLoading();
-							Popup_OneBtn.Show(LocalizerUtility.Localized("InviteLineFriendFailed"));
+							Popup_OneBtn.Show(LocalizerUtility.Localized(INVITE_LINE_FRIEND_FAILED));
 							return;
 						}
 						inviteLineFriend.targetLineIds.Add(hiddenId);
@@ -162,7 +160,7 @@ public class Popup_InviteLineFriendBulk : PopupBase
 				{
 					Utility.Log("Send Invite Failed!");
 					Singleton<PopupManager>.Get().CloseLoading();
-					Popup_OneBtn.Show(LocalizerUtility.Localized("InviteLineFriendFailed"));
+					Popup_OneBtn.Show(LocalizerUtility.Localized(INVITE_LINE_FRIEND_FAILED));
 				}
 			});
 		});

@@ -64,7 +64,7 @@ public class Popup_Mails : Panel
         {
             C2SMailListReq req = new C2SMailListReq();
             // The packet number tells the server which result packet to answer with.
-            req.t = 360; // 360 = MailListResultReq 패킷번호
+            req.t = (int)Packet.Type.MAIL_LIST_RESULT_REQ;
             req.reason = "Req_MailListResultData";
             _MailTab.SelectBtn();
 

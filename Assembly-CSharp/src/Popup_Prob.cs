@@ -54,12 +54,12 @@ public class Popup_Prob : PopupBase
 		{
 			return null;
 		}
-		Popup_Prob popup_Prob = Singleton<PopupManager>.Get().OpenFromPrefab<Popup_Prob>(PopupManager.Type.Popup_Prob);
-		if (popup_Prob != null)
+		Popup_Prob popup = Singleton<PopupManager>.Get().OpenFromPrefab<Popup_Prob>(PopupManager.Type.Popup_Prob);
+		if (popup != null)
 		{
-			popup_Prob.Initialize(type);
+			popup.Initialize(type);
 		}
-		return popup_Prob;
+		return popup;
 	}
 
 	private void Initialize(ProbType type)
@@ -106,8 +106,8 @@ public class Popup_Prob : PopupBase
 		{
 			if (ResourceManager.Get().nickColors.ContainsKey(i))
 			{
-				ResourceNickColor resourceNickColor = ResourceManager.Get().nickColors[i];
-				if (!resourceNickColor.isGacha)
+				ResourceNickColor nickColor = ResourceManager.Get().nickColors[i];
+				if (!nickColor.isGacha)
 				{
 					continue;
 				}

@@ -9,11 +9,11 @@ public partial class Scene_Game
 {
     // The role select's FireCustomEvent: its params are the action and [1 shows, 0 hides], [role,
     // player id], [role] or [role].
-    private const int ROLE_SELECT_EVENT = 89;
-    private const int ROLE_OPEN = 0;
-    private const int ROLE_SELECT = 1;
-    private const int ROLE_DESELECT = 2;
-    private const int ROLE_READY = 3;
+    public const int ROLE_SELECT_EVENT = 89;
+    public const int ROLE_OPEN = 0;
+    public const int ROLE_SELECT = 1;
+    public const int ROLE_DESELECT = 2;
+    public const int ROLE_READY = 3;
 
     public Panel_GameResult_Old gameResultPanel;
     public Panel_EP4RoleSelect roleSelectPanel;
