@@ -129,7 +129,7 @@ public static class Program
         Scene_Base scene = GameManager.Get().currentScene;
         if (scene != null)
             Print(scene.transform, 0);
-        TPlayerLine();
+        PrintSignedInPlayer();
     }
 
     private static void Print(Transform node, int depth)
@@ -169,7 +169,7 @@ public static class Program
         return line.Length > 0 ? line.ToString().TrimEnd() : null;
     }
 
-    private static void TPlayerLine()
+    private static void PrintSignedInPlayer()
     {
         sylefen.TPlayer player = GameManager.Get().myPlayer.tplayer;
         if (player != null)

@@ -82,7 +82,7 @@ namespace Tests.Client
         [Fact]
         public void ARoomFromTheRuntimeModelIsReadTheSame()
         {
-            TRoom sent = MakeRoom(9, 6, 2);
+            TRoom sent = MakeRoom(9, 6, GameServerStandIn.RoomPlaying);
             sent.scores.AddRange(new[] { 1, 2 });
             sent.modeMaps.Add(3);
             sent.couplePairs.AddRange(new[] { 3L, 7L });

@@ -111,7 +111,7 @@ namespace Tests.Client
             SignUp(scene);
             CreateAccount created = Got<CreateAccount>(_server, Packet.Type.CREATE_ACCOUNT).Single();
             Assert.Equal(new[] { "U3", "", "Newbie" }, new[] { created.userID, created.email, created.name });
-            Assert.All(Got<Login>(_server, Packet.Type.LOGIN), login => Assert.Equal(("U3", 2), (login.userID, login.accountType)));
+            Assert.All(Got<Login>(_server, Packet.Type.LOGIN), login => Assert.Equal(("U3", (int)GameManager.AccountType.LINE), (login.userID, login.accountType)));
         }
 
         [Fact]
@@ -295,7 +295,7 @@ namespace Tests.Client
 
             Assert.Equal(new[] { false, true }, results);
             Assert.Equal("Linked", GameManager.Get().myPlayer.tplayer.@public.name);
-            Assert.Equal((2, 2, ""), (GameManager.Get().accountType, PlayerPrefs.GetInt("LAST_ACCOUNT_TYPE"), PlayerPrefs.GetString("GUEST_USER_ID")));
+            Assert.Equal(((int)GameManager.AccountType.LINE, (int)GameManager.AccountType.LINE, ""), (GameManager.Get().accountType, PlayerPrefs.GetInt("LAST_ACCOUNT_TYPE"), PlayerPrefs.GetString("GUEST_USER_ID")));
             Assert.Equal("Linked", _server.Accounts.Find("U3").name);
 
             // Connected again without a session key: the id can't be encrypted, and the switch fails at once.
