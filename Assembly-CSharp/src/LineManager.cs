@@ -441,14 +441,14 @@ public class LineManager
 
                 Message msg = new Message();
                 msg.setTemplateId(INVITE_MESSAGE_ID);
-                StringStringMap converter = new StringStringMap();
+                StringStringMap linkParams = new StringStringMap();
                 var myID = GetUserID();
                 // Both link parameters carry the sender's own id, in the Android and the iOS link
                 // alike.
-                converter.Add(new KeyValuePair<string, string>(KEY_ZHID, myID));
-                converter.Add(new KeyValuePair<string, string>(KEY_LINEID, GetUserID()));
-                msg.setALinkUriParams(converter);
-                msg.setILinkUriParams(converter);
+                linkParams.Add(new KeyValuePair<string, string>(KEY_ZHID, myID));
+                linkParams.Add(new KeyValuePair<string, string>(KEY_LINEID, GetUserID()));
+                msg.setALinkUriParams(linkParams);
+                msg.setILinkUriParams(linkParams);
                 apiInstance.sendMessage(idList, msg, (isSuccess, error) =>
                 {
                     if (callback != null)
@@ -858,10 +858,10 @@ public class LineManager
         Packet p = new Packet();
         p.type = Packet.Type.CS_LINE_ACCOUNT;
 
-        LineAccount packet = new LineAccount();
-        packet.type = (int)type;
+        LineAccount account = new LineAccount();
+        account.type = (int)type;
 
-        packet.accountType = GameManager.Get().accountType;
+        account.accountType = GameManager.Get().accountType;
 
         string id = null;
         if (!ClientManager.Get().TryEncryptWithSessionKey(Packet.Type.CS_LINE_ACCOUNT, myLineProfile.id, out id))
@@ -871,11 +871,11 @@ public class LineManager
             CheckLineAccount(false);
             return;
         }
-        packet.id = id;
+        account.id = id;
 
-        packet.newName = newNickname;
+        account.newName = newNickname;
 
-        Utility.AppendValue(p, packet);
+        Utility.AppendValue(p, account);
 
 
         ClientManager.SendPacket(p, true);
